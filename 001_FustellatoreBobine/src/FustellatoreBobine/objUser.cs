@@ -1,0 +1,12 @@
+namespace FustellatoreBobine
+{
+    /// <summary>
+    /// Plain holder; a new instance has null user_name and both flags false.
+    /// </summary>
+    public class objUser
+    {
+        public string user_name;
+        public bool is_logged;
+        public bool is_admin;
+    }
+}
