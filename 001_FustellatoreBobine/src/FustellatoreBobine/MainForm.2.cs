@@ -1,6 +1,6 @@
 using DmtxReaderLib;
-using FustellatoreBobine.Pdf;
 using ModbusLib;
+using PRINEREX_Software;
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -8,18 +8,9 @@ using System.Globalization;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Xml;
-using WW;
-using WW.Cad.Base;
 using WW.Cad.IO;
 using WW.Cad.Model.Entities;
-using WW.Cad.Model.Shading;
-using WW.Drawing;
-using WW.IO;
-using WW.Licensing;
 using WW.Math;
-using WW.Media;
-using WW.Pdf;
-using WW.Pdf.Cad;
 
 namespace FustellatoreBobine
 {

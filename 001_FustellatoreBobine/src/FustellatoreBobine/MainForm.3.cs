@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
 using DmtxReaderLib;
-using MyPRINEREX5;
 using System.Diagnostics;
 using System.Xml;
 using ModbusLib;

@@ -1,3 +1,4 @@
+using PRINEREX_Software;
 namespace FustellatoreBobine
 {
     public partial class MainForm : System.Windows.Forms.Form
@@ -132,11 +133,6 @@ namespace FustellatoreBobine
         private System.Windows.Forms.Timer timerCam;
         private System.ComponentModel.BackgroundWorker bwCam;
 
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         public int dongles_count;
         public string DongleSN;
         public string DongleHubPort;
@@ -148,7 +144,6 @@ namespace FustellatoreBobine
         public SplashForm objSplashForm;
         public SaveNewDefaultSetForm objSaveNewDefaultSetForm;
         public PadNumberForm objPadNumberForm;
-        public UnitAccessForm objUnitAccessForm;
         public Industry4Form objIndustry4Form;
         public string camera_cinesi_vid_pid_1;
         public string camera_cinesi_vid_pid_2;
@@ -282,7 +277,6 @@ namespace FustellatoreBobine
         public string Start_String;
         public string[] lista_altri_testi;
         public string[] notifiche_settings;
-        public ClassSwLicense mySwLicense;
         public string BARCODE_READER_VID;
         public string BARCODE_READER_PID;
         public string versione;
@@ -342,18 +336,5 @@ namespace FustellatoreBobine
         private System.Drawing.Image img_width_minus;
         private System.Drawing.Image img_height_plus;
         private System.Drawing.Image img_height_minus;
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }
