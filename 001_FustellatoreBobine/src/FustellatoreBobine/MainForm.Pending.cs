@@ -26,16 +26,6 @@ namespace FustellatoreBobine
             throw new NotImplementedException("issue #4");
         }
 
-        public void AperturaPDF(ClassPlotter f_plotter, bool f_open_last_job, string f_path_pdf, bool f_barcode_file)
-        {
-            throw new NotImplementedException("issue #6");
-        }
-
-        private void btnOpenLastJob_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #6");
-        }
-
         public void CamProcessing(ClassPlotter f_plotter)
         {
             throw new NotImplementedException("issue #7");
