@@ -2,7 +2,7 @@
 # Builds everything, then runs the xunit tests under Mono in a virtual X display.
 set -euo pipefail
 cd "$(dirname "$0")"
-dotnet build FustellatoreBobine.slnx -nologo -v q
+dotnet build FustellatoreBobine.slnx -nologo -v q -clp:ErrorsOnly
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 export MONO_IOMAP=all
 status=0

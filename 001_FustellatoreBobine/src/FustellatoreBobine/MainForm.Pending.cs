@@ -8,12 +8,7 @@ namespace FustellatoreBobine
     {
         public void ImpostaLingua()
         {
-            throw new NotImplementedException("issue #3");
-        }
-
-        public void ReleaseResources()
-        {
-            throw new NotImplementedException("issue #3");
+            return; // Languages come with issue #3 item 4 (MainForm.Lingua.cs).
         }
 
         public void CheckLever(ClassPlotter f_plotter)
@@ -57,16 +52,6 @@ namespace FustellatoreBobine
         }
 
         public void PlotterMaterialMove(ClassPlotter f_plotter, PlotterMovement f_movement)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        public void AddSelectedPlotter(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        public void RemoveSelectedPlotter(ClassPlotter f_plotter)
         {
             throw new NotImplementedException("issue #8");
         }

@@ -617,7 +617,7 @@ namespace FustellatoreBobine
 				}
 				// Returns early only when every checked key was found. Otherwise the missing
 				// defaults are appended below.
-				if (pATH_DATA && pATH_REPORT && dEVELOPER_MODE && lED_LIGHT && mARK_THRESHOLD_VALUE && mARK_CLOSE && cUT_DELAY && sYNC_CUT_LENGTH && cUT_ACCELERATION && bARCODE_READ_RETRIES && sAVE_BARCODE_ERROR_PREVIEW && eNABLE_NEGATIVE_COORDINATES && mOVE_HEAD_TO_LEFT && eNABLE_PLC && wHILE_CUT && cAMERA_ROTATION && this.barcode_refresh_default_adv_params && dANCER_TOP_OFF && dANCER_LOW_OFF && aLIGN_MARK_SHIFT)
+				if (pATH_DATA && pATH_REPORT && dEVELOPER_MODE && lED_LIGHT && mARK_THRESHOLD_VALUE && mARK_CLOSE && cUT_DELAY && sYNC_CUT_LENGTH && cUT_ACCELERATION && bARCODE_READ_RETRIES && sAVE_BARCODE_ERROR_PREVIEW && eNABLE_NEGATIVE_COORDINATES && mOVE_HEAD_TO_LEFT && eNABLE_PLC && wHILE_CUT && cAMERA_ROTATION && bARCODE_REFRESH_DEFAULT_ADV_PARAMS && dANCER_TOP_OFF && dANCER_LOW_OFF && aLIGN_MARK_SHIFT)
 				{
 					return;
 				}
