@@ -1,6 +1,10 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 
 namespace Tests
 {
@@ -47,6 +51,53 @@ namespace Tests
         public static void Set(object f_target, string f_name, object f_value)
         {
             f_target.GetType().GetField(f_name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(f_target, f_value);
+        }
+    
+        /// <summary>
+        /// Runs f_action on this thread, answering each message box it shows with f_answer, and
+        /// returns the boxes' texts in order.
+        /// </summary>
+        public static List<string> AnswerMessageBoxes(DialogResult f_answer, Action f_action)
+        {
+            List<string> texts = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in new ArrayList(Application.OpenForms))
+                {
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (text == null) continue;
+                    texts.Add((string)text.GetValue(form));
+                    form.DialogResult = f_answer;
+                    form.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                f_action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        /// <summary>
+        /// Lets the window's events (worker completions, timers) run until f_done holds or the
+        /// time runs out; returns f_done's last answer.
+        /// </summary>
+        public static bool PumpUntil(Func<bool> f_done, int f_milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(f_milliseconds);
+            while (!f_done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return f_done();
         }
     }
 }
