@@ -105,6 +105,12 @@ namespace FustellatoreBobine
                     v.Y *= unita;
                 }
             }
+            // The drawing's extents in plotter units: GetSortedFigures splits blank mode figures
+            // between the plotters at half of maj_x - min_x.
+            pdf.maj_x = (int)pdf.GetWidthXPoint(true, figure);
+            pdf.min_x = (int)pdf.GetWidthXPoint(false, figure);
+            pdf.maj_y = (int)pdf.GetHeightYPoint(true, figure);
+            pdf.min_y = (int)pdf.GetHeightYPoint(false, figure);
             pdf.plotters_blank_fig_indexes = new List<List<int>> { new List<int>(), new List<int>() };
             if (objSettingsForm.cbCutSorting.Checked || cbBlank.Checked)
                 figure = pdf.GetSortedFigures(figure, false, cbBlank.Checked);

@@ -181,18 +181,9 @@ namespace PRINEREX_Software
         {
             double origine_x = f_blackmark.Vertices.Min(v => v.X), origine_y = f_blackmark.Vertices.Min(v => v.Y);
             comandoList = new List<string>();
-            maj_x = maj_y = int.MinValue;
-            min_x = min_y = int.MaxValue;
             foreach (DxfPolyline2D figura in f_figure)
             {
                 List<double[]> punti = figura.Vertices.Select(v => new[] { v.X - origine_x, v.Y - origine_y }).ToList();
-                foreach (double[] p in punti)
-                {
-                    maj_x = Math.Max(maj_x, (int)Math.Round(p[0]));
-                    min_x = Math.Min(min_x, (int)Math.Round(p[0]));
-                    maj_y = Math.Max(maj_y, (int)Math.Round(p[1]));
-                    min_y = Math.Min(min_y, (int)Math.Round(p[1]));
-                }
                 int n = punti.Count;
                 if (n > 2 && GetDistance(punti[0][0], punti[0][1], punti[n - 1][0], punti[n - 1][1]) < 1)
                 {
