@@ -51,71 +51,6 @@ namespace FustellatoreBobine
             throw new NotImplementedException("issue #7");
         }
 
-        public void PlotterMaterialMove(ClassPlotter f_plotter, PlotterMovement f_movement)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnStopMedia_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetXPlus_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetXMinus_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetY_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetYMinus_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetXPlus_EnabledChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetXMinus_EnabledChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetYPlus_EnabledChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetYMinus_EnabledChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void tabMoveMedia_EnabledChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void initCutterToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void button1_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
         public void CallCutJob(bool f_series)
         {
             throw new NotImplementedException("issue #9");
@@ -230,13 +165,5 @@ namespace FustellatoreBobine
         {
             throw new NotImplementedException("issue #14");
         }
-    }
-
-    public enum PlotterMovement
-    {
-        forward,
-        fastforward,
-        backward,
-        fastbackward
     }
 }
