@@ -289,7 +289,7 @@ namespace FustellatoreBobine
         }
 
         /// <summary>
-        /// Numeric pad key handler that edits SelectedTextBox. Canc replaces the whole text, Clear
+        /// Numeric pad key handler that edits SelectedTextBox. Canc clears the box, Clear
         /// removes the last character, and any other button appends its own caption.
         /// </summary>
         private void Panel_Click(object sender, EventArgs e)
@@ -298,7 +298,7 @@ namespace FustellatoreBobine
             PadNumberForm padNumberForm = this.objPadNumberForm;
             if (button == padNumberForm.btnPanelCanc)
             {
-                this.SelectedTextBox.Text = "\0";
+                this.SelectedTextBox.Text = "";
             }
             else if (button == padNumberForm.btnPanelClear)
             {

@@ -225,26 +225,6 @@ namespace FustellatoreBobine
         {
             throw new NotImplementedException("issue #13");
         }
-
-        private void userManualToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #14");
-        }
-
-        private void howToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #14");
-        }
-
-        private void howToCreateCuttingFileInIllustratorForBlankModeToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #14");
-        }
-
-        private void howToLoadTheMaterialToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #14");
-        }
     }
 
     public enum PlotterMovement
