@@ -59,6 +59,7 @@ namespace FustellatoreBobine
             this.CollegaPlotter(this.primaryPlotter, true);
             this.CollegaPlotter(this.secondaryPlotter, false);
             this.CollegaGestori();
+            this.ImpostaPadEFont();
             this.CreaSettaggiTaglioDefault();
             this.ImpostaLingua();
             this.old_form_width = this.Size.Width;

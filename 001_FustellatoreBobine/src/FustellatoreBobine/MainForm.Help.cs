@@ -75,7 +75,6 @@ namespace FustellatoreBobine
                 }
             }
             SettingsForm settings = this.objSettingsForm;
-            this.collezioni_controlli_tabelle = new List<Control.ControlCollection>();
             foreach (Control tabella in new Control[] { this.tabTopLeft, this.tabBottomLeft, this.tabBlank, this.tabBlackmark,
                 this.tabPrimaryPlotter, this.tabSecondaryPlotter, this.tabMoveMedia, this.tabBottomRight, this.tabForceSpeed, this.tabCopyMode,
                 settings.tabDashedLines, settings.tabSavedOffsets, settings.tabTools, settings.tabSensors, settings.tabCheckAreaXY,
