@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
@@ -79,23 +80,10 @@ namespace Tests
             MainForm form = new MainForm();
             string document = form.path_Manual + "HowToLoadTheMaterial.pdf";
             File.Delete(document);
-            // MessageBox.Show runs its own modal loop; a timer in that loop closes the box.
-            string caption = null;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (box == null) return;
-                timer.Stop();
-                caption = box.Text;
-                box.Close();
-            };
-            timer.Start();
+            List<string> boxes = TestHost.AnswerMessageBoxes(DialogResult.OK,
+                () => TestHost.Get<ToolStripMenuItem>(form, "howToLoadTheMaterialToolStripMenuItem").PerformClick());
 
-            TestHost.Get<ToolStripMenuItem>(form, "howToLoadTheMaterialToolStripMenuItem").PerformClick();
-
-            timer.Dispose();
-            Assert.Equal("ERROR", caption);
+            Assert.Equal(new[] { "COULD NOT FIND DOCUMENT: " + document }, boxes);
             string log = string.Concat(Directory.GetFiles(form.path_Log).Select(File.ReadAllText));
             Assert.Contains("COULD NOT FIND DOCUMENT: " + document, log);
             form.Dispose();
