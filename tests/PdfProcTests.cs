@@ -47,5 +47,16 @@ namespace Tests
             Assert.Equal(10, outline.Vertices[0].Y);
             Assert.True(outline.Vertices[1].Y <= outline.Vertices[0].Y);
         }
+    
+        [Fact]
+        public void TheMarkIsTheLowestLeftSquareWhicheverComesFirst()
+        {
+            string square = "0\nHATCH\n8\n0\n91\n1\n92\n2\n72\n0\n73\n1\n93\n4\n10\n{0}\n20\n{1}\n10\n{2}\n20\n{1}\n10\n{2}\n20\n{3}\n10\n{0}\n20\n{3}\n";
+            string path = Path.Combine(TestHost.NewHome(), "marks.dxf");
+            File.WriteAllText(path, "0\nSECTION\n2\nENTITIES\n" + string.Format(square, 50, 50, 54, 54) + string.Format(square, 5, 3, 9, 7) + "0\nENDSEC\n0\nEOF\n");
+            DxfPolyline2D mark = new ClassPdfProc().GetBlackmark(path);
+            Assert.Equal(5, mark.Vertices[0].X);
+            Assert.Equal(3, mark.Vertices[0].Y);
+        }
     }
 }

@@ -314,7 +314,7 @@ namespace PRINEREX_Software
             blackmark.Vertices.Add(0, 4);
             blackmark.Vertices.Add(4, 4);
             blackmark.Vertices.Add(4, 0);
-            DxfVertex2D left_most_hatch_vertex = new DxfVertex2D(0, 0);
+            DxfVertex2D left_most_hatch_vertex = new DxfVertex2D(100000, 100000);
             bool firsthatch = true;
             foreach (DxfEntity entity in model.Entities)
             {
