@@ -4,7 +4,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build FustellatoreBobine.slnx -nologo -v q -clp:ErrorsOnly
-run="$PWD/run"
+root="$PWD"
+run="$root/run"
 mkdir -p "$run"
 export DEVICES_LIST="${DEVICES_LIST:-$run/devices.txt}" DEVICES_STATE="${DEVICES_STATE:-$run/state.txt}" MONO_IOMAP=all
 [ -f "$DEVICES_LIST" ] || cat > "$DEVICES_LIST" <<'LIST'
@@ -17,8 +18,8 @@ USB\VID_0403&PID_6001\LINE2|USB Serial Port (COM2)
 LIST
 [ -f "$DEVICES_STATE" ] || printf 'lever=up\npaper=1\nprinter=1\nplc_alarm=0\ndsr=1\n' > "$DEVICES_STATE"
 stubs/devices.sh start "$run"
-trap 'stubs/devices.sh stop "$run"' EXIT
+trap '"$root/stubs/devices.sh" stop "$run"' EXIT
 cd "$run"
-exe="$OLDPWD/001_FustellatoreBobine/bin/Debug/net48/FustellatoreBobine.exe"
-export LD_PRELOAD="$OLDPWD/stubs/pty_shim/pty_shim.so"
+exe="$root/001_FustellatoreBobine/bin/Debug/net48/FustellatoreBobine.exe"
+export LD_PRELOAD="$root/stubs/pty_shim/pty_shim.so"
 if [ -n "${DISPLAY:-}" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi
