@@ -748,8 +748,6 @@ public partial class MainForm : Form
             nodo_selezionato = (XmlNode)SettaggiTaglioData.FirstChild;
             if (objSaveNewDefaultSetForm.cbSetMain.Checked)
             {
-                // Only indices 0–5 fall in this loop, so the 18 test never matches here. Index 18
-                // is written in neither block.
                 for (i = 0; i < 6; i++)
                 {
                     if (i == 3 || i == 4 || i == 18)
@@ -768,11 +766,7 @@ public partial class MainForm : Form
             {
                 for (i = 6; i < 21; i++)
                 {
-                    // Index 18 is skipped here and is not written by the main block either, so the
-                    // stored value stays as it is.
-                    if (i == 18) continue;
-
-                    if (i == 9 || i == 10 || i == 13 || i == 17 || i == 19)
+                    if (i == 9 || i == 10 || i == 13 || i == 17 || i == 18 || i == 19)
                     {
                         cbSettaggioTaglio = (CheckBox)(f_plotter.ControlliSettaggiTaglio[i]);
                         if (cbSettaggioTaglio.Checked)

@@ -151,26 +151,6 @@ namespace FustellatoreBobine
             throw new NotImplementedException("issue #9");
         }
 
-        public bool SalvataggioParametriSettings()
-        {
-            throw new NotImplementedException("issue #10");
-        }
-
-        public bool ControlloSettaggiTaglio(ClassPlotter f_plotter, bool f_series)
-        {
-            throw new NotImplementedException("issue #10");
-        }
-
-        public void SalvaDeltaEAbilitazioneSensori(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #10");
-        }
-
-        public void ImpostaTolleranzeBlackmark(bool f_filter)
-        {
-            throw new NotImplementedException("issue #10");
-        }
-
         public int ReadTeensy()
         {
             throw new NotImplementedException("issue #11");

@@ -12,6 +12,8 @@ public partial class SettingsForm : Form
 
 	private void OldOffsetsForm_FormClosing(object sender, FormClosingEventArgs e)
 	{
+		// Closing only hides the form, so that the main window can show it again.
+		if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Hide(); }
 	}
 
 	private void cbEnableDistortionFixer_CheckedChanged(object sender, EventArgs e)
