@@ -60,8 +60,8 @@ namespace FustellatoreBobine
             this.CollegaPlotter(this.secondaryPlotter, false);
             this.CollegaGestori();
             this.CreaSettaggiTaglioDefault();
-            this.CaricaDeltaEAbilitazioneSensori(this.primaryPlotter);
             this.ImpostaLingua();
+            this.CaricaDeltaEAbilitazioneSensori(this.primaryPlotter);
             this.old_form_width = this.Size.Width;
             this.cbPrimaryPlotter.Checked = true;
         }
