@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using FustellatoreBobine;
@@ -13,26 +11,6 @@ namespace Tests
     {
         static readonly EventArgs No = EventArgs.Empty;
 
-        // Runs f_act while a timer answers every modal dialog it opens (message boxes included)
-        // with f_answer; returns the dialogs' type names.
-        static List<string> Answer(DialogResult f_answer, Action f_act)
-        {
-            List<string> shown = new List<string>();
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    shown.Add(f.GetType().Name);
-                    f.DialogResult = f_answer;
-                }
-            };
-            timer.Start();
-            try { f_act(); }
-            finally { timer.Dispose(); }
-            return shown;
-        }
-
         static MainForm OpenSettings()
         {
             MainForm form = new MainForm();
@@ -41,8 +19,6 @@ namespace Tests
             return form;
         }
 
-        static string Log(MainForm f_form) => string.Concat(Directory.GetFiles(f_form.path_Log).Select(File.ReadAllText));
-
         [Fact]
         public void ABadNumberStopsTheSaveWithItsMessageAndSavesNothing()
         {
@@ -50,8 +26,7 @@ namespace Tests
             MainForm form = OpenSettings();
             SettingsForm s = form.objSettingsForm;
             s.tbBlackmark2x2MinArea.Text = "48x";
-            Assert.Equal(new[] { "MessageBoxForm" }, Answer(DialogResult.OK, () => TestHost.Call(form, "btnSaveOldOff_Click", null, No)));
-            Assert.Contains("INVALID VALUE - Minimum area (px): \"48x\"", Log(form));
+            Assert.Equal(new[] { "INVALID VALUE - Minimum area (px): \"48x\"" }, TestHost.AnswerMessageBoxes(DialogResult.OK, () => TestHost.Call(form, "btnSaveOldOff_Click", null, No)));
             Assert.False(File.Exists(form.pathSavedDeltas));
             Assert.True(s.Visible);
             Assert.Equal(484, s.min_area_2x2);
@@ -59,8 +34,7 @@ namespace Tests
             // A bad force stops the new default set before its dialog opens.
             s.tbBlackmark2x2MinArea.Text = "484";
             TestHost.Get<TextBox>(form, "tbForce1").Text = "7.5";
-            Assert.Equal(new[] { "MessageBoxForm" }, Answer(DialogResult.OK, () => TestHost.Call(form, "btnSaveNewDefaultSet_Click", null, No)));
-            Assert.Contains("INVALID VALUE - Cutting force: \"7.5\"", Log(form));
+            Assert.Equal(new[] { "INVALID VALUE - Cutting force: \"7.5\"" }, TestHost.AnswerMessageBoxes(DialogResult.OK, () => TestHost.Call(form, "btnSaveNewDefaultSet_Click", null, No)));
             Assert.False(File.Exists(form.pathSavedDeltas));
             form.Dispose();
         }
@@ -82,7 +56,7 @@ namespace Tests
             TestHost.Call(s, "btnRotOrario_Click", null, No);
             TestHost.Call(s, "btnRotOrario_Click", null, No);
             string rotation = s.tbRotation1.Text;
-            Assert.Empty(Answer(DialogResult.OK, () => TestHost.Call(form, "btnSaveOldOff_Click", null, No)));
+            Assert.Empty(TestHost.AnswerMessageBoxes(DialogResult.OK, () => TestHost.Call(form, "btnSaveOldOff_Click", null, No)));
             Assert.False(s.Visible);
             Assert.Equal(delta, form.primaryPlotter.DeltaX_String);
             form.Dispose();
@@ -139,7 +113,7 @@ namespace Tests
             s.tbDeltaX1.Text = "4";
             s.cbEnforceMark.Checked = true;
             s.tbBlackmark4x4MinArea.Text = "1";
-            Assert.Equal(new[] { "MessageBoxForm" }, Answer(DialogResult.Yes, () => TestHost.Call(form, "btnResetSettings_Click", null, No)));
+            Assert.Single(TestHost.AnswerMessageBoxes(DialogResult.Yes, () => TestHost.Call(form, "btnResetSettings_Click", null, No)));
             Assert.Equal("-3", s.tbDeltaX1.Text);
             Assert.False(s.cbEnforceMark.Checked);
             Assert.Equal("2000", s.tbBlackmark4x4MinArea.Text);
