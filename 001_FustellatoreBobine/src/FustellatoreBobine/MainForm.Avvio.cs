@@ -62,6 +62,7 @@ namespace FustellatoreBobine
             this.ImpostaPadEFont();
             this.CreaSettaggiTaglioDefault();
             this.ImpostaLingua();
+            this.CaricaDeltaEAbilitazioneSensori(this.primaryPlotter);
             this.old_form_width = this.Size.Width;
             this.cbPrimaryPlotter.Checked = true;
         }
