@@ -317,6 +317,7 @@ public partial class MainForm : Form
 
     public void ControlloSensoriEStampanteInLinea()
     {
+        ControlloDancer();
         // With the inline printer check enabled but port 2 closed, both flags are reset so stale
         // values do not block the job.
         if (objSettingsForm.cbInlinePrinterCheck.Checked && !(serialPort2.IsOpen))

@@ -47,6 +47,14 @@ namespace FustellatoreBobine
             this.dancer_top_thresh = 100;
             this.dancer_top_off = 150;
             this.dancer_low_off = 50;
+            // The sensors' texts and the dancer's wait threshold have no advanced settings key.
+            this.dancer_low_thresh = 100;
+            this.dancer_alarm_string = "DANCER ALARM: the material between the plotters is out of its limits. The job is stopped.";
+            this.printer_start_string = "PRINTER START";
+            this.printer_stop_string = "PRINTER STOP";
+            this.printer_material_end_string = "PRINTER MATERIAL END";
+            this.printer_count_reset_string = "PRINTER COUNT RESET";
+            this.material_end_string = "PAPER END";
             this.align_mark_shift = 0;
             this.InitializeComponent();
 

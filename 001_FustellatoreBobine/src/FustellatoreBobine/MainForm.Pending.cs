@@ -76,11 +76,6 @@ namespace FustellatoreBobine
             throw new NotImplementedException("issue #9");
         }
 
-        public int ReadTeensy()
-        {
-            throw new NotImplementedException("issue #11");
-        }
-
         public void CheckDmtx(ClassPlotter f_plotter)
         {
             throw new NotImplementedException("issue #12");

@@ -440,6 +440,7 @@ namespace FustellatoreBobine
 						// Readings below dancer_top_thresh are clamped to 0.
 						if (num < 0) dancer_height_val = 0;
 						dancer_serial_port = f_serialPort;
+						ControlloDancer();
 						return;
 					}
 				}
