@@ -10,14 +10,16 @@ export DEVICES_LIST="${DEVICES_LIST:-$run/devices.txt}" DEVICES_STATE="${DEVICES
 [ -f "$DEVICES_LIST" ] || cat > "$DEVICES_LIST" <<'LIST'
 # DeviceID|Caption|File (a camera's frame)
 USB\VID_0B4D&PID_1121\FB0001|Cutting plotter
+USB\VID_046D&PID_0825\CAM0001|USB Video Device|frame.png
 USB\VID_04D8&PID_000B\PLC1|USB Serial Device (COM7)
 USB\VID_16C0&PID_0483\TEENSY1|USB Serial Device (COM8)
 USB\VID_0403&PID_6001\LINE1|USB Serial Port (COM1)
 USB\VID_0403&PID_6001\LINE2|USB Serial Port (COM2)
 LIST
+[ -f "$run/frame.png" ] || cp stubs/label-frame.png "$run/frame.png"
 [ -f "$DEVICES_STATE" ] || printf 'lever=up\npaper=1\nprinter=1\nplc_alarm=0\ndsr=1\n' > "$DEVICES_STATE"
 stubs/devices.sh start "$run"
-trap 'stubs/devices.sh stop "$run"' EXIT
+trap 'cd "$OLDPWD"; stubs/devices.sh stop "$run"' EXIT
 cd "$run"
 exe="$OLDPWD/001_FustellatoreBobine/bin/Debug/net48/FustellatoreBobine.exe"
 export LD_PRELOAD="$OLDPWD/stubs/pty_shim/pty_shim.so"

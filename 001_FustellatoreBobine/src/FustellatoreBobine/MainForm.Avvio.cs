@@ -55,6 +55,7 @@ namespace FustellatoreBobine
             this.CURRENT_DATE_AND_HOUR_PATTERN = this.CURRENT_DATE_PATTERN + " HH:mm:ss";
             this.CreateAdvancedSettings();
             this.LeggiImpostazioniAvanzate();
+            this.TrovaDispositivi();
 
             this.CollegaPlotter(this.primaryPlotter, true);
             this.CollegaPlotter(this.secondaryPlotter, false);
@@ -63,6 +64,7 @@ namespace FustellatoreBobine
             this.ImpostaLingua();
             this.old_form_width = this.Size.Width;
             this.cbPrimaryPlotter.Checked = true;
+            this.Load += this.MainForm_Load;
         }
 
         /// <summary>

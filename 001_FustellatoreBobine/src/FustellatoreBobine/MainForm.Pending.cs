@@ -11,16 +11,6 @@ namespace FustellatoreBobine
             return; // Languages come with issue #3 item 4 (MainForm.Lingua.cs).
         }
 
-        public void CheckLever(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #4");
-        }
-
-        public void GetDongleDevInst(string f_dongle_sn)
-        {
-            throw new NotImplementedException("issue #4");
-        }
-
         public void AperturaPDF(ClassPlotter f_plotter, bool f_open_last_job, string f_path_pdf, bool f_barcode_file)
         {
             throw new NotImplementedException("issue #6");
