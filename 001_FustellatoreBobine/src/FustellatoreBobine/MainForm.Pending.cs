@@ -11,16 +11,6 @@ namespace FustellatoreBobine
             return; // Languages come with issue #3 item 4 (MainForm.Lingua.cs).
         }
 
-        public void AperturaPDF(ClassPlotter f_plotter, bool f_open_last_job, string f_path_pdf, bool f_barcode_file)
-        {
-            throw new NotImplementedException("issue #6");
-        }
-
-        private void btnOpenLastJob_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #6");
-        }
-
         public void CamProcessing(ClassPlotter f_plotter)
         {
             throw new NotImplementedException("issue #7");
@@ -39,71 +29,6 @@ namespace FustellatoreBobine
         public void SwitchLedOnOff(bool f_on)
         {
             throw new NotImplementedException("issue #7");
-        }
-
-        public void PlotterMaterialMove(ClassPlotter f_plotter, PlotterMovement f_movement)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnStopMedia_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetXPlus_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetXMinus_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetY_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetYMinus_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetXPlus_EnabledChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetXMinus_EnabledChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetYPlus_EnabledChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetYMinus_EnabledChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void tabMoveMedia_EnabledChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void initCutterToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void button1_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
         }
 
         public void CallCutJob(bool f_series)
@@ -200,33 +125,5 @@ namespace FustellatoreBobine
         {
             throw new NotImplementedException("issue #13");
         }
-
-        private void userManualToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #14");
-        }
-
-        private void howToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #14");
-        }
-
-        private void howToCreateCuttingFileInIllustratorForBlankModeToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #14");
-        }
-
-        private void howToLoadTheMaterialToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #14");
-        }
-    }
-
-    public enum PlotterMovement
-    {
-        forward,
-        fastforward,
-        backward,
-        fastbackward
     }
 }
