@@ -154,6 +154,7 @@ namespace FustellatoreBobine
                     if (paper_missing && !messaggio_errore_carta_aperto)
                     {
                         // il cancellamento del cut job viene gestito dal metodo RunWorkerCompleted)))
+                        if (objSettingsForm.cbSensors.Checked) ShowMaterialEndedAlarm();
                     }
                     else
                     {

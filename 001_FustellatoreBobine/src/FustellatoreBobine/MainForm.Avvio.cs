@@ -64,6 +64,7 @@ namespace FustellatoreBobine
             this.CreateAdvancedSettings();
             this.LeggiImpostazioniAvanzate();
             this.TrovaDispositivi();
+            this.AvviaLetturaLineeSeriali();
 
             this.CollegaPlotter(this.primaryPlotter, true);
             this.CollegaPlotter(this.secondaryPlotter, false);

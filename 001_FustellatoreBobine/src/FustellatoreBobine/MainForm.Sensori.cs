@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace FustellatoreBobine
@@ -23,6 +24,31 @@ namespace FustellatoreBobine
                 this.WriteLog("COULD NOT READ THE TEENSY: " + exception.GetType() + "\r\n" + exception.Message);
                 return -1;
             }
+        }
+
+        /// <summary>
+        /// Mono's SerialPort never raises DataReceived: while the window lives, a background
+        /// thread raises the serial lines' handlers when bytes wait on an open line.
+        /// </summary>
+        private void AvviaLetturaLineeSeriali()
+        {
+            if (Type.GetType("Mono.Runtime") == null) return;
+            new Thread(() =>
+            {
+                while (!this.IsDisposed)
+                {
+                    try
+                    {
+                        if (this.serialPort1.IsOpen && this.serialPort1.BytesToRead > 0) this.serialPort1_DataReceived(this.serialPort1, null);
+                        if (this.serialPort2.IsOpen && this.serialPort2.BytesToRead > 0) this.serialPort2_DataReceived(this.serialPort2, null);
+                    }
+                    catch (Exception)
+                    {
+                        // A line closed while it was looked at: the window is closing.
+                    }
+                    Thread.Sleep(20);
+                }
+            }) { IsBackground = true }.Start();
         }
 
         /// <summary>
