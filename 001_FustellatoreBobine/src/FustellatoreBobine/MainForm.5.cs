@@ -261,6 +261,7 @@ namespace FustellatoreBobine
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            bwCam_stop = true;
             SwitchLedOnOff(false);
         }
 

@@ -36,26 +36,6 @@ namespace FustellatoreBobine
             throw new NotImplementedException("issue #6");
         }
 
-        public void CamProcessing(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #7");
-        }
-
-        public void CamInterface(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #7");
-        }
-
-        public void SetCamManualExposure(ClassPlotter f_plotter, bool f_manual)
-        {
-            throw new NotImplementedException("issue #7");
-        }
-
-        public void SwitchLedOnOff(bool f_on)
-        {
-            throw new NotImplementedException("issue #7");
-        }
-
         public void PlotterMaterialMove(ClassPlotter f_plotter, PlotterMovement f_movement)
         {
             throw new NotImplementedException("issue #8");
