@@ -63,23 +63,22 @@ namespace FustellatoreBobine
             cam.res_width = frame.Width;
             cam.res_height = frame.Height;
             frame = Ruota(frame, curr_cam_flip);
-            if (cbBlank.Checked) frame = Contrasto(frame, cam.blank_contrast, cam.blank_lum);
+            if (cbBlank.Checked) Contrasto(frame, cam.blank_contrast, cam.blank_lum);
 
             Rectangle area = Rectangle.Intersect(new Rectangle(f_plotter.Settings.AreaX, f_plotter.Settings.AreaY, f_plotter.Settings.AreaWidth, f_plotter.Settings.AreaHeight), new Rectangle(0, 0, frame.Width, frame.Height));
+            // The whole frame is locked: Mono's GDI+ writes a locked part back at the origin.
             int[] pixel = new int[area.Width * area.Height];
-            if (pixel.Length > 0)
-            {
-                BitmapData data = frame.LockBits(area, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
-                for (int y = 0; y < area.Height; y++)
-                    Marshal.Copy(data.Scan0 + y * data.Stride, pixel, y * area.Width, area.Width);
-                frame.UnlockBits(data);
-            }
+            BitmapData data = frame.LockBits(new Rectangle(0, 0, frame.Width, frame.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            for (int y = 0; y < area.Height; y++)
+                Marshal.Copy(data.Scan0 + (area.Y + y) * data.Stride + area.X * 4, pixel, y * area.Width, area.Width);
+            frame.UnlockBits(data);
 
             if (cam.calibrate_color)
             {
                 CalibraColore(cam, pixel);
                 cam.calibrate_color = false;
                 cam.set_img_color_cal = true;
+                cam.refresh_color = true;
             }
 
             Rectangle mark = stato.mark;
@@ -121,7 +120,7 @@ namespace FustellatoreBobine
             bool[] scuro = new bool[f_pixel.Length];
             for (int i = 0; i < f_pixel.Length; i++)
                 scuro[i] = Luminanza(f_pixel[i]) * 10 < mark_threshold_value * 255;
-            if (mark_close) scuro = Erodi(Erodi(scuro, w, h, true), w, h, false);
+            if (mark_close) scuro = Erodi(Erodi(scuro, w, true), w, false);
 
             Rectangle trovato = Rectangle.Empty;
             int quadrati = 0;
@@ -205,24 +204,20 @@ namespace FustellatoreBobine
         }
 
         /// <summary>
-        /// One 3x3 step on a mask: f_dilata grows the dark pixels, otherwise they shrink.
-        /// Growing then shrinking closes gaps of a pixel or two.
+        /// One 3x3 step on a mask: a pixel takes f_dilata when it or a neighbour has it, so true
+        /// grows the dark pixels and false shrinks them; growing then shrinking closes gaps of a
+        /// pixel or two. The square step is a step along the rows, then one along the columns.
         /// </summary>
-        private static bool[] Erodi(bool[] f_mask, int f_w, int f_h, bool f_dilata)
+        private static bool[] Erodi(bool[] f_mask, int f_w, bool f_dilata)
         {
-            bool[] esito = new bool[f_mask.Length];
-            for (int y = 0; y < f_h; y++)
-                for (int x = 0; x < f_w; x++)
-                {
-                    bool v = !f_dilata;
-                    for (int dy = -1; dy <= 1; dy++)
-                        for (int dx = -1; dx <= 1; dx++)
-                        {
-                            int xx = Math.Min(f_w - 1, Math.Max(0, x + dx)), yy = Math.Min(f_h - 1, Math.Max(0, y + dy));
-                            if (f_mask[yy * f_w + xx] == f_dilata) v = f_dilata;
-                        }
-                    esito[y * f_w + x] = v;
-                }
+            bool[] riga = new bool[f_mask.Length], esito = new bool[f_mask.Length];
+            for (int i = 0; i < f_mask.Length; i++)
+            {
+                int x = i % f_w;
+                riga[i] = f_mask[i] == f_dilata || (x > 0 && f_mask[i - 1] == f_dilata) || (x < f_w - 1 && f_mask[i + 1] == f_dilata) ? f_dilata : !f_dilata;
+            }
+            for (int i = 0; i < f_mask.Length; i++)
+                esito[i] = riga[i] == f_dilata || (i >= f_w && riga[i - f_w] == f_dilata) || (i + f_w < riga.Length && riga[i + f_w] == f_dilata) ? f_dilata : !f_dilata;
             return esito;
         }
 
@@ -256,21 +251,19 @@ namespace FustellatoreBobine
         /// <summary>
         /// Blank mode: each channel becomes (v - 128) * f_contrasto + 128 + f_luminosita.
         /// </summary>
-        private static Bitmap Contrasto(Bitmap f_frame, double f_contrasto, int f_luminosita)
+        private static void Contrasto(Bitmap f_frame, double f_contrasto, int f_luminosita)
         {
-            float c = (float)f_contrasto, t = (128f * (1 - c) + f_luminosita) / 255f;
-            ImageAttributes attributi = new ImageAttributes();
-            attributi.SetColorMatrix(new ColorMatrix(new[]
-            {
-                new[] { c, 0, 0, 0, 0f }, new[] { 0, c, 0, 0, 0f }, new[] { 0, 0, c, 0, 0f },
-                new[] { 0, 0, 0, 1, 0f }, new[] { t, t, t, 0, 1f }
-            }));
-            Bitmap esito = new Bitmap(f_frame.Width, f_frame.Height);
-            using (Graphics gr = Graphics.FromImage(esito))
-                gr.DrawImage(f_frame, new Rectangle(0, 0, esito.Width, esito.Height), 0, 0, f_frame.Width, f_frame.Height, GraphicsUnit.Pixel, attributi);
-            attributi.Dispose();
-            f_frame.Dispose();
-            return esito;
+            byte[] tabella = new byte[256];
+            for (int v = 0; v < 256; v++)
+                tabella[v] = (byte)Math.Max(0, Math.Min(255, (v - 128) * f_contrasto + 128 + f_luminosita));
+            BitmapData data = f_frame.LockBits(new Rectangle(0, 0, f_frame.Width, f_frame.Height), ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
+            byte[] byte_frame = new byte[data.Stride * f_frame.Height];
+            Marshal.Copy(data.Scan0, byte_frame, 0, byte_frame.Length);
+            // Bytes run blue, green, red, alpha; alpha is left alone.
+            for (int i = 0; i < byte_frame.Length; i++)
+                if (i % 4 != 3) byte_frame[i] = tabella[byte_frame[i]];
+            Marshal.Copy(byte_frame, 0, data.Scan0, byte_frame.Length);
+            f_frame.UnlockBits(data);
         }
 
         /// <summary>
@@ -292,11 +285,17 @@ namespace FustellatoreBobine
         {
             ClassPlotter.ClassCam cam = f_plotter.cam;
             if (bwCam_stop || cam.pbCam == null || cam.pbCam.IsDisposed) return;
-            if (cam.set_img_color_cal)
+            // The swatch needs a button wider than its 12 px border (a hidden plotter's is not).
+            if (cam.set_img_color_cal && cam.btnColorCal != null && cam.btnColorCal.Width > 12 && cam.btnColorCal.Height > 12)
             {
                 cam.set_img_color_cal = false;
                 if (f_plotter == primaryPlotter) btnColorCal1_MouseLeave(this, EventArgs.Empty);
                 else btnColorCal2_MouseLeave(this, EventArgs.Empty);
+            }
+            // After a calibration the settings fields take the new colour.
+            if (cam.refresh_color)
+            {
+                cam.refresh_color = false;
                 UpdateTbForeColors();
             }
 
