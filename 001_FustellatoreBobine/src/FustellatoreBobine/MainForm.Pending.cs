@@ -8,12 +8,7 @@ namespace FustellatoreBobine
     {
         public void ImpostaLingua()
         {
-            throw new NotImplementedException("issue #3");
-        }
-
-        public void ReleaseResources()
-        {
-            throw new NotImplementedException("issue #3");
+            return; // Languages come with issue #3 item 4 (MainForm.Lingua.cs).
         }
 
         public void CheckLever(ClassPlotter f_plotter)
@@ -34,81 +29,6 @@ namespace FustellatoreBobine
         private void btnOpenLastJob_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException("issue #6");
-        }
-
-        public void PlotterMaterialMove(ClassPlotter f_plotter, PlotterMovement f_movement)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        public void AddSelectedPlotter(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        public void RemoveSelectedPlotter(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnStopMedia_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetXPlus_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetXMinus_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetY_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetYMinus_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetXPlus_EnabledChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetXMinus_EnabledChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetYPlus_EnabledChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void btnOffsetYMinus_EnabledChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void tabMoveMedia_EnabledChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void initCutterToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
-        }
-
-        private void button1_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #8");
         }
 
         public void CallCutJob(bool f_series)
@@ -225,13 +145,5 @@ namespace FustellatoreBobine
         {
             throw new NotImplementedException("issue #14");
         }
-    }
-
-    public enum PlotterMovement
-    {
-        forward,
-        fastforward,
-        backward,
-        fastbackward
     }
 }
