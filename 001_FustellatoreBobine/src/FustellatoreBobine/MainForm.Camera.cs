@@ -306,9 +306,10 @@ namespace FustellatoreBobine
                 if (stato.frame == null) return;
                 vista = new Bitmap(stato.frame);
                 using (Graphics gr = Graphics.FromImage(vista))
+                using (Pen giallo = new Pen(Color.Yellow, 2), verde = new Pen(Color.Lime, 2))
                 {
-                    if (!stato.area.IsEmpty) gr.DrawRectangle(new Pen(Color.Yellow, 2), stato.area);
-                    if (cam.blackmark_found && !stato.mark.IsEmpty) gr.DrawRectangle(new Pen(Color.Lime, 2), stato.mark);
+                    if (!stato.area.IsEmpty) gr.DrawRectangle(giallo, stato.area);
+                    if (cam.blackmark_found && !stato.mark.IsEmpty) gr.DrawRectangle(verde, stato.mark);
                 }
             }
             Image vecchia = cam.pbCam.Image;
@@ -330,7 +331,8 @@ namespace FustellatoreBobine
 
         /// <summary>
         /// Switches the head LED of each plotter in use through its cutter: on at the LED LIGHT
-        /// level for the plotters whose LED box shows them selected, off for the others.
+        /// level (1-9 over the cutter's 0-255) for the plotters whose LED box shows them selected,
+        /// off for the others.
         /// </summary>
         public unsafe void SwitchLedOnOff(bool f_on)
         {
