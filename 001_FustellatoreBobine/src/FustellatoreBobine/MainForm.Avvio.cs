@@ -59,8 +59,10 @@ namespace FustellatoreBobine
             this.CollegaPlotter(this.primaryPlotter, true);
             this.CollegaPlotter(this.secondaryPlotter, false);
             this.CollegaGestori();
+            this.ImpostaPadEFont();
             this.CreaSettaggiTaglioDefault();
             this.ImpostaLingua();
+            this.CaricaDeltaEAbilitazioneSensori(this.primaryPlotter);
             this.old_form_width = this.Size.Width;
             this.cbPrimaryPlotter.Checked = true;
         }
