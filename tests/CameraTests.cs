@@ -15,8 +15,8 @@ namespace Tests
         readonly MainForm form;
         readonly MainForm.ClassPlotter plotter;
 
-        // A plotter with its camera; a 200 px check area at 100,100; the 4 mm mark tolerances of
-        // the settings form (at 12.5 px a mm a 4 mm mark is 50 px a side, 2500 px).
+        // A plotter with its camera; a 200 px check area at 100,100; the mark tolerances of the
+        // settings form (at 12.5 px a mm a 4 mm mark is 50 px a side, 2500 px; a 2 mm one 625 px).
         public CameraTests()
         {
             home = TestHost.NewHome();
@@ -30,6 +30,9 @@ namespace Tests
             plotter.Settings.AreaHeight = 200;
             form.objSettingsForm.min_area_4x4 = 2000;
             form.objSettingsForm.max_area_4x4 = 3200;
+            form.objSettingsForm.min_area_2x2 = 550;
+            form.objSettingsForm.max_area_2x2 = 750;
+            form.ImpostaTolleranzeBlackmark(false);
         }
 
         public void Dispose() => form.Dispose();
@@ -79,8 +82,12 @@ namespace Tests
             Frame(Color.White, 0, 0, 0);
             Assert.False(plotter.cam.blackmark_found);
             Assert.Equal(0, plotter.cam.squaresDetected);
-            Frame(Color.Black, 150, 160, 25); // a 2 mm mark: 625 px
+            Frame(Color.Black, 150, 160, 25);
             Assert.False(plotter.cam.blackmark_found);
+            TestHost.Get<CheckBox>(form, "cbBlackmarkFilter").Checked = true; // the 2 mm mark
+            Frame(Color.Black, 150, 160, 25);
+            Assert.True(plotter.cam.blackmark_found);
+            TestHost.Get<CheckBox>(form, "cbBlackmarkDefault").Checked = true;
             Frame(Color.Black, 80, 160, 50);
             Assert.False(plotter.cam.blackmark_found);
             // MARK CLOSE joins a mark split by a thin line; without it the halves are no square.

@@ -107,15 +107,13 @@ namespace FustellatoreBobine
         }
 
         /// <summary>
-        /// Finds the dark squares of the check area whose area lies within the chosen mark
-        /// tolerances and whose colour lies within the calibrated bounds. Returns the first one
+        /// Finds the dark squares of the check area whose area lies within the mark tolerances
+        /// ImpostaTolleranzeBlackmark chose and whose colour lies within the calibrated bounds. Returns the first one
         /// from the top (frame pixels), or an empty rectangle; squaresDetected counts them, and
         /// area_bm holds the found mark's area in pixels.
         /// </summary>
         private Rectangle CercaBlackmark(ClassPlotter.ClassCam f_cam, int[] f_pixel, Rectangle f_area)
         {
-            int min_area = cbBlackmarkFilter.Checked ? objSettingsForm.min_area_2x2 : objSettingsForm.min_area_4x4;
-            int max_area = cbBlackmarkFilter.Checked ? objSettingsForm.max_area_2x2 : objSettingsForm.max_area_4x4;
             int w = f_area.Width, h = f_area.Height;
             bool[] scuro = new bool[f_pixel.Length];
             for (int i = 0; i < f_pixel.Length; i++)
@@ -149,7 +147,7 @@ namespace FustellatoreBobine
                 // A mark lies wholly inside the area, is about as wide as high and fills most
                 // of its bounds.
                 if (min_x == 0 || min_y == 0 || max_x == w - 1 || max_y == h - 1) continue;
-                if (n < min_area || n > max_area) continue;
+                if (n < area_min_blackmark || n > area_max_blackmark) continue;
                 if (Math.Max(lato_x, lato_y) * 10 > Math.Min(lato_x, lato_y) * 13 || n * 10 < lato_x * lato_y * 7) continue;
                 if (!ColoreNeiLimiti(f_cam, r / n, g / n, b / n))
                 {
