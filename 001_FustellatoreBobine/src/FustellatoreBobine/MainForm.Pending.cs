@@ -11,26 +11,6 @@ namespace FustellatoreBobine
             return; // Languages come with issue #3 item 4 (MainForm.Lingua.cs).
         }
 
-        public void CamProcessing(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #7");
-        }
-
-        public void CamInterface(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #7");
-        }
-
-        public void SetCamManualExposure(ClassPlotter f_plotter, bool f_manual)
-        {
-            throw new NotImplementedException("issue #7");
-        }
-
-        public void SwitchLedOnOff(bool f_on)
-        {
-            throw new NotImplementedException("issue #7");
-        }
-
         public void CallCutJob(bool f_series)
         {
             throw new NotImplementedException("issue #9");
