@@ -6,11 +6,6 @@ namespace FustellatoreBobine
     // Members that the first commit calls and that later issues fill; each throws until then.
     public partial class MainForm
     {
-        public void ImpostaLingua()
-        {
-            throw new NotImplementedException("issue #3");
-        }
-
         public void ReleaseResources()
         {
             throw new NotImplementedException("issue #3");
