@@ -31,8 +31,6 @@ namespace FustellatoreBobine
             this.objPadNumberForm = new PadNumberForm();
             this.objIndustry4Form = new Industry4Form();
             this.collezioni_controlli_tabelle = new List<Control.ControlCollection>();
-            this.lista_altri_testi = new string[50];
-            this.lista_controlli = new List<Control>();
             this.ascii_enc = new ASCIIEncoding();
             this.clientData = new byte[1024];
             this.accent_color = Color.FromArgb(0, 122, 204);

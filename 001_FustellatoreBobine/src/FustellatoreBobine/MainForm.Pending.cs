@@ -6,11 +6,6 @@ namespace FustellatoreBobine
     // Members that the first commit calls and that later issues fill; each throws until then.
     public partial class MainForm
     {
-        public void ImpostaLingua()
-        {
-            return; // Languages come with issue #3 item 4 (MainForm.Lingua.cs).
-        }
-
         public void CallCutJob(bool f_series)
         {
             throw new NotImplementedException("issue #9");
