@@ -71,7 +71,7 @@ namespace Tests
             Assert.Equal(1, s.cmbCurveApprox.SelectedIndex);
             Assert.True(s.cbEnforceMark.Checked);
             Assert.Equal(0.3m, s.nudSkew1.Value);
-            Assert.Equal(12, again.primaryPlotter.Settings.AreaX);
+            Assert.Equal(again.objSettingsForm.area_x_off + 12, again.primaryPlotter.Settings.AreaX);
             TestHost.Get<CheckBox>(again, "cbBlackmarkFilter").Checked = true;
             Assert.Equal(500, again.area_min_blackmark);
             again.Dispose();

@@ -151,6 +151,7 @@ namespace FustellatoreBobine
             this.bwCheckLever1_ProgressChanged(this, new ProgressChangedEventArgs(2, null));
             this.bwCheckLever1.RunWorkerAsync();
             if (this.double_plotters) this.bwCheckLever2.RunWorkerAsync();
+            this.bwCam.RunWorkerAsync();
         }
     }
 }
