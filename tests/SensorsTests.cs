@@ -35,7 +35,6 @@ namespace Tests
 
         public void Dispose()
         {
-            form?.modbus_plc?.ClosePort();
             form?.Dispose();
             Directory.SetCurrentDirectory(folder);
             Process.Start("bash", $"\"{devices}\" stop \"{home}\"").WaitForExit();
