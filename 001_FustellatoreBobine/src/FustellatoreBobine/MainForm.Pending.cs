@@ -51,41 +51,6 @@ namespace FustellatoreBobine
             throw new NotImplementedException("issue #7");
         }
 
-        public void CallCutJob(bool f_series)
-        {
-            throw new NotImplementedException("issue #9");
-        }
-
-        public void CutJobProcessing(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #9");
-        }
-
-        public void ReportTaglio(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #9");
-        }
-
-        public void MoveAwayFromMark(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #9");
-        }
-
-        private void bwProcessingCutJob_DoWork(object sender, DoWorkEventArgs e)
-        {
-            throw new NotImplementedException("issue #9");
-        }
-
-        private void bwCutJob_DoWork(object sender, DoWorkEventArgs e)
-        {
-            throw new NotImplementedException("issue #9");
-        }
-
-        private void btnPauseResume_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("issue #9");
-        }
-
         public bool SalvataggioParametriSettings()
         {
             throw new NotImplementedException("issue #10");
