@@ -54,7 +54,6 @@ namespace FustellatoreBobine
                 pl.Speed = Convert.ToInt32(pl.Speed_String);
                 pl.OffX = MmInUnita(pl.tb_off_x.Text);
                 pl.OffY = MmInUnita(pl.tb_off_y.Text);
-                pl.Skew = (double)pl.nud_skew.Value;
                 pl.PdfFile.txt_step_val = MmInUnita(tbStep.Text);
                 if (f_series)
                 {
@@ -65,7 +64,7 @@ namespace FustellatoreBobine
                 pl.move_to_next_blackmark = false;
                 pl.decremento_y_dopo_pausa = false;
                 // The exposure stays as it is while marks are read; the job's end gives it back.
-                if (!cbBlank.Checked) SetCamManualExposure(pl, true);
+                if (!cbBlank.Checked && !cut_test_forza) SetCamManualExposure(pl, true);
                 if (pl.PdfFile.nome_senza_percorso.Length > 0) SalvaSettaggiTaglio(pl);
             }
             bwProcessingCutJob.RunWorkerAsync();
@@ -88,10 +87,10 @@ namespace FustellatoreBobine
                 while (pl.sto_controllando_leva) Module1.Sleep(20);
                 if (pl.UsbHandle == null || !pl.StartupCompleted)
                 {
+                    errore_startup = true;
                     string messaggio = GetStringWithPlotterNum(pl, "COULD NOT START THE PLOTTER " + pl.SerialNumber);
                     WriteLog(messaggio);
-                    Invoke(new Action(() => MessageBox.Show(messaggio, lista_altri_testi[20])));
-                    errore_startup = true;
+                    MessageBox.Show(messaggio, lista_altri_testi[20]);
                     return;
                 }
                 if (!InviaComandoPlotter(pl, "IN;SP1;VS" + pl.Speed / 10 + ";FS" + pl.Force + ";"))
@@ -107,10 +106,11 @@ namespace FustellatoreBobine
                 pl.DeltaY = MmInUnita(pl.DeltaY_String);
                 pl.Blank_DeltaX = MmInUnita(pl.Blank_DeltaX_String);
                 pl.Blank_DeltaY = MmInUnita(pl.Blank_DeltaY_String);
-                pl.DistX = objSettingsForm.cbEnableDistortionFixer.Checked ? Millimetri(pl.DistX_String) : 0;
-                pl.DistY = objSettingsForm.cbEnableDistortionFixer.Checked ? Millimetri(pl.DistY_String) : 0;
-                double rotazione = Millimetri(pl.Rot_String) * Math.PI / 180;
-                pl.Rot = (int)Math.Round(Millimetri(pl.Rot_String));
+                pl.DistX = objSettingsForm.cbEnableDistortionFixer.Checked ? LeggiMm(pl.DistX_String) : 0;
+                pl.DistY = objSettingsForm.cbEnableDistortionFixer.Checked ? LeggiMm(pl.DistY_String) : 0;
+                double rotazione = LeggiMm(pl.Rot_String) * Math.PI / 180;
+                pl.Rot = (int)Math.Round(LeggiMm(pl.Rot_String));
+                pl.Skew = LeggiMm(pl.Skew_String);
                 ClassPdfProc pdf = pl.PdfFile;
                 // The fix scales the layout to the size measured on the print (SetDistortionFix).
                 double sx = 1 + pl.DistX * unita_per_mm / Math.Max(1, pdf.grafica_lunghezza), sy = 1 + pl.DistY * unita_per_mm / Math.Max(1, pdf.grafica_larghezza);
@@ -233,6 +233,7 @@ namespace FustellatoreBobine
                 string messaggio = GetStringWithPlotterNum(f_plotter, "CUT JOB ERROR: " + ex.GetType() + "\r\n" + ex.Message);
                 WriteLog(messaggio);
                 CancelCutJob = true;
+                MessageBox.Show(messaggio, lista_altri_testi[20]);
             }
         }
 
@@ -327,16 +328,10 @@ namespace FustellatoreBobine
             });
         }
 
-        // A number typed with either decimal separator; 0 when it is none.
-        private static double Millimetri(string f_testo)
-        {
-            double.TryParse(f_testo.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out double valore);
-            return valore;
-        }
-
+        // Millimetres typed with either decimal separator, in plotter units.
         private static int MmInUnita(string f_testo)
         {
-            return (int)Math.Round(Millimetri(f_testo) * unita_per_mm);
+            return (int)Math.Round(LeggiMm(f_testo) * unita_per_mm);
         }
     }
 }
