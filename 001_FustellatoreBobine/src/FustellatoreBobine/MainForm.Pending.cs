@@ -11,16 +11,6 @@ namespace FustellatoreBobine
             return; // Languages come with issue #3 item 4 (MainForm.Lingua.cs).
         }
 
-        public void CheckLever(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #4");
-        }
-
-        public void GetDongleDevInst(string f_dongle_sn)
-        {
-            throw new NotImplementedException("issue #4");
-        }
-
         public void CamProcessing(ClassPlotter f_plotter)
         {
             throw new NotImplementedException("issue #7");
@@ -39,26 +29,6 @@ namespace FustellatoreBobine
         public void SwitchLedOnOff(bool f_on)
         {
             throw new NotImplementedException("issue #7");
-        }
-
-        public bool SalvataggioParametriSettings()
-        {
-            throw new NotImplementedException("issue #10");
-        }
-
-        public bool ControlloSettaggiTaglio(ClassPlotter f_plotter, bool f_series)
-        {
-            throw new NotImplementedException("issue #10");
-        }
-
-        public void SalvaDeltaEAbilitazioneSensori(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #10");
-        }
-
-        public void ImpostaTolleranzeBlackmark(bool f_filter)
-        {
-            throw new NotImplementedException("issue #10");
         }
 
         public int ReadTeensy()
