@@ -22,6 +22,8 @@ namespace Tests
         string home;
         MainForm form;
         MainForm.ClassPlotter plotter;
+        // Each text the status bar showed (the lever polling clears it after a job).
+        readonly List<string> statuses = new List<string>();
 
         // The window, its cutter, its camera's frame (white, with the mark or not) and the label
         // open; shown texts are "t<index>".
@@ -33,17 +35,16 @@ namespace Tests
             using (Graphics g = Graphics.FromImage(frame))
             {
                 g.Clear(Color.White);
-                if (f_mark) g.FillRectangle(Brushes.Black, 50, 60, 50, 50);
+                if (f_mark) g.FillRectangle(Brushes.Black, 50, 60, 60, 60);
                 frame.Save(Path.Combine(home, "frame.png"), ImageFormat.Png);
             }
             form = new MainForm();
             plotter = form.primaryPlotter;
+            Control("lblStatus").TextChanged += (s, e) => statuses.Add(((Control)s).Text);
             plotter.UsbHandle = UsbCutter.Open("FB0001");
             plotter.StartupCompleted = true;
             plotter.cam.dev_path = "CAM1";
             form.teensy_mancante = true;
-            form.objSettingsForm.min_area_4x4 = 2000;
-            form.objSettingsForm.max_area_4x4 = 3200;
             foreach (int i in new[] { 3, 4, 5, 10, 12, 13, 14, 18, 20, 32, 33, 38 }) form.lista_altri_testi[i] = "t" + i;
             form.Start_String = "START";
             Control("btnPrint").Text = "START";
@@ -98,7 +99,7 @@ namespace Tests
             Assert.Empty(Run("btnPrint"));
             Assert.Equal(Copy(0).Concat(Copy(1)).Concat(Copy(2)), Cuts());
             Assert.Equal(3, plotter.PdfFile.TagliEffettuati);
-            Assert.Equal("t14", Control("lblStatus").Text);
+            Assert.Equal("t14", statuses.Last(s => s != ""));
             Assert.Equal("3t10", Control("lblCuttingCounter").Text);
             string line = " label.pdf\t\t\t0\t3\t3\t600\t00:00:";
             Assert.StartsWith(line, form.objReportForm.tbReport.Lines[1]);
@@ -131,7 +132,7 @@ namespace Tests
             }));
             int done = plotter.PdfFile.TagliEffettuati;
             Assert.Equal(Enumerable.Range(0, done).SelectMany(Copy), Cuts());
-            Assert.Equal("t13", Control("lblStatus").Text);
+            Assert.Equal("t13", statuses.Last(s => s != ""));
             Assert.StartsWith(" label.pdf\t\t\t0\t" + done + "\t", form.objReportForm.tbReport.Lines[1]);
             Assert.Equal(2, File.ReadAllLines(Directory.GetFiles(form.path_HOME_REPORT).Single()).Length);
             form.Dispose();
