@@ -6,31 +6,6 @@ namespace FustellatoreBobine
     // Members that the first commit calls and that later issues fill; each throws until then.
     public partial class MainForm
     {
-        public void ImpostaLingua()
-        {
-            return; // Languages come with issue #3 item 4 (MainForm.Lingua.cs).
-        }
-
-        public void CamProcessing(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #7");
-        }
-
-        public void CamInterface(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #7");
-        }
-
-        public void SetCamManualExposure(ClassPlotter f_plotter, bool f_manual)
-        {
-            throw new NotImplementedException("issue #7");
-        }
-
-        public void SwitchLedOnOff(bool f_on)
-        {
-            throw new NotImplementedException("issue #7");
-        }
-
         public int ReadTeensy()
         {
             throw new NotImplementedException("issue #11");
