@@ -25,8 +25,7 @@ namespace Tests
         // Each text the status bar showed (the lever polling clears it after a job).
         readonly List<string> statuses = new List<string>();
 
-        // The window, its cutter, its camera's frame (white, with the mark or not) and the label
-        // open; shown texts are "t<index>".
+        // The window, its cutter, its camera's frame (white, with the mark or not) and the label open.
         unsafe void Open(bool f_mark)
         {
             home = TestHost.NewHome();
@@ -35,7 +34,7 @@ namespace Tests
             using (Graphics g = Graphics.FromImage(frame))
             {
                 g.Clear(Color.White);
-                if (f_mark) g.FillRectangle(Brushes.Black, 50, 60, 60, 60);
+                if (f_mark) g.FillRectangle(Brushes.Black, 270, 200, 60, 60); // in the centred check area
                 frame.Save(Path.Combine(home, "frame.png"), ImageFormat.Png);
             }
             form = new MainForm();
@@ -45,9 +44,6 @@ namespace Tests
             plotter.StartupCompleted = true;
             plotter.cam.dev_path = "CAM1";
             form.teensy_mancante = true;
-            foreach (int i in new[] { 3, 4, 5, 10, 12, 13, 14, 18, 20, 32, 33, 38 }) form.lista_altri_testi[i] = "t" + i;
-            form.Start_String = "START";
-            Control("btnPrint").Text = "START";
             string pdf = Path.Combine(home, "label.pdf");
             typeof(OpenPdfTests).GetMethod("WritePdf", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { pdf, Label });
             form.AperturaPDF(plotter, false, pdf);
@@ -55,7 +51,9 @@ namespace Tests
 
         Control Control(string f_name) => TestHost.Get<Control>(form, f_name);
 
-        bool Ended() => !TestHost.Get<BackgroundWorker>(form, "bwCutJob").IsBusy && !TestHost.Get<BackgroundWorker>(form, "bwProcessingCutJob").IsBusy && Control("lblStatus").Text != "t12";
+        string T(int f_index) => form.lista_altri_testi[f_index];
+
+        bool Ended() => !TestHost.Get<BackgroundWorker>(form, "bwCutJob").IsBusy && !TestHost.Get<BackgroundWorker>(form, "bwProcessingCutJob").IsBusy && Control("lblStatus").Text != T(12);
 
         void Click(string f_button) => TestHost.Call(form, f_button + "_Click", Control(f_button), EventArgs.Empty);
 
@@ -99,8 +97,8 @@ namespace Tests
             Assert.Empty(Run("btnPrint"));
             Assert.Equal(Copy(0).Concat(Copy(1)).Concat(Copy(2)), Cuts());
             Assert.Equal(3, plotter.PdfFile.TagliEffettuati);
-            Assert.Equal("t14", statuses.Last(s => s != ""));
-            Assert.Equal("3t10", Control("lblCuttingCounter").Text);
+            Assert.Equal(T(14), statuses.Last(s => s != ""));
+            Assert.Equal("3" + T(10), Control("lblCuttingCounter").Text);
             string line = " label.pdf\t\t\t0\t3\t3\t600\t00:00:";
             Assert.StartsWith(line, form.objReportForm.tbReport.Lines[1]);
             string[] report = File.ReadAllLines(Directory.GetFiles(form.path_HOME_REPORT).Single());
@@ -113,7 +111,7 @@ namespace Tests
         public void ABlankFrameFeedsABoundedSearchThenStopsWithMarkNotFound()
         {
             Open(false);
-            Assert.Equal(new[] { "t38" }, Run("btnPrint"));
+            Assert.Equal(new[] { T(38) }, Run("btnPrint"));
             Assert.Empty(Cuts());
             int fed = File.ReadAllLines(Path.Combine(home, "cutter-FB0001.log")).Where(l => l.StartsWith("@fed{")).Sum(l => int.Parse(l.Substring(5).TrimEnd('}')));
             Assert.InRange(fed, 2800, 2800 + 800);
@@ -127,12 +125,12 @@ namespace Tests
             Assert.Empty(Run("btnPrint", () =>
             {
                 Assert.True(TestHost.PumpUntil(() => plotter.PdfFile.TagliEffettuati >= 2, 30000));
-                Assert.Equal("t3", Control("btnPrint").Text);
+                Assert.Equal(T(3), Control("btnPrint").Text);
                 Click("btnPrint");
             }));
             int done = plotter.PdfFile.TagliEffettuati;
             Assert.Equal(Enumerable.Range(0, done).SelectMany(Copy), Cuts());
-            Assert.Equal("t13", statuses.Last(s => s != ""));
+            Assert.Equal(T(13), statuses.Last(s => s != ""));
             Assert.StartsWith(" label.pdf\t\t\t0\t" + done + "\t", form.objReportForm.tbReport.Lines[1]);
             Assert.Equal(2, File.ReadAllLines(Directory.GetFiles(form.path_HOME_REPORT).Single()).Length);
             form.Dispose();
@@ -170,11 +168,11 @@ namespace Tests
             Assert.Empty(Run("btnPrint", () =>
             {
                 Click("btnPauseResume");
-                Assert.Equal("t5", Control("btnPauseResume").Text);
+                Assert.Equal(T(5), Control("btnPauseResume").Text);
                 TestHost.PumpUntil(() => false, 1500);
                 Assert.Empty(Cuts());
                 Click("btnPauseResume");
-                Assert.Equal("t4", Control("btnPauseResume").Text);
+                Assert.Equal(T(4), Control("btnPauseResume").Text);
             }));
             Assert.Equal(2, plotter.PdfFile.TagliEffettuati);
             Assert.InRange(plotter.PdfFile.time_pause, 1000, 10000);
@@ -189,7 +187,7 @@ namespace Tests
             ((CheckBox)Control("cbDeterminedCutsONOFF")).Checked = true;
             Control("tbCopies").Text = "2";
             plotter.Blank_DeltaY_String = "-2";
-            Assert.Equal(new[] { "t32" }, Run("btnPrint"));
+            Assert.Equal(new[] { T(32) }, Run("btnPrint"));
             Assert.Empty(Cuts());
             plotter.Blank_DeltaY_String = "0";
             Assert.Empty(Run("btnPrint"));
@@ -206,7 +204,7 @@ namespace Tests
             List<string> shown = Run("btnPrint");
             Assert.StartsWith("COULD NOT START THE PLOTTER", Assert.Single(shown));
             Assert.Empty(Cuts());
-            Assert.Equal("START", Control("btnPrint").Text);
+            Assert.Equal(form.Start_String, Control("btnPrint").Text);
             form.Dispose();
         }
     }
