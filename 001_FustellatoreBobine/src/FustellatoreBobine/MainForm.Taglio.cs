@@ -157,7 +157,14 @@ namespace FustellatoreBobine
                 files.ForEach(f => f.time_pause += Module1.clock() - f.time_start_pause);
                 selected_plotters.ForEach(p => p.decremento_y_dopo_pausa = true);
             }
-            if (!CancelCutJob) ControlloSensoriEStampanteInLinea();
+            try
+            {
+                if (!CancelCutJob) ControlloSensoriEStampanteInLinea();
+            }
+            catch (Exception ex)
+            {
+                ErroreTaglio(primaryPlotter, ex);
+            }
             if (CancelCutJob) return;
             if (selected_plotters.Contains(primaryPlotter)) bwCut1.RunWorkerAsync();
             if (selected_plotters.Contains(secondaryPlotter)) bwCut2.RunWorkerAsync();
@@ -230,11 +237,17 @@ namespace FustellatoreBobine
             }
             catch (Exception ex)
             {
-                string messaggio = GetStringWithPlotterNum(f_plotter, "CUT JOB ERROR: " + ex.GetType() + "\r\n" + ex.Message);
-                WriteLog(messaggio);
-                CancelCutJob = true;
-                MessageBox.Show(messaggio, lista_altri_testi[20]);
+                ErroreTaglio(f_plotter, ex);
             }
+        }
+
+        // An error in a cycle is logged and shown, and stops the job.
+        private void ErroreTaglio(ClassPlotter f_plotter, Exception f_ex)
+        {
+            string messaggio = GetStringWithPlotterNum(f_plotter, "CUT JOB ERROR: " + f_ex.GetType() + "\r\n" + f_ex.Message);
+            WriteLog(messaggio);
+            CancelCutJob = true;
+            MessageBox.Show(messaggio, lista_altri_testi[20]);
         }
 
         /// <summary>
