@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using FustellatoreBobine;
@@ -17,20 +19,21 @@ namespace Tests
         string devices = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/devices.sh"));
         MainForm form;
 
-        // The window started where devices.sh holds the Teensy, two serial lines (COM1, COM2) and the PLC.
-        void Start(bool f_plc = false, bool f_teensy = true)
+        // The window started where devices.sh holds the PLC, the Teensy, lines COM1 and COM2, and the cutters.
+        void Start(int f_plotters = 1, bool f_plc = false, bool f_teensy = true)
         {
             home = TestHost.NewHome();
             state = Path.Combine(home, "state.txt");
             File.WriteAllLines(Path.Combine(home, "devices.txt"), new[] { @"USB\VID_04D8&PID_000B\PLC1|USB Serial Device (COM7)",
-                @"USB\VID_16C0&PID_0483\T1|USB Serial Device (COM8)", @"USB\VID_0403&PID_6001\L1|USB Serial Port (COM1)", @"USB\VID_0403&PID_6001\L2|USB Serial Port (COM2)" }.Where(d => f_teensy || !d.Contains("VID_16C0")));
+                @"USB\VID_16C0&PID_0483\T1|USB Serial Device (COM8)", @"USB\VID_0403&PID_6001\L1|USB Serial Port (COM1)", @"USB\VID_0403&PID_6001\L2|USB Serial Port (COM2)",
+                @"USB\VID_0B4D&PID_1121\FB0001|Cutting plotter", @"USB\VID_0B4D&PID_1121\FB0002|Cutting plotter" }
+                .Where(d => (f_teensy || !d.Contains("VID_16C0")) && !d.Contains("FB000" + (f_plotters + 1))));
             Directory.CreateDirectory(Path.Combine(home, "FustellatoreBobine/Data"));
             File.WriteAllText(Path.Combine(home, "FustellatoreBobine/Data/AdvancedSettings.txt"), "_ENABLE PLC: " + (f_plc ? "ON" : "OFF") + "\r\n");
             Process.Start("bash", $"\"{devices}\" start \"{home}\"").WaitForExit();
             Directory.SetCurrentDirectory(home);
             form = new MainForm();
-            form.lista_altri_testi[18] = "t18";
-            form.lista_altri_testi[19] = "t19";
+            IntPtr window = form.Handle; // the sensors' dialogs are invoked on the window's thread
         }
 
         public void Dispose()
@@ -49,53 +52,72 @@ namespace Tests
             }
         }
 
-        bool Within(Func<bool> f_done) => TestHost.PumpUntil(f_done, 3000);
+        bool Within(Func<bool> f_done, int f_milliseconds = 3000) => TestHost.PumpUntil(f_done, f_milliseconds);
 
-        // The sensors' check of one cut cycle in the job's worker, whose progress the window shows.
-        BackgroundWorker Cycle()
+        string T(int f_index) => form.lista_altri_testi[f_index];
+
+        // A series of f_copies (0: until stopped) of a label in blank mode on the plotters found, f_during
+        // while it runs; returns the message boxes shown (answered f_answer).
+        List<string> Job(int f_copies, DialogResult f_answer, Action f_during) => TestHost.AnswerMessageBoxes(f_answer, () =>
         {
-            BackgroundWorker worker = new BackgroundWorker { WorkerReportsProgress = true };
-            worker.ProgressChanged += (ProgressChangedEventHandler)Delegate.CreateDelegate(typeof(ProgressChangedEventHandler), form, "bwCutJob_ProgressChanged");
-            worker.DoWork += (s, e) => form.ControlloSensoriEStampanteInLinea();
-            TestHost.Set(form, "bwCutJob", worker);
-            IntPtr window = form.Handle; // the dialogs are invoked on the window's thread
-            worker.RunWorkerAsync();
-            return worker;
+            string pdf = Path.Combine(home, "label.pdf");
+            typeof(OpenPdfTests).GetMethod("WritePdf", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { pdf, "1 0 1 RG 57 34 m 113 34 l 113 62 l 57 62 l h S\n" });
+            TestHost.Get<CheckBox>(form, "cbSecondaryPlotter").Checked = form.double_plotters;
+            foreach (MainForm.ClassPlotter plotter in form.selected_plotters) form.AperturaPDF(plotter, false, pdf);
+            TestHost.Get<CheckBox>(form, "cbBlank").Checked = true;
+            TestHost.Get<CheckBox>(form, "cbDeterminedCutsONOFF").Checked = f_copies > 0;
+            TestHost.Get<TextBox>(form, "tbCopies").Text = f_copies.ToString();
+            TestHost.Call(form, "btnPrint_Click", form, EventArgs.Empty);
+            f_during();
+            Assert.True(Within(() => !Busy("bwCutJob") && !Busy("bwProcessingCutJob") && TestHost.Get<Label>(form, "lblStatus").Text != T(12), 30000));
+        });
+
+        bool Busy(string f_worker) => TestHost.Get<BackgroundWorker>(form, f_worker).IsBusy;
+
+        int Cuts => form.primaryPlotter.PdfFile.TagliEffettuati;
+
+        // Checks that the job holds before its first label for a while.
+        void Holds()
+        {
+            Within(() => false, 2500);
+            Assert.Equal(0, Cuts);
+            Assert.True(Busy("bwCutJob"));
         }
 
         [Fact]
-        public void ADancerLineSetsTheHeightAndBeyondItsLimitsInSyncTheAlarmThatStopsTheJob()
+        public void ADancerLineSetsTheHeightAndWithTwoPlottersInSyncBeyondItsLimitsTheAlarmStopsTheJob()
         {
-            Start();
-            Send("COM1", "250\r\n");
-            Assert.True(Within(() => form.dancer_height_val == 150));
-            Assert.Same(TestHost.Get<SerialPort>(form, "serialPort1"), form.dancer_serial_port);
+            Start(2);
             Send("COM1", "300\r\n");
             Assert.True(Within(() => form.dancer_height_val == 200));
+            Assert.Same(TestHost.Get<SerialPort>(form, "serialPort1"), form.dancer_serial_port);
             Assert.False(form.dancer_alarm);
-            form.sync_dancer = true;
-            Send("COM1", "120\r\n");
-            Assert.True(Within(() => form.dancer_alarm));
-            Assert.Equal(new[] { form.dancer_alarm_string }, TestHost.AnswerMessageBoxes(DialogResult.OK,
-                () => TestHost.Call(form, "bwCutJob_ProgressChanged", form, new ProgressChangedEventArgs(0, null))));
-            Assert.True(form.CancelCutJob);
+            Send("COM1", "250\r\n");
+            Assert.True(Within(() => form.dancer_height_val == 150));
+            Assert.Equal(new[] { form.dancer_alarm_string }, Job(0, DialogResult.OK, () =>
+            {
+                Assert.True(Within(() => Cuts >= 2, 10000));
+                Send("COM1", "120\r\n");
+            }));
+            Assert.True(form.dancer_alarm); // and the series without a number of copies ended
             Send("COM1", "200\r\n");
             Assert.True(Within(() => !form.dancer_alarm));
         }
 
         [Fact]
-        public void APrinterStopHoldsTheCycleWithThePrinterTextUntilTheStartString()
+        public void APrinterStopHoldsTheJobWithThePrinterTextUntilTheStartString()
         {
             Start(f_teensy: false);
-            form.lista_altri_testi[37] = "t37";
             Send("COM2", "PRINTER STOP\r\n");
             Assert.True(Within(() => form.printer_issues));
-            BackgroundWorker cycle = Cycle();
-            Assert.False(TestHost.PumpUntil(() => !cycle.IsBusy, 1000));
-            Assert.Equal("t37", TestHost.Get<Label>(form, "lblStatus").Text);
-            Send("COM2", "PRINTER START\r\n");
-            Assert.True(Within(() => !cycle.IsBusy));
+            Assert.Empty(Job(2, DialogResult.OK, () =>
+            {
+                Holds();
+                Assert.Equal(T(37), TestHost.Get<Label>(form, "lblStatus").Text);
+                Send("COM2", "PRINTER START\r\n");
+            }));
             Assert.False(form.printer_issues);
+            Assert.Equal(2, Cuts);
         }
 
         [Fact]
@@ -119,32 +141,27 @@ namespace Tests
         {
             Start();
             Assert.False(form.teensy_mancante);
-            File.WriteAllText(state, "paper=0\nprinter=1\n");
-            Assert.Equal(0, form.ReadTeensy());
-            File.WriteAllText(state, "paper=1\nprinter=0\n");
-            Assert.Equal(2, form.ReadTeensy());
-            File.WriteAllText(state, "paper=1\nprinter=1\n");
-            Assert.Equal(1, form.ReadTeensy());
+            Func<string, int> read = f => { File.WriteAllText(state, f); return form.ReadTeensy(); };
+            Assert.Equal(new[] { 0, 2, 1 }, new[] { "paper=0", "printer=0", "paper=1" }.Select(read));
             form.sensors_serial_port.Close();
             Assert.Equal(-1, form.ReadTeensy());
             Assert.Contains("COULD NOT READ THE TEENSY", File.ReadAllText(Directory.GetFiles(form.path_Log).Single()));
         }
 
         [Fact]
-        public void PaperEndHoldsTheCycleWithTheMaterialEndedDialogAndPaperBackResumesIt()
+        public void PaperEndHoldsTheJobWithTheMaterialEndedDialogAndPaperBackResumesIt()
         {
             Start();
             form.objSettingsForm.cbSensors.Checked = true;
             File.WriteAllText(state, "paper=0\n");
-            BackgroundWorker cycle = null;
-            Assert.Contains("t19", TestHost.AnswerMessageBoxes(DialogResult.Yes, () =>
+            Assert.Contains(T(19), Job(3, DialogResult.Yes, () =>
             {
-                cycle = Cycle();
-                Assert.False(TestHost.PumpUntil(() => !cycle.IsBusy, 4500));
+                Holds();
+                Assert.True(form.paper_missing);
                 File.WriteAllText(state, "paper=1\n");
-                Assert.True(TestHost.PumpUntil(() => !cycle.IsBusy, 5000));
             }));
-            Assert.False(form.paper_missing || form.CancelCutJob);
+            Assert.Equal(3, Cuts);
+            Assert.False(form.paper_missing);
         }
 
         [Fact]
@@ -153,30 +170,24 @@ namespace Tests
             Start();
             form.objSettingsForm.cbSensors.Checked = true;
             File.WriteAllText(state, "paper=0\n");
-            Assert.Equal(new[] { "t19" }, TestHost.AnswerMessageBoxes(DialogResult.No, () =>
-            {
-                BackgroundWorker cycle = Cycle();
-                Assert.True(TestHost.PumpUntil(() => !cycle.IsBusy, 5000));
-            }));
-            Assert.True(form.CancelCutJob && form.paper_missing);
+            Assert.Equal(new[] { T(19) }, Job(3, DialogResult.No, () => { }));
+            Assert.Equal(0, Cuts); // of 3
         }
 
         [Fact]
-        public void ThePlcAlarmSwitchesThePlcOffAndHoldsTheCycleUntilItClears()
+        public void ThePlcAlarmSwitchesThePlcOffAndHoldsTheJobUntilItClears()
         {
-            Start(true);
+            Start(f_plc: true);
             File.WriteAllText(state, "plc_alarm=1\n");
-            BackgroundWorker cycle = null;
-            Assert.Contains("t19", TestHost.AnswerMessageBoxes(DialogResult.Yes, () =>
+            Assert.Contains(T(19), Job(2, DialogResult.Yes, () =>
             {
-                cycle = Cycle();
-                Assert.False(TestHost.PumpUntil(() => !cycle.IsBusy, 1500));
+                Holds();
                 Assert.Contains("plc_on=0", File.ReadAllText(state));
                 File.WriteAllText(state, "plc_alarm=0\n");
-                Assert.True(TestHost.PumpUntil(() => !cycle.IsBusy, 3000));
             }));
             Assert.Contains("plc_on=1", File.ReadAllText(state));
-            Assert.False(form.paper_missing || form.CancelCutJob);
+            Assert.Equal(2, Cuts);
+            Assert.False(form.paper_missing);
         }
     }
 }

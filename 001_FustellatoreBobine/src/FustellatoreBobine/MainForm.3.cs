@@ -140,7 +140,7 @@ namespace FustellatoreBobine
                 lblStatus.Text = lista_altri_testi[37];
             else
             {
-                if (dancer_alarm == true && messaggio_dancer_alarm_aperto == false)
+                if (dancer_alarm == true && messaggio_dancer_alarm_aperto == false && !CancelCutJob)
                 {
                     // The flag blocks a second dancer alarm box while this modal one is open.
                     // Progress events that arrive meanwhile fall through to the other branches.

@@ -192,7 +192,7 @@ namespace FustellatoreBobine
                     InviaComandoPlotter(f_plotter, prova);
                     return;
                 }
-                if (sync_dancer && f_plotter == primaryPlotter && dancer_height_val < dancer_low_thresh)
+                if (sync_dancer && f_plotter == primaryPlotter && dancer_serial_port != null && dancer_height_val < dancer_low_thresh)
                 {
                     f_plotter.attesa_ballerina = true;
                     f_plotter.dancer_counter++;
