@@ -196,36 +196,6 @@ namespace FustellatoreBobine
             throw new NotImplementedException("issue #12");
         }
 
-        public JobFileData GetJobFileInfo(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #13");
-        }
-
-        public void UpdateFileStatus(ClassPlotter f_plotter, string f_status)
-        {
-            throw new NotImplementedException("issue #13");
-        }
-
-        public void ImpostoServerStringToSendJobEnded(ClassPlotter f_plotter, string f_status)
-        {
-            throw new NotImplementedException("issue #13");
-        }
-
-        public void UpdateServerSettings()
-        {
-            throw new NotImplementedException("issue #13");
-        }
-
-        public void Industry4Server_Start()
-        {
-            throw new NotImplementedException("issue #13");
-        }
-
-        private void bwContactServer_DoWork(object sender, DoWorkEventArgs e)
-        {
-            throw new NotImplementedException("issue #13");
-        }
-
         private void userManualToolStripMenuItem_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException("issue #14");

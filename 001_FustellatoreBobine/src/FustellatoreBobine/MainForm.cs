@@ -189,11 +189,9 @@ namespace FustellatoreBobine
 												do
 												{
 													JobFileData JobFileDatum = filesEnumerator.Current;
-													// The shift uses Current.Files.Count, which grows
-													// with each Add. With 2 files already stored,
-													// incoming orders 1 and 2 become 2+1=3 and then
-													// 3+2=5.
-													JobFileDatum.Order = Current.Files.Count + JobFileDatum.Order;
+													// Incoming files follow the stored ones in turn:
+													// with 2 stored, orders 1 and 2 become 3 and 4.
+													JobFileDatum.Order = Current.Files.Count + 1;
 													Current.Files.Add(JobFileDatum);
 												}
 												while (filesEnumerator.MoveNext());
