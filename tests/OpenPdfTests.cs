@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using FustellatoreBobine;
@@ -25,26 +24,6 @@ namespace Tests
             + "25 40 m 27 40 l 27 44 l 29 44 l 29 46 l 25 46 l h f 30 40 12 1.5 re f\n"
             + "[2 2] 0 d 20 5 m 70 5 l S\n";
 
-        static string WritePdf(string f_path, string f_content)
-        {
-            string[] objects = { "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 283 170] /Contents 4 0 R >>",
-                "<< /Length " + f_content.Length + " >>\nstream\n" + f_content + "\nendstream" };
-            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
-            List<int> offsets = new List<int>();
-            for (int i = 0; i < objects.Length; i++)
-            {
-                offsets.Add(pdf.Length);
-                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
-            }
-            int xref = pdf.Length;
-            pdf.Append("xref\n0 5\n0000000000 65535 f \n");
-            foreach (int offset in offsets) pdf.Append(offset.ToString("D10")).Append(" 00000 n \n");
-            pdf.Append("trailer\n<< /Size 5 /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
-            File.WriteAllText(f_path, pdf.ToString());
-            return f_path;
-        }
-
         static List<int[]> Points(string f_hpgl)
         {
             List<int[]> points = new List<int[]>();
@@ -60,7 +39,7 @@ namespace Tests
         public void LabelOpensIntoFiguresMarkCutFromTheMarkAndPreviewThenReopensAfterANewStart()
         {
             string home = TestHost.NewHome();
-            string pdf_path = WritePdf(Path.Combine(home, "label.pdf"), Label);
+            string pdf_path = TestHost.WritePdf(Path.Combine(home, "label.pdf"), Label);
             MainForm form = new MainForm();
             // The user's default set cuts closed figures from 0.5 mm before their start.
             XmlDocument settings = new XmlDocument();

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -24,6 +25,29 @@ namespace Tests
             File.WriteAllText(Path.Combine(dir, "devices.txt"), "");
             File.WriteAllText(Path.Combine(dir, "state.txt"), "");
             return dir;
+        }
+
+        /// <summary>
+        /// Writes a one-page PDF (283 x 170 points) whose page draws f_content; returns f_path.
+        /// </summary>
+        public static string WritePdf(string f_path, string f_content)
+        {
+            string[] objects = { "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 283 170] /Contents 4 0 R >>",
+                "<< /Length " + f_content.Length + " >>\nstream\n" + f_content + "\nendstream" };
+            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
+            List<int> offsets = new List<int>();
+            for (int i = 0; i < objects.Length; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append("xref\n0 5\n0000000000 65535 f \n");
+            foreach (int offset in offsets) pdf.Append(offset.ToString("D10")).Append(" 00000 n \n");
+            pdf.Append("trailer\n<< /Size 5 /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            File.WriteAllText(f_path, pdf.ToString());
+            return f_path;
         }
 
         public static object Call(object f_target, string f_name, params object[] f_args)

@@ -1,3 +1,10 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using ZXing;
+using ZXing.Common;
+
 namespace DmtxReaderLib
 {
     /// <summary>
@@ -15,6 +22,49 @@ namespace DmtxReaderLib
             this.error_msg = string.Empty;
             this.check_dmtx_busy = false;
             this.dmtx_folder_path = string.Empty;
+        }
+
+        /// <summary>
+        /// Decodes the Data Matrix code of a frame from f_grab, grabbing again up to f_retries
+        /// times while none is read. Returns its text, or null with error_msg set; with
+        /// f_save_preview the last frame is then saved in dmtx_folder_path and named in error_msg.
+        /// check_dmtx_busy holds while it reads.
+        /// </summary>
+        public string ReadCode(Func<Bitmap> f_grab, int f_retries, bool f_save_preview)
+        {
+            this.check_dmtx_busy = true;
+            this.error_msg = string.Empty;
+            Bitmap frame = null;
+            try
+            {
+                BarcodeReader reader = new BarcodeReader();
+                reader.Options = new DecodingOptions { PossibleFormats = new List<BarcodeFormat> { BarcodeFormat.DATA_MATRIX }, TryHarder = true };
+                for (int i = 0; i <= Math.Max(0, f_retries); i++)
+                {
+                    if (frame != null) frame.Dispose();
+                    frame = f_grab();
+                    Result result = frame == null ? null : reader.Decode(frame);
+                    if (result != null && result.Text.Trim().Length > 0)
+                        return result.Text.Trim();
+                }
+                this.error_msg = frame == null ? "NO CAMERA FRAME" : "NO DATA MATRIX CODE READ";
+                if (f_save_preview && frame != null)
+                {
+                    string preview = this.dmtx_folder_path + "BarcodeError " + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss-fff") + ".png";
+                    frame.Save(preview, ImageFormat.Png);
+                    this.error_msg += "\r\n" + preview;
+                }
+            }
+            catch (Exception ex)
+            {
+                this.error_msg = "DATA MATRIX READ ERROR: " + ex.GetType() + "\r\n" + ex.Message;
+            }
+            finally
+            {
+                if (frame != null) frame.Dispose();
+                this.check_dmtx_busy = false;
+            }
+            return null;
         }
     }
 }

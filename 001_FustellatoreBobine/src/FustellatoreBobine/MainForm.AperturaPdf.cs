@@ -15,7 +15,8 @@ namespace FustellatoreBobine
         /// Opens a PDF for a plotter (with f_open_last_job, the one named in path_nome_lastjob):
         /// its DXF, cut commands and preview are written beside the data files and its cut settings
         /// loaded. A file that is no PDF gives the same message as btnOpen_Click and changes nothing.
-        /// f_barcode_file (QR mode) leaves the last job and the buttons as they are.
+        /// f_barcode_file (QR mode) leaves the last job and the buttons as they are and, with BARCODE
+        /// REFRESH DEFAULT ADV PARAMS, takes the default set's cut settings instead of the file's.
         /// </summary>
         public void AperturaPDF(ClassPlotter f_plotter, bool f_open_last_job, string f_path_pdf, bool f_barcode_file)
         {
@@ -57,7 +58,7 @@ namespace FustellatoreBobine
                 }
                 ClassPdfProc file = f_plotter.PdfFile;
                 file.apertura_pdf_in_corso = true;
-                CaricaSettaggiTaglio(f_plotter, false);
+                CaricaSettaggiTaglio(f_plotter, f_barcode_file && barcode_refresh_default_adv_params);
                 if (nuovo)
                 {
                     file.ScriviDxf(objSettingsForm.cmbCurveApprox.SelectedIndex);

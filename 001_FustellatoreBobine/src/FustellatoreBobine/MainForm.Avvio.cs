@@ -112,6 +112,7 @@ namespace FustellatoreBobine
             {
                 Directory.CreateDirectory(cartella);
             }
+            Directory.CreateDirectory(this.primaryPlotter.BarcodeReader.dmtx_folder_path = this.secondaryPlotter.BarcodeReader.dmtx_folder_path = this.path_HOME + "Barcode/");
             CopiaFileMancanti(Path.Combine(programma, "data"), this.path_HOME);
             this.ImpostaPercorsiDati();
         }

@@ -81,11 +81,6 @@ namespace FustellatoreBobine
             throw new NotImplementedException("issue #11");
         }
 
-        public void CheckDmtx(ClassPlotter f_plotter)
-        {
-            throw new NotImplementedException("issue #12");
-        }
-
         public JobFileData GetJobFileInfo(ClassPlotter f_plotter)
         {
             throw new NotImplementedException("issue #13");
