@@ -31,8 +31,6 @@ namespace FustellatoreBobine
             this.objPadNumberForm = new PadNumberForm();
             this.objIndustry4Form = new Industry4Form();
             this.collezioni_controlli_tabelle = new List<Control.ControlCollection>();
-            this.lista_altri_testi = new string[50];
-            this.lista_controlli = new List<Control>();
             this.ascii_enc = new ASCIIEncoding();
             this.clientData = new byte[1024];
             this.accent_color = Color.FromArgb(0, 122, 204);
@@ -57,6 +55,9 @@ namespace FustellatoreBobine
             this.LeggiImpostazioniAvanzate();
             this.TrovaDispositivi();
 
+            // The check area starts centred in the camera frame.
+            this.objSettingsForm.area_x_off = (this.primaryPlotter.cam.res_width - 150) / 2;
+            this.objSettingsForm.area_y_off = (this.primaryPlotter.cam.res_height - 200) / 2;
             this.CollegaPlotter(this.primaryPlotter, true);
             this.CollegaPlotter(this.secondaryPlotter, false);
             this.CollegaGestori();
@@ -64,6 +65,7 @@ namespace FustellatoreBobine
             this.CreaSettaggiTaglioDefault();
             this.ImpostaLingua();
             this.CaricaDeltaEAbilitazioneSensori(this.primaryPlotter);
+            if (this.double_plotters) this.CaricaDeltaEAbilitazioneSensori(this.secondaryPlotter);
             this.old_form_width = this.Size.Width;
             this.cbPrimaryPlotter.Checked = true;
             this.Load += this.MainForm_Load;
@@ -170,6 +172,9 @@ namespace FustellatoreBobine
                 this.path_HOME_DATA = this.ImpostazioneAvanzata("DATA PATH", this.path_HOME_DATA).Replace("%", " ");
                 this.path_HOME_REPORT = this.ImpostazioneAvanzata("REPORT PATH", this.path_HOME_REPORT).Replace("%", " ");
                 this.developer_mode = this.ImpostazioneAvanzata("DEVELOPER MODE", "OFF") == "ON";
+                this.led_light = Convert.ToInt32(this.ImpostazioneAvanzata("LED LIGHT", "9"));
+                this.mark_threshold_value = Convert.ToInt32(this.ImpostazioneAvanzata("MARK THRESHOLD VALUE", "4"));
+                this.mark_close = this.ImpostazioneAvanzata("MARK CLOSE", "ON") == "ON";
                 this.cut_delay = Convert.ToInt32(this.ImpostazioneAvanzata("CUT DELAY", "0"));
                 this.sync_cut_thresh = Convert.ToInt32(this.ImpostazioneAvanzata("SYNC CUT LENGTH", "160"));
                 this.cut_acc = Convert.ToInt32(this.ImpostazioneAvanzata("CUT ACCELERATION", "3"));
@@ -234,6 +239,8 @@ namespace FustellatoreBobine
             f_plotter.Settings.tb_area_y = f_primario ? s.tbAreaY1 : s.tbAreaY2;
             f_plotter.Settings.tb_area_width = f_primario ? s.tbAreaWidth1 : s.tbAreaWidth2;
             f_plotter.Settings.tb_area_height = f_primario ? s.tbAreaHeight1 : s.tbAreaHeight2;
+            f_plotter.Settings.AreaX = s.area_x_off;
+            f_plotter.Settings.AreaY = s.area_y_off;
             f_plotter.Settings.AreaWidth = 150;
             f_plotter.Settings.AreaHeight = 200;
             f_plotter.cam.btnColorCal = f_primario ? this.btnColorCal1 : this.btnColorCal2;
@@ -329,7 +336,7 @@ namespace FustellatoreBobine
 
         /// <summary>
         /// Frees what the window holds outside the managed heap: its components, the plotters'
-        /// native command buffers and the serial ports.
+        /// native command buffers, the serial ports, the PLC link and the cameras.
         /// </summary>
         public unsafe void ReleaseResources()
         {
@@ -347,6 +354,11 @@ namespace FustellatoreBobine
             foreach (System.IO.Ports.SerialPort porta in new System.IO.Ports.SerialPort[] { this.sensors_serial_port, this.dancer_serial_port })
             {
                 if (porta != null && porta.IsOpen) porta.Close();
+            }
+            if (this.modbus_plc != null) this.modbus_plc.ClosePort();
+            foreach (StatoCam stato in this.stati_cam.Values)
+            {
+                if (stato.camera != null) stato.camera.Close();
             }
         }
     }
