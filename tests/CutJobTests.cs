@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CutterUsb;
@@ -45,7 +44,7 @@ namespace Tests
             plotter.cam.dev_path = "CAM1";
             form.teensy_mancante = true;
             string pdf = Path.Combine(home, "label.pdf");
-            typeof(OpenPdfTests).GetMethod("WritePdf", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { pdf, Label });
+            TestHost.WritePdf(pdf, Label);
             form.AperturaPDF(plotter, false, pdf);
         }
 

@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
+using CutterUsb;
 using FustellatoreBobine;
 using Xunit;
 using ZXing;
@@ -14,38 +17,54 @@ namespace Tests
 {
     public class QrModeTests
     {
+        // A black 4 mm mark at 10,10 mm and a magenta 20 x 10 mm label outline at 20,12 mm.
         const string Label = "2.834645669 0 0 2.834645669 0 0 cm\n0 0 0 rg 10 10 4 4 re f\n1 0 1 RG 0.3 w 20 12 m 40 12 l 40 22 l 20 22 l h S\n";
         string home;
         MainForm form;
+        MainForm.ClassPlotter plotter;
 
-        // The window with its camera's frame: white, a black mark and, with f_code, a Data Matrix
-        // code beside it; the barcode folder holds label.pdf.
-        void Open(string f_code)
+        // The window in QR mode with its cutter and camera. The frame: white, the mark in the
+        // centred check area and, with f_code, a Data Matrix code beside it. The barcode folder
+        // holds label.pdf.
+        unsafe void Open(string f_code)
         {
             home = TestHost.NewHome();
-            File.WriteAllText(Path.Combine(home, "devices.txt"), "CAM1|Camera|frame.png\n");
+            File.WriteAllText(Path.Combine(home, "devices.txt"), "USB\\VID_0B4D&PID_1121\\FB0001|Cutting plotter\nCAM1|Camera|frame.png\n");
             using (Bitmap frame = new Bitmap(640, 480))
             using (Graphics g = Graphics.FromImage(frame))
             {
                 g.Clear(Color.White);
-                g.FillRectangle(Brushes.Black, 50, 60, 50, 50);
+                g.FillRectangle(Brushes.Black, 270, 200, 60, 60);
                 if (f_code != null)
                 {
-                    BarcodeWriter writer = new BarcodeWriter { Format = BarcodeFormat.DATA_MATRIX, Options = new EncodingOptions { Width = 160, Height = 160, Margin = 0 } };
-                    using (Bitmap code = writer.Write(f_code)) g.DrawImage(code, 300, 150);
+                    BarcodeWriter writer = new BarcodeWriter { Format = BarcodeFormat.DATA_MATRIX, Options = new EncodingOptions { Width = 120, Height = 120, Margin = 0 } };
+                    using (Bitmap code = writer.Write(f_code)) g.DrawImage(code, 480, 40);
                 }
                 frame.Save(Path.Combine(home, "frame.png"), ImageFormat.Png);
             }
             form = new MainForm();
-            form.primaryPlotter.cam.dev_path = "CAM1";
-            TestHost.WritePdf(form.primaryPlotter.BarcodeReader.dmtx_folder_path + "label.pdf", Label);
+            plotter = form.primaryPlotter;
+            plotter.UsbHandle = UsbCutter.Open("FB0001");
+            plotter.StartupCompleted = true;
+            plotter.cam.dev_path = "CAM1";
+            form.teensy_mancante = true;
+            form.objSettingsForm.cbQrMode.Checked = true;
+            TestHost.WritePdf(plotter.BarcodeReader.dmtx_folder_path + "label.pdf", Label);
         }
 
+        Control Control(string f_name) => TestHost.Get<Control>(form, f_name);
+
+        void Click(string f_button) => TestHost.Call(form, f_button + "_Click", Control(f_button), EventArgs.Empty);
+
+        bool Ended() => !TestHost.Get<BackgroundWorker>(form, "bwCutJob").IsBusy && !TestHost.Get<BackgroundWorker>(form, "bwProcessingCutJob").IsBusy && Control("btnPrint").Text == form.Start_String;
+
+        string[] Cuts() => File.Exists(Path.Combine(home, "cutter-FB0001.cut")) ? File.ReadAllLines(Path.Combine(home, "cutter-FB0001.cut")) : new string[0];
+
         [Fact]
-        public void TheCodeBesideTheLabelOpensItsFileWithTheDefaultForce()
+        public void StartInQrModeCutsTheLabelsOfTheFileTheCodeNamesWithTheForceOnScreen()
         {
             Open("label");
-            // The file has its own saved set (force 20); the default set's force is used in QR mode.
+            // The file's own saved set cuts at force 20; in QR mode the force on screen is used.
             string path = form.path_HOME_DATA + "SavedSettings.xml";
             XmlDocument settings = new XmlDocument();
             settings.Load(path);
@@ -53,34 +72,46 @@ namespace Tests
             own["tbForce1"].InnerText = "20";
             own["Name"].InnerText = "label";
             settings.Save(path);
-            string default_force = settings.LastChild.FirstChild["tbForce1"].InnerText;
+            plotter.tb_force.Text = "7";
 
-            IntPtr handle = form.Handle;
-            BackgroundWorker worker = TestHost.Get<BackgroundWorker>(form, "bwCheckDmtx1");
-            worker.RunWorkerAsync();
-            Assert.True(TestHost.PumpUntil(() => !worker.IsBusy, 20000));
-            Assert.Equal("", form.primaryPlotter.BarcodeReader.error_msg);
-            Assert.Equal(form.primaryPlotter.BarcodeReader.dmtx_folder_path + "label.pdf", form.primaryPlotter.PdfFile.path_PDF);
-            Assert.Equal(form.path_HOME + "Barcode/", form.primaryPlotter.BarcodeReader.dmtx_folder_path);
-            Assert.Equal("label.pdf", form.primaryPlotter.barcode_file_name);
-            Assert.Equal(1, form.primaryPlotter.PdfFile.numero_figure);
-            Assert.Equal(default_force, form.primaryPlotter.tb_force.Text);
-            Assert.NotEqual("20", default_force);
+            Assert.Empty(TestHost.AnswerMessageBoxes(DialogResult.OK, () =>
+            {
+                Click("btnPrint");
+                Assert.True(TestHost.PumpUntil(() => plotter.PdfFile.TagliEffettuati >= 2, 30000));
+                Click("btnPrint");
+                Assert.True(TestHost.PumpUntil(Ended, 30000));
+                plotter.interrompi_controllo_leva = true;
+            }));
+            Assert.Equal(plotter.BarcodeReader.dmtx_folder_path + "label.pdf", plotter.PdfFile.path_PDF);
+            Assert.Equal(form.path_HOME + "Barcode/", plotter.BarcodeReader.dmtx_folder_path);
+            Assert.Equal("label.pdf", plotter.barcode_file_name);
+            Assert.Equal("", plotter.BarcodeReader.error_msg);
+            // Each label's outline is four cuts; the cutter was started again at force 7 for the file.
+            Assert.Equal(4 * plotter.PdfFile.TagliEffettuati, Cuts().Length);
+            List<string> log = File.ReadAllLines(Path.Combine(home, "cutter-FB0001.log")).ToList();
+            Assert.Equal("FS7", log.Last(l => l.StartsWith("FS")));
+            Assert.DoesNotContain("FS20", log);
+            Assert.Equal("7", plotter.tb_force.Text);
             form.Dispose();
         }
 
         [Fact]
-        public void AnUnreadableCodeSetsItsErrorAfterTheRetriesAndSavesThePreview()
+        public void AnUnreadableCodeStopsTheJobWithItsErrorAfterTheRetriesAndSavesThePreview()
         {
             Open(null);
             form.save_barcode_error_preview = true;
-            form.CheckDmtx(form.primaryPlotter);
-            Assert.StartsWith("NO DATA MATRIX CODE READ\r\n" + form.primaryPlotter.BarcodeReader.dmtx_folder_path + "BarcodeError ", form.primaryPlotter.BarcodeReader.error_msg);
-            Assert.False(form.primaryPlotter.BarcodeReader.check_dmtx_busy);
-            string preview = Assert.Single(Directory.GetFiles(form.primaryPlotter.BarcodeReader.dmtx_folder_path, "*.png"));
-            using (Bitmap saved = new Bitmap(preview)) Assert.Equal(Color.Black.ToArgb(), saved.GetPixel(60, 70).ToArgb());
-            Assert.Equal("", form.primaryPlotter.barcode_file_name);
-            Assert.Equal("", form.primaryPlotter.PdfFile.path_PDF ?? "");
+            List<string> shown = TestHost.AnswerMessageBoxes(DialogResult.OK, () =>
+            {
+                Click("btnPrint");
+                Assert.True(TestHost.PumpUntil(Ended, 30000));
+                plotter.interrompi_controllo_leva = true;
+            });
+            string preview = Assert.Single(Directory.GetFiles(plotter.BarcodeReader.dmtx_folder_path, "*.png"));
+            Assert.Equal(new[] { "BARCODE READING ERROR:\r\nNO DATA MATRIX CODE READ\r\n" + preview }, shown);
+            Assert.False(plotter.BarcodeReader.check_dmtx_busy);
+            using (Bitmap saved = new Bitmap(preview)) Assert.Equal(Color.Black.ToArgb(), saved.GetPixel(300, 230).ToArgb());
+            Assert.Empty(Cuts());
+            Assert.Equal("", plotter.barcode_file_name);
             form.Dispose();
         }
 
@@ -88,9 +119,9 @@ namespace Tests
         public void ACodeNamingNoFileGivesItsErrorAndOpensNothing()
         {
             Open("other");
-            form.CheckDmtx(form.primaryPlotter);
-            Assert.Equal("NO FILE FOR CODE \"other\" IN " + form.primaryPlotter.BarcodeReader.dmtx_folder_path, form.primaryPlotter.BarcodeReader.error_msg);
-            Assert.Equal("", form.primaryPlotter.PdfFile.path_PDF ?? "");
+            form.CheckDmtx(plotter);
+            Assert.Equal("NO FILE FOR CODE \"other\" IN " + plotter.BarcodeReader.dmtx_folder_path, plotter.BarcodeReader.error_msg);
+            Assert.Equal("", plotter.PdfFile.path_PDF ?? "");
             form.Dispose();
         }
     }

@@ -43,9 +43,8 @@ namespace DmtxReaderLib
                 {
                     if (frame != null) frame.Dispose();
                     frame = f_grab();
-                    Result result = frame == null ? null : reader.Decode(frame);
-                    if (result != null && result.Text.Trim().Length > 0)
-                        return result.Text.Trim();
+                    string text = frame == null ? null : Decode(reader, frame);
+                    if (text != null) return text;
                 }
                 this.error_msg = frame == null ? "NO CAMERA FRAME" : "NO DATA MATRIX CODE READ";
                 if (f_save_preview && frame != null)
@@ -63,6 +62,24 @@ namespace DmtxReaderLib
             {
                 if (frame != null) frame.Dispose();
                 this.check_dmtx_busy = false;
+            }
+            return null;
+        }
+
+        // The reader looks for a code from the middle of what it is given, so the code beside the
+        // label is also looked for in squares of half the frame's height, half a square apart.
+        private static string Decode(BarcodeReader f_reader, Bitmap f_frame)
+        {
+            LuminanceSource source = new BitmapLuminanceSource(f_frame);
+            int w = f_frame.Width, h = f_frame.Height, side = Math.Min(w, h) / 2, step = Math.Max(1, side / 2);
+            List<Rectangle> windows = new List<Rectangle> { new Rectangle(0, 0, w, h) };
+            for (int y = 0; y < h - side + step; y += step)
+                for (int x = 0; x < w - side + step; x += step)
+                    windows.Add(new Rectangle(Math.Min(x, w - side), Math.Min(y, h - side), side, side));
+            foreach (Rectangle r in windows)
+            {
+                Result result = f_reader.Decode(r.Width == w ? source : source.crop(r.X, r.Y, r.Width, r.Height));
+                if (result != null && result.Text.Trim().Length > 0) return result.Text.Trim();
             }
             return null;
         }

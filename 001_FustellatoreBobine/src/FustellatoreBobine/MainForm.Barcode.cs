@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CameraCapture;
 using DmtxReaderLib;
+using PRINEREX_Software;
 
 namespace FustellatoreBobine
 {
@@ -36,11 +38,64 @@ namespace FustellatoreBobine
                 f_plotter.barcode_file_name = Path.GetFileName(path_pdf);
         }
 
-        // A frame of the plotter's camera for the code reader.
+        // A frame of the plotter's camera, held by the camera loop (CamProcessing), for the code reader.
         private Bitmap FrameDmtx(ClassPlotter f_plotter)
         {
-            UsbCamera camera = UsbCamera.Open(f_plotter.cam.dev_path);
-            return camera == null ? null : camera.Grab();
+            StatoCam stato = GetStatoCam(f_plotter.cam);
+            if (stato.camera == null) stato.camera = UsbCamera.Open(f_plotter.cam.dev_path);
+            return stato.camera == null ? null : stato.camera.Grab();
+        }
+
+        /// <summary>
+        /// A QR-mode series starts with a cycle that only reads the codes (start_barcode_series).
+        /// With BARCODE REFRESH DEFAULT ADV PARAMS the force and speed on screen first go to the
+        /// default set, which the files the codes open take.
+        /// </summary>
+        private void AvviaSerieBarcode(bool f_series)
+        {
+            start_barcode_series = f_series && objSettingsForm.cbQrMode.Checked;
+            if (start_barcode_series && barcode_refresh_default_adv_params) SaveBarcodeAdvParams();
+        }
+
+        /// <summary>
+        /// The QR-mode end of a series' cycle: the Dmtx workers read the code of the label under
+        /// each selected plotter's camera and open its file. A plotter given a new file takes its
+        /// force, speed and offsets, and the job is prepared again (cutter start, figures). A code
+        /// not read or naming no file stops the job, whose end shows the reader's error.
+        /// </summary>
+        private void CicloBarcode()
+        {
+            if (CancelCutJob || selected_plotters.Any(p => !p.cam.blackmark_found || p.move_to_next_blackmark)) return;
+            Dictionary<ClassPlotter, ClassPdfProc> file_prima = selected_plotters.ToDictionary(p => p, p => p.PdfFile);
+            if (selected_plotters.Contains(primaryPlotter)) bwCheckDmtx1.RunWorkerAsync();
+            if (selected_plotters.Contains(secondaryPlotter)) bwCheckDmtx2.RunWorkerAsync();
+            while (bwCheckDmtx1.IsBusy || bwCheckDmtx2.IsBusy) Module1.Sleep(10);
+            start_barcode_series = false;
+            if (selected_plotters.Any(p => p.BarcodeReader.error_msg.Length > 0))
+            {
+                CancelCutJob = true;
+                return;
+            }
+            List<ClassPlotter> nuovi = selected_plotters.FindAll(p => p.PdfFile != file_prima[p]);
+            if (nuovi.Count == 0) return;
+            foreach (ClassPlotter pl in nuovi)
+            {
+                // With two plotters force and speed live in the plotter's strings (CaricaSettaggiTaglio).
+                if (!double_plotters)
+                {
+                    pl.Force_String = pl.tb_force.Text;
+                    pl.Speed_String = pl.tb_speed.Text;
+                }
+                pl.Force = int.TryParse(pl.Force_String, out int forza) ? forza : pl.Force;
+                pl.Speed = int.TryParse(pl.Speed_String, out int velocita) ? velocita : pl.Speed;
+                pl.OffX = MmInUnita(pl.tb_off_x.Text);
+                pl.OffY = MmInUnita(pl.tb_off_y.Text);
+                ProcBeforeRunJob(pl);
+            }
+            bwProcessingCutJob_DoWork(null, null);
+            if (y_non_maggiori_di_0)
+                plotter_processing_cut_job.BarcodeReader.error_msg = plotter_processing_cut_job.PdfFile.nome_senza_percorso + ": " + lista_altri_testi[33];
+            if (y_non_maggiori_di_0 || errore_startup) CancelCutJob = true;
         }
     }
 }

@@ -37,6 +37,7 @@ namespace FustellatoreBobine
                 }
             }
             SerieDiTagli = f_series;
+            AvviaSerieBarcode(f_series);
             CancelCutJob = false;
             pausa_taglio = false;
             sync_dancer = selected_plotters.Count == 2;
@@ -166,9 +167,11 @@ namespace FustellatoreBobine
                 ErroreTaglio(primaryPlotter, ex);
             }
             if (CancelCutJob) return;
-            if (selected_plotters.Contains(primaryPlotter)) bwCut1.RunWorkerAsync();
-            if (selected_plotters.Contains(secondaryPlotter)) bwCut2.RunWorkerAsync();
+            // QR mode: a series' first cycle only reads the codes (CicloBarcode).
+            if (!start_barcode_series && selected_plotters.Contains(primaryPlotter)) bwCut1.RunWorkerAsync();
+            if (!start_barcode_series && selected_plotters.Contains(secondaryPlotter)) bwCut2.RunWorkerAsync();
             while (bwCut1.IsBusy || bwCut2.IsBusy) Module1.Sleep(10);
+            if (SerieDiTagli && objSettingsForm.cbQrMode.Checked) CicloBarcode();
             bwCutJob.ReportProgress(0);
             GC.KeepAlive(this);
         }
