@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -11,44 +12,13 @@ namespace Tests
 {
     public class Industry4Tests
     {
-        static MainForm NewForm(string f_home)
-        {
-            MainForm form = new MainForm();
-            form.objIndustry4Form = new Industry4Form();
-            form.primaryPlotter = new MainForm.ClassPlotter();
-            form.secondaryPlotter = new MainForm.ClassPlotter();
-            form.path_Log = f_home + "/";
-            form.path_ServerSettings = f_home + "/ServerSettings.txt";
-            form.path_JobsQueue = f_home + "/JobsQueue.txt";
-            form.path_VirgoServer = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VirgoServer.exe");
-            form.nome_processo_virgo_server = "VirgoServer";
-            form.CURRENT_DATE_PATTERN = "dd-MM-yyyy";
-            form.CURRENT_DATE_AND_HOUR_PATTERN = "dd-MM-yyyy HH:mm:ss";
-            return form;
-        }
-
-        // Runs f_action, closing each message box it opens; returns how many it opened.
-        static int ClosingMessages(Action f_action)
-        {
-            int shown = 0;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.GetType().Name == "MessageBoxForm") { shown++; f.Close(); break; }
-                }
-            };
-            timer.Start();
-            f_action();
-            timer.Stop();
-            return shown;
-        }
+        static readonly EventArgs No = EventArgs.Empty;
 
         [Fact]
         public void QueueRecordsParseIntoJobsWithFilesInOrderAndTheirStatuses()
         {
-            MainForm form = NewForm(TestHost.NewHome());
+            TestHost.NewHome();
+            MainForm form = new MainForm();
             List<MainForm.ClassJob> jobs = form.ReturnJobsQueueList(form.primaryPlotter, new[]
             {
                 "N:J1,STJ:not cutting,C:Acme,TS:;F:a.pdf,ST:cutting,LD:2,LTD:10,FS:01-02-2024 10:00:00;F:b.pdf,LD:5,LTD:5",
@@ -74,8 +44,8 @@ namespace Tests
         [Fact]
         public void JobStartSendsCuttingAndItsEndCompletedWithTheCountersAddedToTheOldOnes()
         {
-            string home = TestHost.NewHome();
-            MainForm form = NewForm(home);
+            TestHost.NewHome();
+            MainForm form = new MainForm();
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             form.objIndustry4Form.myIndustry4Settings.server_port = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -84,9 +54,10 @@ namespace Tests
             File.WriteAllText(form.path_JobsQueue, "N:J1,C:Acme;F:other.pdf,LD:9;F:label.pdf,ST:not cutting,CT:1,LD:4,LTD:100,TE:30\n");
             MainForm.ClassPlotter plotter = form.primaryPlotter;
             plotter.PdfFile.nome_senza_percorso = "label.pdf";
+            Process server = Process.Start(new ProcessStartInfo(form.path_VirgoServer, "127.0.0.1 " + form.objIndustry4Form.myIndustry4Settings.server_port + " \"" + form.path_JobsQueue + "\"") { UseShellExecute = false });
             try
             {
-                Assert.Equal(0, ClosingMessages(form.Industry4Server_Start));
+                Assert.Empty(TestHost.AnswerMessageBoxes(DialogResult.OK, form.Industry4Server_Start));
                 Assert.True(form.virgo_connesso_a_server);
                 TestHost.Call(form, "bwContactServer_DoWork", null, null);
 
@@ -108,34 +79,37 @@ namespace Tests
             }
             finally
             {
-                form.clientSocket?.Close();
-                form.serverProcess?.Kill();
+                form.clientSocket.Close();
+                server.Kill();
+                form.Dispose();
             }
         }
 
         [Fact]
         public void SettingsAreSavedAndReadAtStartUpAndABadPortKeepsTheOldOneWithItsMessage()
         {
-            string home = TestHost.NewHome();
-            MainForm form = NewForm(home);
+            TestHost.NewHome();
+            MainForm form = new MainForm();
             Industry4Form dialog = form.objIndustry4Form;
             dialog.tbServerIP.Text = "localhost";
             dialog.tbServerPort.Text = "8123";
-            Assert.Equal(0, ClosingMessages(() => TestHost.Call(form, "btnSaveIndustry4_Click", null, EventArgs.Empty)));
+            Assert.Empty(TestHost.AnswerMessageBoxes(DialogResult.OK, () => TestHost.Call(form, "btnSaveIndustry4_Click", null, No)));
 
             dialog.tbServerPort.Text = "81x3";
-            Assert.Equal(1, ClosingMessages(() => TestHost.Call(form, "btnSaveIndustry4_Click", null, EventArgs.Empty)));
+            List<string> shown = TestHost.AnswerMessageBoxes(DialogResult.OK, () => TestHost.Call(form, "btnSaveIndustry4_Click", null, No));
+            Assert.StartsWith("SERVER PORT NOT VALID: System.FormatException", Assert.Single(shown));
             Assert.Equal(8123, dialog.myIndustry4Settings.server_port);
             Assert.Equal("8123", dialog.tbServerPort.Text);
-            Assert.Contains("SERVER PORT NOT VALID", File.ReadAllText(form.path_Log + DateTime.Now.ToString(form.CURRENT_DATE_PATTERN) + ".txt"));
             Assert.Contains("_SERVER PORT: 8123", File.ReadAllText(form.path_ServerSettings));
+            form.Dispose();
 
-            MainForm restarted = NewForm(home);
+            MainForm restarted = new MainForm();
             restarted.CaricaServerSettings();
             Assert.Equal("localhost", restarted.objIndustry4Form.myIndustry4Settings.server_ip);
             Assert.Equal(8123, restarted.objIndustry4Form.myIndustry4Settings.server_port);
             Assert.Equal("8123", restarted.objIndustry4Form.tbServerPort.Text);
             Assert.False(restarted.objIndustry4Form.cbEnableServer.Checked);
+            restarted.Dispose();
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the Virgo factory server (path_VirgoServer, process name VirgoServer): keeps the jobs
 // queue file (path_JobsQueue) and serves it over TCP to the program's Industry 4.0 link.
-// Usage: mono VirgoServer.exe <ip> <port> <jobs queue file>   (the file is created empty when missing)
+// Usage: VirgoServer.exe <ip> <port> <jobs queue file>   (the file is created empty when missing)
 // Queue file: one record a line, "N:<job>,STJ:<status>,C:<customer>,TS:<start>;F:<file>,ST:<status>,
 // M:..,CT:..,LD:..,LTD:..,TL:..,TE:..,MS:..,FS:..;F:..." (a job's part, then one part per file).
 // Protocol, one UTF-8 line per request, answered at once:

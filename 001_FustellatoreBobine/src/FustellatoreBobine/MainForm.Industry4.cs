@@ -95,7 +95,7 @@ namespace FustellatoreBobine
         /// <summary>
         /// Connects clientSocket to the configured server (virgo_connesso_a_server). When that fails
         /// and no process of the server's name runs, starts the server program (address, port and
-        /// queue file as arguments) and waits up to 5 s for it to listen.
+        /// queue file as arguments); waits up to 5 s for the server to listen.
         /// </summary>
         public void Industry4Server_Start()
         {
@@ -112,7 +112,6 @@ namespace FustellatoreBobine
                         this.serverProcessStartInfo.UseShellExecute = false;
                         this.serverProcessStartInfo.CreateNoWindow = true;
                         this.serverProcess = Process.Start(this.serverProcessStartInfo);
-                        this.ConnettiServer(50);
                     }
                     catch (Exception exception)
                     {
@@ -122,6 +121,7 @@ namespace FustellatoreBobine
                         return;
                     }
                 }
+                this.ConnettiServer(50);
             }
             if (!this.virgo_connesso_a_server)
             {
