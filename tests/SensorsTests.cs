@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using FustellatoreBobine;
@@ -60,8 +59,7 @@ namespace Tests
         // while it runs; returns the message boxes shown (answered f_answer).
         List<string> Job(int f_copies, DialogResult f_answer, Action f_during) => TestHost.AnswerMessageBoxes(f_answer, () =>
         {
-            string pdf = Path.Combine(home, "label.pdf");
-            typeof(OpenPdfTests).GetMethod("WritePdf", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { pdf, "1 0 1 RG 57 34 m 113 34 l 113 62 l 57 62 l h S\n" });
+            string pdf = TestHost.WritePdf(Path.Combine(home, "label.pdf"), "1 0 1 RG 57 34 m 113 34 l 113 62 l 57 62 l h S\n");
             TestHost.Get<CheckBox>(form, "cbSecondaryPlotter").Checked = form.double_plotters;
             foreach (MainForm.ClassPlotter plotter in form.selected_plotters) form.AperturaPDF(plotter, false, pdf);
             TestHost.Get<CheckBox>(form, "cbBlank").Checked = true;
