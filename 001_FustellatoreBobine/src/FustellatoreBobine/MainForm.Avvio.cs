@@ -66,6 +66,7 @@ namespace FustellatoreBobine
             this.ImpostaLingua();
             this.CaricaDeltaEAbilitazioneSensori(this.primaryPlotter);
             if (this.double_plotters) this.CaricaDeltaEAbilitazioneSensori(this.secondaryPlotter);
+            this.CaricaServerSettings();
             this.old_form_width = this.Size.Width;
             this.cbPrimaryPlotter.Checked = true;
             this.Load += this.MainForm_Load;
@@ -336,7 +337,7 @@ namespace FustellatoreBobine
 
         /// <summary>
         /// Frees what the window holds outside the managed heap: its components, the plotters'
-        /// native command buffers, the serial ports, the PLC link and the cameras.
+        /// native command buffers, the serial ports, the PLC link, the cameras and the server link.
         /// </summary>
         public unsafe void ReleaseResources()
         {
@@ -356,6 +357,9 @@ namespace FustellatoreBobine
                 if (porta != null && porta.IsOpen) porta.Close();
             }
             if (this.modbus_plc != null) this.modbus_plc.ClosePort();
+            // The factory server link stops polling and closes.
+            this.sto_chiudendo_virgo = true;
+            if (this.clientSocket != null) this.clientSocket.Close();
             foreach (StatoCam stato in this.stati_cam.Values)
             {
                 if (stato.camera != null) stato.camera.Close();
