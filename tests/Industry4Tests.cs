@@ -15,6 +15,20 @@ namespace Tests
         static readonly EventArgs No = EventArgs.Empty;
 
         [Fact]
+        public void AJobThatOnePlotterCutUntilThePaperEndedIsReportedCompleted()
+        {
+            TestHost.NewHome();
+            MainForm form = new MainForm();
+            form.objIndustry4Form.myIndustry4Settings.avvio_server_tcp_ip = true;
+            form.CancelCutJob = true;
+            form.paper_missing = true;
+            form.primaryPlotter.TagliPlotter = 1;
+            TestHost.AnswerMessageBoxes(DialogResult.OK, () => TestHost.Call(form, "bwCutJob_RunWorkerCompleted", null, new System.ComponentModel.RunWorkerCompletedEventArgs(null, null, false)));
+            Assert.Equal("completed", form.primaryPlotter.server_job_ended_value);
+            Assert.Contains("ST:completed", form.primaryPlotter.server_string_to_send);
+        }
+
+        [Fact]
         public void QueueRecordsParseIntoJobsWithFilesInOrderAndTheirStatuses()
         {
             TestHost.NewHome();

@@ -202,9 +202,9 @@ namespace FustellatoreBobine
                         else
                         {
                             // A job is reported "completed" only when paper ran out, the
-                            // determined-cuts box is off and both plotters made at least one cut.
-                            // Every other cancel is reported "stopped".
-                            if ((paper_missing == true) && (cbDeterminedCutsONOFF.Checked == false) && (this.primaryPlotter.TagliPlotter > 0) && (this.secondaryPlotter.TagliPlotter > 0))
+                            // determined-cuts box is off and every plotter in use made at least one
+                            // cut. Every other cancel is reported "stopped".
+                            if ((paper_missing == true) && (cbDeterminedCutsONOFF.Checked == false) && (this.primaryPlotter.TagliPlotter > 0) && (!this.double_plotters || this.secondaryPlotter.TagliPlotter > 0))
                                 ImpostoServerStringToSendJobEnded(pl, "completed");
                             else
                                 ImpostoServerStringToSendJobEnded(pl, "stopped");
