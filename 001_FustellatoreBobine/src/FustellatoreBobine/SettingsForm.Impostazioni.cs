@@ -6,6 +6,15 @@ namespace FustellatoreBobine
 {
     public partial class SettingsForm : Form
     {
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                DisposeComponents();
+            }
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// Each click turns the selected plotters' rotation by 0.1 degree: clockwise down,
         /// anticlockwise up. A box that holds no number is left as it is.
