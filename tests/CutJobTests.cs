@@ -103,6 +103,7 @@ namespace Tests
             string[] report = File.ReadAllLines(Directory.GetFiles(form.path_HOME_REPORT).Single());
             Assert.Equal(form.objReportForm.TabLine.TrimEnd(), report[0]);
             Assert.StartsWith(line, report[1]);
+            Assert.True(TestHost.Get<ToolStripMenuItem>(form, "reportToolStripMenuItem").Enabled);
             form.Dispose();
         }
 

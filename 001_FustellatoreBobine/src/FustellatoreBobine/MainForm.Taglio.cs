@@ -320,6 +320,8 @@ namespace FustellatoreBobine
             pdf.time_seconds = pdf.time_elapsed % 60;
             string riga = $" {pdf.nome_senza_percorso}\t\t\t{pdf.CutTestEffettuati}\t{pdf.TagliEffettuati}\t{pdf.TagliEffettuati * pdf.numero_figure}\t{f_plotter.Speed}\t{pdf.time_hours:00}:{pdf.time_minutes:00}:{pdf.time_seconds:00}\t{pdf.date_time_start}\r\n";
             objReportForm.tbReport.AppendText(riga);
+            // The report menu, off at start, opens once there is a line to show.
+            reportToolStripMenuItem.Enabled = true;
             string percorso = path_HOME_REPORT + DateTime.Now.ToString(CURRENT_DATE_PATTERN) + ".txt";
             try
             {
