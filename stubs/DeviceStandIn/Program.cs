@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Threading;
+using Modbus.Device;
 
 namespace DeviceStandIn
 {
@@ -100,7 +101,7 @@ namespace DeviceStandIn
         // The reply to one request frame, or null (no answer) when it is damaged or for another slave.
         private static byte[] PlcReply(byte[] f_frame)
         {
-            if (f_frame.Length != 8 || f_frame[0] != 1 || Crc(f_frame, 6) != (f_frame[6] | f_frame[7] << 8))
+            if (f_frame.Length != 8 || f_frame[0] != 1 || ModbusCrc.Crc(f_frame, 6) != (f_frame[6] | f_frame[7] << 8))
             {
                 return null;
             }
@@ -133,27 +134,12 @@ namespace DeviceStandIn
 
         private static byte[] WithCrc(params byte[] f_data)
         {
-            ushort crc = Crc(f_data, f_data.Length);
+            ushort crc = ModbusCrc.Crc(f_data, f_data.Length);
             byte[] frame = new byte[f_data.Length + 2];
             f_data.CopyTo(frame, 0);
             frame[f_data.Length] = (byte)crc;
             frame[f_data.Length + 1] = (byte)(crc >> 8);
             return frame;
-        }
-
-        // Modbus CRC-16: polynomial 0xA001, start 0xFFFF.
-        private static ushort Crc(byte[] f_data, int f_count)
-        {
-            ushort crc = 0xFFFF;
-            for (int i = 0; i < f_count; i++)
-            {
-                crc ^= f_data[i];
-                for (int bit = 0; bit < 8; bit++)
-                {
-                    crc = (ushort)((crc & 1) != 0 ? (crc >> 1) ^ 0xA001 : crc >> 1);
-                }
-            }
-            return crc;
         }
 
         private static Dictionary<string, string> ReadState()

@@ -89,31 +89,17 @@ namespace Modbus.Device
             }
         }
 
-        private static ushort Crc(byte[] f_data, int f_count)
-        {
-            ushort crc = 0xFFFF;
-            for (int i = 0; i < f_count; i++)
-            {
-                crc ^= f_data[i];
-                for (int bit = 0; bit < 8; bit++)
-                {
-                    crc = (ushort)((crc & 1) != 0 ? (crc >> 1) ^ 0xA001 : crc >> 1);
-                }
-            }
-            return crc;
-        }
-
         // The CRC goes in the last two bytes, low byte first.
         private static void SetCrc(byte[] f_frame)
         {
-            ushort crc = Crc(f_frame, f_frame.Length - 2);
+            ushort crc = ModbusCrc.Crc(f_frame, f_frame.Length - 2);
             f_frame[f_frame.Length - 2] = (byte)crc;
             f_frame[f_frame.Length - 1] = (byte)(crc >> 8);
         }
 
         private static void CheckCrc(byte[] f_frame, int f_length)
         {
-            if (Crc(f_frame, f_length - 2) != (f_frame[f_length - 2] | f_frame[f_length - 1] << 8))
+            if (ModbusCrc.Crc(f_frame, f_length - 2) != (f_frame[f_length - 2] | f_frame[f_length - 1] << 8))
             {
                 throw new IOException("Modbus reply CRC error");
             }
