@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using FustellatoreBobine;
 using Xunit;
 
@@ -24,6 +25,16 @@ namespace Tests
             Assert.Equal(25, again.cut_delay);
             Assert.Equal(settings.Length + 1, File.ReadAllText(again.path_AdvancedSettings).Length);
             again.Dispose();
+        }
+    
+        [Fact]
+        public void AStartWithEveryAdvancedKeyPresentLeavesTheFileAlone()
+        {
+            TestHost.NewHome();
+            string path = new MainForm().path_AdvancedSettings;
+            // A reader that lets nobody write: opening the file to append would fail with a message.
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.Empty(TestHost.AnswerMessageBoxes(DialogResult.OK, () => new MainForm().Dispose()));
         }
     }
 }
