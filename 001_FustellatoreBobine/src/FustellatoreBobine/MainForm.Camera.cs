@@ -265,16 +265,6 @@ namespace FustellatoreBobine
         }
 
         /// <summary>
-        /// A copy of the camera's last frame (turned as the search sees it), or null.
-        /// </summary>
-        public Bitmap FrameCam(ClassPlotter f_plotter)
-        {
-            StatoCam stato = GetStatoCam(f_plotter.cam);
-            lock (stato)
-                return stato.frame == null ? null : new Bitmap(stato.frame);
-        }
-
-        /// <summary>
         /// Shows the last frame in cam.pbCam with the check area (yellow) and the found mark
         /// (green), zoomed to keep its shape in the 3:4 box, and refreshes the colour calibration
         /// swatch when asked.
