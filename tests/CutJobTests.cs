@@ -25,10 +25,15 @@ namespace Tests
         readonly List<string> statuses = new List<string>();
 
         // The window, its cutter, its camera's frame (white, with the mark or not) and the label open.
-        unsafe void Open(bool f_mark)
+        unsafe void Open(bool f_mark, string f_advanced_settings = null)
         {
             home = TestHost.NewHome();
             File.WriteAllText(Path.Combine(home, "devices.txt"), "USB\\VID_0B4D&PID_1121\\FB0001|Cutting plotter\nCAM1|Camera|frame.png\n");
+            if (f_advanced_settings != null)
+            {
+                Directory.CreateDirectory(Path.Combine(home, "FustellatoreBobine/Data"));
+                File.WriteAllText(Path.Combine(home, "FustellatoreBobine/Data/AdvancedSettings.txt"), f_advanced_settings);
+            }
             using (Bitmap frame = new Bitmap(640, 480))
             using (Graphics g = Graphics.FromImage(frame))
             {
@@ -108,6 +113,19 @@ namespace Tests
         }
 
         [Fact]
+        public void APlcEnabledButNotFoundIsLeftOutOfThisRunsSeries()
+        {
+            List<string> shown = TestHost.AnswerMessageBoxes(DialogResult.OK, () => Open(true, "_ENABLE PLC: ON\r\n"));
+            Assert.StartsWith("COULD NOT CONNECT TO THE PLC", Assert.Single(shown));
+            ((CheckBox)Control("cbDeterminedCutsONOFF")).Checked = true;
+            Control("tbCopies").Text = "2";
+            Assert.Empty(Run("btnPrint"));
+            Assert.Equal(Copy(0).Concat(Copy(1)), Cuts());
+            Assert.Contains("_ENABLE PLC: ON", File.ReadAllText(form.path_AdvancedSettings));
+            form.Dispose();
+        }
+
+        [Fact]
         public void ABlankFrameFeedsABoundedSearchThenStopsWithMarkNotFound()
         {
             Open(false);
@@ -151,6 +169,7 @@ namespace Tests
         public void TheForceTestSendsTheCutTestPattern()
         {
             Open(true);
+            Assert.True(Control("btnCheckForce").Enabled);
             Assert.Empty(Run("btnCheckForce"));
             string log = File.ReadAllText(Path.Combine(home, "cutter-FB0001.log")).Replace("\r", "").Replace("\n", "");
             Assert.Contains("@ctr{-3300}@ctn{1}@ctr{-1100}@ctn{2}@ctr{1100}@ctn{3}@ctr{3300}@ctn{4}@fpu{0}@fpd{0}@cuu{255}@cvv{50}@fmu", log);

@@ -18,7 +18,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ThePadTypesIntoTheLastClickedBoxClearRemovesTheLastAndCancClearsIt()
+        public void ThePadTypesIntoTheCuttingForceBeforeAnyClickThenIntoTheLastClickedBox()
         {
             TestHost.NewHome();
             MainForm form = new MainForm();
@@ -29,7 +29,7 @@ namespace Tests
             PadNumberForm pad = form.objPadNumberForm;
             Action<string> key = text => pad.tabPadNumber.Controls.OfType<Button>().First(b => b.Text == text).PerformClick();
 
-            ClickBox(force);
+            // No box clicked yet: the keys go to the cutting force.
             force.Text = "";
             foreach (string k in new[] { "-", "1", "2", separator, "5" }) key(k);
             Assert.Equal("-12" + separator + "5", force.Text);

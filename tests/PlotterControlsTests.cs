@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -43,6 +44,21 @@ namespace Tests
             Assert.Equal("-0,1", form.primaryPlotter.tb_off_y.Text);
             Assert.Equal(-4, form.primaryPlotter.OffY);
             Assert.Equal("0", form.secondaryPlotter.tb_off_x.Text); // not selected
+            form.Dispose();
+        }
+
+        [Fact]
+        public void TheForceSpeedLockAndTheColourCalibrationLoadTheirInterfaceImages()
+        {
+            TestHost.NewHome();
+            MainForm form = new MainForm();
+            CheckBox lock_box = TestHost.Get<CheckBox>(form, "cbLockForceSpeed");
+            lock_box.Checked = !lock_box.Checked;
+            lock_box.Checked = !lock_box.Checked;
+            Assert.Same(TestHost.Get<Image>(form, "img_lock"), lock_box.BackgroundImage);
+            form.primaryPlotter.cam.preview_color = Color.Magenta;
+            TestHost.Call(form, "btnColorCal1_MouseHover", null, EventArgs.Empty);
+            Assert.Same(form.primaryPlotter.cam.img_color_cal, TestHost.Get<Button>(form, "btnColorCal1").BackgroundImage);
             form.Dispose();
         }
 

@@ -30,6 +30,19 @@ namespace Tests
         {
             home = TestHost.NewHome();
             File.WriteAllText(Path.Combine(home, "devices.txt"), "USB\\VID_0B4D&PID_1121\\FB0001|Cutting plotter\nCAM1|Camera|frame.png\n");
+            Frame(f_code);
+            form = new MainForm();
+            plotter = form.primaryPlotter;
+            plotter.UsbHandle = UsbCutter.Open("FB0001");
+            plotter.StartupCompleted = true;
+            plotter.cam.dev_path = "CAM1";
+            form.teensy_mancante = true;
+            form.objSettingsForm.cbQrMode.Checked = true;
+            TestHost.WritePdf(plotter.BarcodeReader.dmtx_folder_path + "label.pdf", Label);
+        }
+
+        void Frame(string f_code)
+        {
             using (Bitmap frame = new Bitmap(640, 480))
             using (Graphics g = Graphics.FromImage(frame))
             {
@@ -42,14 +55,6 @@ namespace Tests
                 }
                 frame.Save(Path.Combine(home, "frame.png"), ImageFormat.Png);
             }
-            form = new MainForm();
-            plotter = form.primaryPlotter;
-            plotter.UsbHandle = UsbCutter.Open("FB0001");
-            plotter.StartupCompleted = true;
-            plotter.cam.dev_path = "CAM1";
-            form.teensy_mancante = true;
-            form.objSettingsForm.cbQrMode.Checked = true;
-            TestHost.WritePdf(plotter.BarcodeReader.dmtx_folder_path + "label.pdf", Label);
         }
 
         Control Control(string f_name) => TestHost.Get<Control>(form, f_name);
@@ -92,6 +97,33 @@ namespace Tests
             Assert.Equal("FS7", log.Last(l => l.StartsWith("FS")));
             Assert.DoesNotContain("FS20", log);
             Assert.Equal("7", plotter.tb_force.Text);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void ANewCodeInASeriesReportsTheFileLeftWithItsLabels()
+        {
+            Open("label");
+            TestHost.WritePdf(plotter.BarcodeReader.dmtx_folder_path + "other.pdf", Label);
+            // Each cycle shows its count before the next starts: the code changes after the first
+            // label, so the second is still label.pdf's; the series stops after other.pdf's first.
+            int ones = 0;
+            Control("lblCuttingCounter").TextChanged += (s, e) =>
+            {
+                if (Control("lblCuttingCounter").Text != "1") return;
+                if (++ones == 1) Frame("other");
+                else Click("btnPrint");
+            };
+            Assert.Empty(TestHost.AnswerMessageBoxes(DialogResult.OK, () =>
+            {
+                Click("btnPrint");
+                Assert.True(TestHost.PumpUntil(Ended, 30000));
+                plotter.interrompi_controllo_leva = true;
+            }));
+            string[] report = form.objReportForm.tbReport.Lines;
+            Assert.StartsWith(" label.pdf\t\t\t0\t2\t2\t", report[1]);
+            Assert.StartsWith(" other.pdf\t\t\t0\t1\t1\t", report[2]);
+            Assert.Equal(12, Cuts().Length);
             form.Dispose();
         }
 

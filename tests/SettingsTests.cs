@@ -51,7 +51,12 @@ namespace Tests
             s.cmbCurveApprox.SelectedIndex = 1;
             s.cbEnforceMark.Checked = true;
             s.nudSkew1.Value = 0.3m;
-            s.tbAreaX1.Text = "12";
+            // The arrows step the check area a pixel at a time, as SAVE then takes it.
+            s.tbAreaX1.Text = "11";
+            TestHost.Call(s.btnAreaXPlus, "OnClick", No);
+            Assert.Equal("12", s.tbAreaX1.Text);
+            int height = form.primaryPlotter.Settings.AreaHeight;
+            TestHost.Call(s.btnAreaHeightMinus, "OnClick", No);
             s.tbBlackmark2x2MinArea.Text = "500";
             TestHost.Call(s, "btnRotOrario_Click", null, No);
             TestHost.Call(s, "btnRotOrario_Click", null, No);
@@ -72,6 +77,7 @@ namespace Tests
             Assert.True(s.cbEnforceMark.Checked);
             Assert.Equal(0.3m, s.nudSkew1.Value);
             Assert.Equal(again.objSettingsForm.area_x_off + 12, again.primaryPlotter.Settings.AreaX);
+            Assert.Equal(height - 1, again.primaryPlotter.Settings.AreaHeight);
             TestHost.Get<CheckBox>(again, "cbBlackmarkFilter").Checked = true;
             Assert.Equal(500, again.area_min_blackmark);
             again.Dispose();

@@ -261,6 +261,15 @@ namespace FustellatoreBobine
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Lever polling ends first, as at a job's start, and a pass in progress finishes, so
+            // the exit cuts none off.
+            primaryPlotter.interrompi_controllo_leva = true;
+            secondaryPlotter.interrompi_controllo_leva = true;
+            while (bwCheckLever1.IsBusy || bwCheckLever2.IsBusy)
+            {
+                Application.DoEvents();
+                Module1.Sleep(20);
+            }
             bwCam_stop = true;
             SwitchLedOnOff(false);
         }

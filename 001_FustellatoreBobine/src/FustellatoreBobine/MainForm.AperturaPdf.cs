@@ -77,6 +77,7 @@ namespace FustellatoreBobine
                     btnOpenLastJob.Enabled = false;
                     btnPrint.Enabled = true;
                     btnTest.Enabled = true;
+                    btnCheckForce.Enabled = true;
                 }
             }
             catch (Exception ex)

@@ -71,6 +71,9 @@ namespace FustellatoreBobine
             if (selected_plotters.Contains(secondaryPlotter)) bwCheckDmtx2.RunWorkerAsync();
             while (bwCheckDmtx1.IsBusy || bwCheckDmtx2.IsBusy) Module1.Sleep(10);
             start_barcode_series = false;
+            // A plotter that left a file it cut in this series reports that file.
+            foreach (ClassPlotter pl in selected_plotters.FindAll(p => p.PdfFile != file_prima[p] && file_prima[p].TagliEffettuati > 0))
+                ReportTaglio(pl, file_prima[pl]);
             if (selected_plotters.Any(p => p.BarcodeReader.error_msg.Length > 0))
             {
                 CancelCutJob = true;

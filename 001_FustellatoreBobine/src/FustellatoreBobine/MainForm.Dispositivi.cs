@@ -84,6 +84,8 @@ namespace FustellatoreBobine
                     string messaggio = "COULD NOT CONNECT TO THE PLC: " + exception.GetType() + "\r\n" + exception.Message;
                     this.WriteLog(messaggio);
                     MessageBox.Show(messaggio);
+                    // This run goes on without the PLC; the settings file keeps it enabled.
+                    this.enable_plc = false;
                 }
             }
             this.UpdateDonglePorts();

@@ -74,6 +74,8 @@ namespace FustellatoreBobine
                     controlli.Push(figlio);
                 }
             }
+            // Before any box is clicked the pad types into the primary plotter's cutting force.
+            this.SelectedTextBox = this.tbForce1;
             SettingsForm settings = this.objSettingsForm;
             foreach (Control tabella in new Control[] { this.tabTopLeft, this.tabBottomLeft, this.tabBlank, this.tabBlackmark,
                 this.tabPrimaryPlotter, this.tabSecondaryPlotter, this.tabMoveMedia, this.tabBottomRight, this.tabForceSpeed, this.tabCopyMode,

@@ -160,6 +160,9 @@ namespace FustellatoreBobine
         /// </summary>
         private void bwContactServer_DoWork(object sender, DoWorkEventArgs e)
         {
+            // The polling interval is spent here, on the worker, connected or not, so the window's
+            // thread only waits RunWorkerCompleted's 50 ms between polls.
+            Module1.Sleep(1000u);
             if (!this.objIndustry4Form.myIndustry4Settings.avvio_server_tcp_ip)
                 return;
             lock (this.lock_server)
@@ -196,8 +199,6 @@ namespace FustellatoreBobine
                     this.WriteLog("SERVER CONNECTION LOST: " + exception.GetType() + "\r\n" + exception.Message);
                 }
             }
-            if (!this.virgo_connesso_a_server)
-                Module1.Sleep(1000u);
         }
 
         /// <summary>

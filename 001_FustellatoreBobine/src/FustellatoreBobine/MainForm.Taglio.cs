@@ -308,12 +308,19 @@ namespace FustellatoreBobine
         /// One line under the report's TabLine heading for the plotter's file: name, cut tests,
         /// copies, total labels (copies times the layout's figures), cut speed, time elapsed less
         /// the pauses and start; also appended to the day's report file in path_HOME_REPORT. A
-        /// plotter not in the job, or sharing the primary's file, adds none.
+        /// plotter not in the job, or sharing the primary's file, adds none. f_file: a file the
+        /// plotter has left (QR mode), reported instead of the one open.
         /// </summary>
-        public void ReportTaglio(ClassPlotter f_plotter)
+        public void ReportTaglio(ClassPlotter f_plotter, ClassPdfProc f_file = null)
         {
-            if (!selected_plotters.Contains(f_plotter) || (f_plotter == secondaryPlotter && f_plotter.PdfFile == primaryPlotter.PdfFile && selected_plotters.Contains(primaryPlotter))) return;
-            ClassPdfProc pdf = f_plotter.PdfFile;
+            // The QR-mode cycle reports from its worker; the report form is the window's.
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => ReportTaglio(f_plotter, f_file)));
+                return;
+            }
+            ClassPdfProc pdf = f_file ?? f_plotter.PdfFile;
+            if (!selected_plotters.Contains(f_plotter) || (f_plotter == secondaryPlotter && pdf == primaryPlotter.PdfFile && selected_plotters.Contains(primaryPlotter))) return;
             pdf.time_elapsed = Math.Max(0, Module1.clock() - pdf.time_start - pdf.time_pause) / 1000;
             pdf.time_hours = pdf.time_elapsed / 3600;
             pdf.time_minutes = pdf.time_elapsed / 60 % 60;

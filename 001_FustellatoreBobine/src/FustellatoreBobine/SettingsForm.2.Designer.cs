@@ -1204,6 +1204,7 @@ namespace FustellatoreBobine
             this.btnAreaXPlus.Size = new System.Drawing.Size(74, 70);
             this.btnAreaXPlus.TabIndex = 0;
             this.btnAreaXPlus.UseVisualStyleBackColor = true;
+            this.btnAreaXPlus.Click += new System.EventHandler(this.btnArea_Click);
             // 
             // btnAreaYPlus
             // 
@@ -1217,6 +1218,7 @@ namespace FustellatoreBobine
             this.btnAreaYPlus.Size = new System.Drawing.Size(77, 70);
             this.btnAreaYPlus.TabIndex = 3;
             this.btnAreaYPlus.UseVisualStyleBackColor = true;
+            this.btnAreaYPlus.Click += new System.EventHandler(this.btnArea_Click);
             // 
             // btnAreaXMinus
             // 
@@ -1230,6 +1232,7 @@ namespace FustellatoreBobine
             this.btnAreaXMinus.Size = new System.Drawing.Size(74, 68);
             this.btnAreaXMinus.TabIndex = 1;
             this.btnAreaXMinus.UseVisualStyleBackColor = true;
+            this.btnAreaXMinus.Click += new System.EventHandler(this.btnArea_Click);
             // 
             // btnAreaYMinus
             // 
@@ -1243,6 +1246,7 @@ namespace FustellatoreBobine
             this.btnAreaYMinus.Size = new System.Drawing.Size(74, 70);
             this.btnAreaYMinus.TabIndex = 4;
             this.btnAreaYMinus.UseVisualStyleBackColor = true;
+            this.btnAreaYMinus.Click += new System.EventHandler(this.btnArea_Click);
             // 
             // tabCheckAreaXY
             // 
@@ -1655,6 +1659,7 @@ namespace FustellatoreBobine
             this.btnAreaWidthPlus.Size = new System.Drawing.Size(74, 68);
             this.btnAreaWidthPlus.TabIndex = 3;
             this.btnAreaWidthPlus.UseVisualStyleBackColor = true;
+            this.btnAreaWidthPlus.Click += new System.EventHandler(this.btnArea_Click);
             // 
             // btnAreaWidthMinus
             // 
@@ -1668,6 +1673,7 @@ namespace FustellatoreBobine
             this.btnAreaWidthMinus.Size = new System.Drawing.Size(74, 68);
             this.btnAreaWidthMinus.TabIndex = 4;
             this.btnAreaWidthMinus.UseVisualStyleBackColor = true;
+            this.btnAreaWidthMinus.Click += new System.EventHandler(this.btnArea_Click);
             // 
             // btnAreaHeightMinus
             // 
@@ -1681,6 +1687,7 @@ namespace FustellatoreBobine
             this.btnAreaHeightMinus.Size = new System.Drawing.Size(74, 67);
             this.btnAreaHeightMinus.TabIndex = 1;
             this.btnAreaHeightMinus.UseVisualStyleBackColor = true;
+            this.btnAreaHeightMinus.Click += new System.EventHandler(this.btnArea_Click);
             // 
             // btnAreaHeightPlus
             // 
@@ -1694,6 +1701,7 @@ namespace FustellatoreBobine
             this.btnAreaHeightPlus.Size = new System.Drawing.Size(74, 67);
             this.btnAreaHeightPlus.TabIndex = 0;
             this.btnAreaHeightPlus.UseVisualStyleBackColor = true;
+            this.btnAreaHeightPlus.Click += new System.EventHandler(this.btnArea_Click);
             // 
             // gbBlackmarkTolerances
             // 

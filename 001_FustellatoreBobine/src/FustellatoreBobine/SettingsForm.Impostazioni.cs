@@ -41,6 +41,23 @@ namespace FustellatoreBobine
         }
 
         /// <summary>
+        /// Each click on a check-area arrow steps its own box of the selected plotters by one
+        /// pixel: Plus up, Minus down. A box that holds no number is left as it is.
+        /// </summary>
+        private void btnArea_Click(object sender, EventArgs e)
+        {
+            string nome = ((Button)sender).Name;
+            foreach (PlotterSettings plotter in selected_plotters_settings)
+            {
+                TextBox casella = nome.StartsWith("btnAreaX") ? plotter.tb_area_x : nome.StartsWith("btnAreaY") ? plotter.tb_area_y
+                    : nome.StartsWith("btnAreaWidth") ? plotter.tb_area_width : plotter.tb_area_height;
+                int valore;
+                if (int.TryParse(casella.Text, out valore))
+                    casella.Text = (valore + (nome.EndsWith("Plus") ? 1 : -1)).ToString();
+            }
+        }
+
+        /// <summary>
         /// On show the values on screen are remembered in the Load_ fields and SaveSettings is
         /// cleared; hiding the form without a save puts the remembered values back.
         /// </summary>
