@@ -35,7 +35,7 @@ namespace Tests
             form.ImpostaTolleranzeBlackmark(false);
         }
 
-        public void Dispose() => form.Dispose();
+        public void Dispose() => TestHost.Close(form);
 
         // The camera's next frame: white, with a square of f_colour (none when f_side is 0).
         void Frame(Color f_colour, int f_x, int f_y, int f_side, bool f_split = false)

@@ -109,7 +109,7 @@ namespace Tests
             Assert.Equal(form.objReportForm.TabLine.TrimEnd(), report[0]);
             Assert.StartsWith(line, report[1]);
             Assert.True(TestHost.Get<ToolStripMenuItem>(form, "reportToolStripMenuItem").Enabled);
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -122,7 +122,7 @@ namespace Tests
             Assert.Empty(Run("btnPrint"));
             Assert.Equal(Copy(0).Concat(Copy(1)), Cuts());
             Assert.Contains("_ENABLE PLC: ON", File.ReadAllText(form.path_AdvancedSettings));
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -133,7 +133,7 @@ namespace Tests
             Assert.Empty(Cuts());
             int fed = File.ReadAllLines(Path.Combine(home, "cutter-FB0001.log")).Where(l => l.StartsWith("@fed{")).Sum(l => int.Parse(l.Substring(5).TrimEnd('}')));
             Assert.InRange(fed, 2800, 2800 + 800);
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -151,7 +151,7 @@ namespace Tests
             Assert.Equal(T(13), statuses.Last(s => s != ""));
             Assert.StartsWith(" label.pdf\t\t\t0\t" + done + "\t", form.objReportForm.tbReport.Lines[1]);
             Assert.Equal(2, File.ReadAllLines(Directory.GetFiles(form.path_HOME_REPORT).Single()).Length);
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -162,7 +162,7 @@ namespace Tests
             Assert.Equal(Copy(0), Cuts());
             Assert.Equal(0, plotter.PdfFile.TagliEffettuati);
             Assert.Equal(1, plotter.PdfFile.CutTestEffettuati);
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -175,7 +175,7 @@ namespace Tests
             Assert.Contains("@ctr{-3300}@ctn{1}@ctr{-1100}@ctn{2}@ctr{1100}@ctn{3}@ctr{3300}@ctn{4}@fpu{0}@fpd{0}@cuu{255}@cvv{50}@fmu", log);
             Assert.Equal(16, Cuts().Length); // four 5 mm squares
             Assert.Equal(0, plotter.PdfFile.CutTestEffettuati);
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -188,6 +188,8 @@ namespace Tests
             {
                 Click("btnPauseResume");
                 Assert.Equal(T(5), Control("btnPauseResume").Text);
+                // The hold begins with the first cycle, once the job is prepared.
+                Assert.True(TestHost.PumpUntil(() => TestHost.Get<BackgroundWorker>(form, "bwCutJob").IsBusy, 30000));
                 TestHost.PumpUntil(() => false, 1500);
                 Assert.Empty(Cuts());
                 Click("btnPauseResume");
@@ -195,7 +197,7 @@ namespace Tests
             }));
             Assert.Equal(2, plotter.PdfFile.TagliEffettuati);
             Assert.InRange(plotter.PdfFile.time_pause, 1000, 10000);
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -212,7 +214,7 @@ namespace Tests
             Assert.Empty(Run("btnPrint"));
             // From the blank origin (3 mm across), then the layout's 10 mm and the 5 mm step.
             Assert.Equal(Outline(-120, 0).Concat(Outline(-120, 600)), Cuts());
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -224,7 +226,7 @@ namespace Tests
             Assert.StartsWith("COULD NOT START THE PLOTTER", Assert.Single(shown));
             Assert.Empty(Cuts());
             Assert.Equal(form.Start_String, Control("btnPrint").Text);
-            form.Dispose();
+            TestHost.Close(form);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Tests
             Assert.True(form.camera_hd_presente);
             Assert.False(form.camera_cinesi_presente);
             Assert.Equal("", form.secondaryPlotter.SerialNumber);
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -49,7 +49,7 @@ namespace Tests
             Assert.Equal(CameraHd, form.secondaryPlotter.cam.dev_path);
             Assert.True(form.camera_hd_presente && form.camera_cinesi_presente);
             Assert.True(File.Exists(form.path_HOME_DATA + "SavedSettings FB0002.xml"));
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -58,13 +58,13 @@ namespace Tests
             string state = Path.Combine(Home(Plotter1), "state.txt");
             MainForm form = new MainForm();
             form.lista_altri_testi[42] = "Lever down";
-            File.WriteAllText(state, "lever=down\n");
+            TestHost.WriteState(state, "lever=down\n");
             form.CheckLever(form.primaryPlotter);
             Assert.True(form.primaryPlotter.leva_abbassata);
             Assert.False(TestHost.Get<Control>(form, "tabMoveMedia").Enabled);
             Assert.Equal("Lever down", TestHost.Get<Label>(form, "lblStatus").Text);
 
-            File.WriteAllText(state, "lever=up\n");
+            TestHost.WriteState(state, "lever=up\n");
             form.primaryPlotter.interrompi_controllo_leva = true;
             form.CheckLever(form.primaryPlotter);
             Assert.True(form.primaryPlotter.leva_abbassata);
@@ -72,7 +72,7 @@ namespace Tests
             form.CheckLever(form.primaryPlotter);
             Assert.False(form.primaryPlotter.leva_abbassata || form.primaryPlotter.sto_controllando_leva);
             Assert.True(TestHost.Get<Control>(form, "tabMoveMedia").Enabled);
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -94,14 +94,14 @@ namespace Tests
                 Assert.True(form.sensors_serial_port.IsOpen);
                 Assert.Equal("COM1", TestHost.Get<SerialPort>(form, "serialPort1").PortName);
                 Assert.True(TestHost.Get<SerialPort>(form, "serialPort2").IsOpen);
-                File.WriteAllText(state, "plc_alarm=1\n");
+                TestHost.WriteState(state, "plc_alarm=1\n");
                 Assert.True(form.CheckPlcAlarm());
                 Assert.Contains("plc_on=0", File.ReadAllText(state));
-                File.WriteAllText(state, "plc_alarm=0\n");
+                TestHost.WriteState(state, "plc_alarm=0\n");
                 Assert.False(form.CheckPlcAlarm());
                 Assert.Contains("plc_on=1", File.ReadAllText(state));
                 form.modbus_plc.ClosePort();
-                form.Dispose();
+                TestHost.Close(form);
             }
             finally
             {

@@ -43,7 +43,7 @@ namespace Tests
             Assert.Equal("7", delta.Text);
             Assert.Equal("-12" + separator, force.Text);
             pad.Close();
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -70,7 +70,7 @@ namespace Tests
             form.Width = 1200;
             Assert.Equal(before, controls.Select(c => c.Font.Size));
             Assert.Equal(new Size(880, 584), form.objSettingsForm.Size);
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -86,7 +86,7 @@ namespace Tests
             Assert.Equal(new[] { "COULD NOT FIND DOCUMENT: " + document }, boxes);
             string log = string.Concat(Directory.GetFiles(form.path_Log).Select(File.ReadAllText));
             Assert.Contains("COULD NOT FIND DOCUMENT: " + document, log);
-            form.Dispose();
+            TestHost.Close(form);
         }
     }
 }

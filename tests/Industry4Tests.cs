@@ -26,6 +26,7 @@ namespace Tests
             TestHost.AnswerMessageBoxes(DialogResult.OK, () => TestHost.Call(form, "bwCutJob_RunWorkerCompleted", null, new System.ComponentModel.RunWorkerCompletedEventArgs(null, null, false)));
             Assert.Equal("completed", form.primaryPlotter.server_job_ended_value);
             Assert.Contains("ST:completed", form.primaryPlotter.server_string_to_send);
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -53,6 +54,7 @@ namespace Tests
             Assert.Equal("Beta", jobs[1].Customer);
             Assert.Equal("not cutting", jobs[1].Status);
             Assert.Equal(4, jobs[1].Files[0].Row);
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -95,7 +97,7 @@ namespace Tests
             {
                 form.clientSocket.Close();
                 server.Kill();
-                form.Dispose();
+                TestHost.Close(form);
             }
         }
 
@@ -115,7 +117,7 @@ namespace Tests
             Assert.Equal(8123, dialog.myIndustry4Settings.server_port);
             Assert.Equal("8123", dialog.tbServerPort.Text);
             Assert.Contains("_SERVER PORT: 8123", File.ReadAllText(form.path_ServerSettings));
-            form.Dispose();
+            TestHost.Close(form);
 
             MainForm restarted = new MainForm();
             restarted.CaricaServerSettings();
@@ -123,7 +125,7 @@ namespace Tests
             Assert.Equal(8123, restarted.objIndustry4Form.myIndustry4Settings.server_port);
             Assert.Equal("8123", restarted.objIndustry4Form.tbServerPort.Text);
             Assert.False(restarted.objIndustry4Form.cbEnableServer.Checked);
-            restarted.Dispose();
+            TestHost.Close(restarted);
         }
     }
 }

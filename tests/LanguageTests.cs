@@ -42,13 +42,13 @@ namespace Tests
             Assert.True(((ToolStripMenuItem)italian).Checked);
             Assert.False(((ToolStripMenuItem)language.DropDownItems[0]).Checked);
             Assert.Contains("<LinguaSelezionata>1</LinguaSelezionata>", File.ReadAllText(form.pathLanguages));
-            form.Dispose();
+            TestHost.Close(form);
 
             // The saved choice holds at the next start.
             MainForm again = new MainForm();
             Assert.Equal("Apri PDF", TestHost.Get<Button>(again, "btnOpen").Text);
             Assert.Equal("Lingua", TestHost.Get<ToolStripMenuItem>(again, "languageToolStripMenuItem").Text);
-            again.Dispose();
+            TestHost.Close(again);
         }
 
         [Fact]
@@ -72,7 +72,7 @@ namespace Tests
             TestHost.Call(form, "btnPrint_Click", print, EventArgs.Empty);
             Assert.True(form.CancelCutJob);
             release.Set();
-            form.Dispose();
+            TestHost.Close(form);
         }
     }
 }

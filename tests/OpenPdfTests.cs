@@ -81,7 +81,7 @@ namespace Tests
             Assert.True(new[] { -0.1, 0, 0.1 }.Any(d => Pixel(70 + d, 30).ToArgb() == Color.Magenta.ToArgb()));
             Assert.False(TestHost.Get<Button>(form, "btnOpenLastJob").Enabled);
             Assert.True(TestHost.Get<Button>(form, "btnPrint").Enabled && TestHost.Get<Button>(form, "btnTest").Enabled);
-            form.Dispose();
+            TestHost.Close(form);
 
             MainForm again = new MainForm();
             Assert.True(TestHost.Get<Button>(again, "btnOpenLastJob").Enabled);
@@ -89,7 +89,7 @@ namespace Tests
             Assert.Equal(pdf_path, again.primaryPlotter.PdfFile.path_PDF);
             Assert.Equal(3, again.primaryPlotter.PdfFile.numero_figure);
             Assert.NotNull(TestHost.Get<PictureBox>(again, "pbPDFpreview1").Image);
-            again.Dispose();
+            TestHost.Close(again);
         }
 
         [Fact]
@@ -114,7 +114,7 @@ namespace Tests
             Assert.StartsWith("Not a PDF\r\n", shown[1]);
             Assert.Same(before, form.primaryPlotter.PdfFile);
             Assert.True(TestHost.Get<Button>(form, "btnOpenLastJob").Enabled);
-            form.Dispose();
+            TestHost.Close(form);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Tests
             TestHost.Call(form, "btnStopMedia_Click", null, EventArgs.Empty);
             string[] feeds = File.ReadAllLines(Path.Combine(home, "cutter-FB0001.log")).Where(l => l.StartsWith("@fed") || l.StartsWith("@stp")).ToArray();
             Assert.Equal(new[] { "@fed{200}", "@fed{-2000}", "@stp" }, feeds); // 5 mm, then 50 mm back
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -44,7 +44,7 @@ namespace Tests
             Assert.Equal("-0,1", form.primaryPlotter.tb_off_y.Text);
             Assert.Equal(-4, form.primaryPlotter.OffY);
             Assert.Equal("0", form.secondaryPlotter.tb_off_x.Text); // not selected
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -59,7 +59,7 @@ namespace Tests
             form.primaryPlotter.cam.preview_color = Color.Magenta;
             TestHost.Call(form, "btnColorCal1_MouseHover", null, EventArgs.Empty);
             Assert.Same(form.primaryPlotter.cam.img_color_cal, TestHost.Get<Button>(form, "btnColorCal1").BackgroundImage);
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -85,7 +85,7 @@ namespace Tests
             secondary.Checked = true;
             selected(new[] { s });
             Assert.False(primary.Checked);
-            form.Dispose();
+            TestHost.Close(form);
         }
     }
 }

@@ -97,7 +97,7 @@ namespace Tests
             Assert.Equal("FS7", log.Last(l => l.StartsWith("FS")));
             Assert.DoesNotContain("FS20", log);
             Assert.Equal("7", plotter.tb_force.Text);
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -124,7 +124,7 @@ namespace Tests
             Assert.StartsWith(" label.pdf\t\t\t0\t2\t2\t", report[1]);
             Assert.StartsWith(" other.pdf\t\t\t0\t1\t1\t", report[2]);
             Assert.Equal(12, Cuts().Length);
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -144,7 +144,7 @@ namespace Tests
             using (Bitmap saved = new Bitmap(preview)) Assert.Equal(Color.Black.ToArgb(), saved.GetPixel(300, 230).ToArgb());
             Assert.Empty(Cuts());
             Assert.Equal("", plotter.barcode_file_name);
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -154,7 +154,7 @@ namespace Tests
             form.CheckDmtx(plotter);
             Assert.Equal("NO FILE FOR CODE \"other\" IN " + plotter.BarcodeReader.dmtx_folder_path, plotter.BarcodeReader.error_msg);
             Assert.Equal("", plotter.PdfFile.path_PDF ?? "");
-            form.Dispose();
+            TestHost.Close(form);
         }
     }
 }

@@ -37,7 +37,7 @@ namespace Tests
 
         public void Dispose()
         {
-            form?.Dispose();
+            if (form != null) TestHost.Close(form);
             Directory.SetCurrentDirectory(folder);
             Process.Start("bash", $"\"{devices}\" stop \"{home}\"").WaitForExit();
         }
@@ -139,7 +139,7 @@ namespace Tests
         {
             Start();
             Assert.False(form.teensy_mancante);
-            Func<string, int> read = f => { File.WriteAllText(state, f); return form.ReadTeensy(); };
+            Func<string, int> read = f => { TestHost.WriteState(state, f); return form.ReadTeensy(); };
             Assert.Equal(new[] { 0, 2, 1 }, new[] { "paper=0", "printer=0", "paper=1" }.Select(read));
             form.sensors_serial_port.Close();
             Assert.Equal(-1, form.ReadTeensy());
@@ -151,12 +151,12 @@ namespace Tests
         {
             Start();
             form.objSettingsForm.cbSensors.Checked = true;
-            File.WriteAllText(state, "paper=0\n");
+            TestHost.WriteState(state, "paper=0\n");
             Assert.Contains(T(19), Job(3, DialogResult.Yes, () =>
             {
                 Holds();
                 Assert.True(form.paper_missing);
-                File.WriteAllText(state, "paper=1\n");
+                TestHost.WriteState(state, "paper=1\n");
             }));
             Assert.Equal(3, Cuts);
             Assert.False(form.paper_missing);
@@ -167,7 +167,7 @@ namespace Tests
         {
             Start();
             form.objSettingsForm.cbSensors.Checked = true;
-            File.WriteAllText(state, "paper=0\n");
+            TestHost.WriteState(state, "paper=0\n");
             Assert.Equal(new[] { T(19) }, Job(3, DialogResult.No, () => { }));
             Assert.Equal(0, Cuts); // of 3
         }
@@ -176,12 +176,12 @@ namespace Tests
         public void ThePlcAlarmSwitchesThePlcOffAndHoldsTheJobUntilItClears()
         {
             Start(f_plc: true);
-            File.WriteAllText(state, "plc_alarm=1\n");
+            TestHost.WriteState(state, "plc_alarm=1\n");
             Assert.Contains(T(19), Job(2, DialogResult.Yes, () =>
             {
                 Holds();
                 Assert.Contains("plc_on=0", File.ReadAllText(state));
-                File.WriteAllText(state, "plc_alarm=0\n");
+                TestHost.WriteState(state, "plc_alarm=0\n");
             }));
             Assert.Contains("plc_on=1", File.ReadAllText(state));
             Assert.Equal(2, Cuts);

@@ -36,7 +36,7 @@ namespace Tests
             TestHost.Get<TextBox>(form, "tbForce1").Text = "7.5";
             Assert.Equal(new[] { "INVALID VALUE - Cutting force: \"7.5\"" }, TestHost.AnswerMessageBoxes(DialogResult.OK, () => TestHost.Call(form, "btnSaveNewDefaultSet_Click", null, No)));
             Assert.False(File.Exists(form.pathSavedDeltas));
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -64,7 +64,7 @@ namespace Tests
             Assert.Empty(TestHost.AnswerMessageBoxes(DialogResult.OK, () => TestHost.Call(form, "btnSaveOldOff_Click", null, No)));
             Assert.False(s.Visible);
             Assert.Equal(delta, form.primaryPlotter.DeltaX_String);
-            form.Dispose();
+            TestHost.Close(form);
 
             MainForm again = new MainForm();
             s = again.objSettingsForm;
@@ -80,7 +80,7 @@ namespace Tests
             Assert.Equal(height - 1, again.primaryPlotter.Settings.AreaHeight);
             TestHost.Get<CheckBox>(again, "cbBlackmarkFilter").Checked = true;
             Assert.Equal(500, again.area_min_blackmark);
-            again.Dispose();
+            TestHost.Close(again);
         }
 
         [Fact]
@@ -107,7 +107,7 @@ namespace Tests
             TestHost.Call(form, "settingsToolStripMenuItem_Click", null, No);
             Assert.True(s.Visible);
             Assert.False(File.Exists(form.pathSavedDeltas));
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -129,7 +129,7 @@ namespace Tests
             // What the reset saved stays when the form is then cancelled.
             TestHost.Call(s, "btnCancOldOff_Click", null, No);
             Assert.Equal("-3", s.tbDeltaX1.Text);
-            form.Dispose();
+            TestHost.Close(form);
         }
 
         [Fact]
@@ -158,7 +158,7 @@ namespace Tests
             TestHost.Call(form, "btnUpdateSets_Click", null, No);
             Assert.Equal("12", stored(0));
             Assert.Equal("1", stored(18));
-            form.Dispose();
+            TestHost.Close(form);
         }
     }
 }

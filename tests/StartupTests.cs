@@ -18,23 +18,25 @@ namespace Tests
             Assert.StartsWith(home, form.path_HOME);
             Assert.True(File.Exists(form.path_HOME_DATA + "SavedSettings.xml"));
             Assert.Equal(0, form.cut_delay);
-            form.Dispose();
+            TestHost.Close(form);
 
             File.WriteAllText(form.path_AdvancedSettings, settings.Replace("_CUT DELAY: 0", "_CUT DELAY: 25"));
             MainForm again = new MainForm();
             Assert.Equal(25, again.cut_delay);
             Assert.Equal(settings.Length + 1, File.ReadAllText(again.path_AdvancedSettings).Length);
-            again.Dispose();
+            TestHost.Close(again);
         }
     
         [Fact]
         public void AStartWithEveryAdvancedKeyPresentLeavesTheFileAlone()
         {
             TestHost.NewHome();
-            string path = new MainForm().path_AdvancedSettings;
+            MainForm form = new MainForm();
+            string path = form.path_AdvancedSettings;
             // A reader that lets nobody write: opening the file to append would fail with a message.
             using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
-                Assert.Empty(TestHost.AnswerMessageBoxes(DialogResult.OK, () => new MainForm().Dispose()));
+                Assert.Empty(TestHost.AnswerMessageBoxes(DialogResult.OK, () => TestHost.Close(new MainForm())));
+            TestHost.Close(form);
         }
     }
 }

@@ -84,16 +84,18 @@ namespace Tests
         public static List<string> AnswerMessageBoxes(DialogResult f_answer, Action f_action)
         {
             List<string> texts = new List<string>();
+            HashSet<Form> answered = new HashSet<Form>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in new ArrayList(Application.OpenForms))
                 {
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (text == null) continue;
+                    if (text == null || !answered.Add(form)) continue;
                     texts.Add((string)text.GetValue(form));
-                    form.DialogResult = f_answer;
-                    form.Close();
+                    // Closed on the thread that shows it, as the user's answer is.
+                    Action close = () => { form.DialogResult = f_answer; form.Close(); };
+                    if (form.InvokeRequired) form.BeginInvoke(close); else close();
                 }
             };
             timer.Start();
@@ -107,6 +109,25 @@ namespace Tests
                 timer.Dispose();
             }
             return texts;
+        }
+
+        /// <summary>
+        /// Ends f_form as the program's window ends, through its closing handler (which ends the lever
+        /// polling, whose passes would otherwise go on holding the pool's threads in later tests), then disposes it.
+        /// </summary>
+        public static void Close(Form f_form)
+        {
+            Call(f_form, "MainForm_FormClosing", f_form, new FormClosingEventArgs(CloseReason.UserClosing, false));
+            f_form.Dispose();
+        }
+
+        /// <summary>
+        /// Writes the stand-ins' state file whole: beside it, then moved over it, since they read it at any time.
+        /// </summary>
+        public static void WriteState(string f_path, string f_text)
+        {
+            File.WriteAllText(f_path + ".new", f_text);
+            File.Replace(f_path + ".new", f_path, null);
         }
 
         /// <summary>

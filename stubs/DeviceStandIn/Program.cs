@@ -180,7 +180,10 @@ namespace DeviceStandIn
                 {
                     lines.Add(f_key + "=" + f_value);
                 }
-                File.WriteAllLines(state_path, lines);
+                // Written beside it, then moved over it whole, so no reader sees it half written.
+                string written = state_path + ".standin";
+                File.WriteAllLines(written, lines);
+                if (File.Exists(state_path)) File.Replace(written, state_path, null); else File.Move(written, state_path);
             }
         }
     }
