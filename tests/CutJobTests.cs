@@ -109,8 +109,31 @@ namespace Tests
             Assert.Equal(form.objReportForm.TabLine.TrimEnd(), report[0]);
             Assert.StartsWith(line, report[1]);
             Assert.True(TestHost.Get<ToolStripMenuItem>(form, "reportToolStripMenuItem").Enabled);
+
+            Assert.Empty(SaveReport(Path.Combine(home, "saved.txt")));
+            Assert.Equal(form.objReportForm.tbReport.Text, File.ReadAllText(Path.Combine(home, "saved.txt")));
+            // A folder that no one may write in, not even root.
+            Assert.Equal("Access to the path \"/sys/kernel/report.txt\" is denied.", Assert.Single(SaveReport("/sys/kernel/report.txt")));
             TestHost.Close(form);
         }
+
+        // Saves the report through its Save as dialog, giving f_path as the file name; returns the message boxes shown.
+        List<string> SaveReport(string f_path) => TestHost.AnswerMessageBoxes(DialogResult.OK, () =>
+        {
+            SaveFileDialog sfd = TestHost.Get<SaveFileDialog>(form.objReportForm, "sfd");
+            Func<string, object> field = f => typeof(FileDialog).GetField(f, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(sfd);
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (!((Form)field("form")).Visible) return;
+                timer.Stop();
+                ((ComboBox)field("fileNameComboBox")).Text = f_path;
+                ((Button)field("openSaveButton")).PerformClick();
+            };
+            timer.Start();
+            TestHost.Call(form.objReportForm, "btnSaveReport_Click", null, EventArgs.Empty);
+            timer.Dispose();
+        });
 
         [Fact]
         public void APlcEnabledButNotFoundIsLeftOutOfThisRunsSeries()

@@ -70,6 +70,11 @@ namespace Tests
             form.Width = 1200;
             Assert.Equal(before, controls.Select(c => c.Font.Size));
             Assert.Equal(new Size(880, 584), form.objSettingsForm.Size);
+
+            // Exactly 1274 is the small side: going there and back changes nothing.
+            form.Width = 1274;
+            form.Width = 1200;
+            Assert.Equal(before, controls.Select(c => c.Font.Size));
             TestHost.Close(form);
         }
 

@@ -17,8 +17,11 @@ namespace Tests
         [Fact]
         public void AJobThatOnePlotterCutUntilThePaperEndedIsReportedCompleted()
         {
-            TestHost.NewHome();
+            // Two plotters fitted, the primary alone in use.
+            File.WriteAllText(Path.Combine(TestHost.NewHome(), "devices.txt"), "USB\\VID_0B4D&PID_1121\\FB0001|Cutting plotter\nUSB\\VID_0B4D&PID_1121\\FB0002|Cutting plotter\n");
             MainForm form = new MainForm();
+            Assert.True(form.double_plotters);
+            Assert.Equal(new[] { form.primaryPlotter }, form.selected_plotters);
             form.objIndustry4Form.myIndustry4Settings.avvio_server_tcp_ip = true;
             form.CancelCutJob = true;
             form.paper_missing = true;

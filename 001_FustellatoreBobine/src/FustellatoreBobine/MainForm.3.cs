@@ -203,9 +203,9 @@ namespace FustellatoreBobine
                         else
                         {
                             // A job is reported "completed" only when paper ran out, the
-                            // determined-cuts box is off and every plotter in use made at least one
-                            // cut. Every other cancel is reported "stopped".
-                            if ((paper_missing == true) && (cbDeterminedCutsONOFF.Checked == false) && (this.primaryPlotter.TagliPlotter > 0) && (!this.double_plotters || this.secondaryPlotter.TagliPlotter > 0))
+                            // determined-cuts box is off and every selected plotter made at least
+                            // one cut. Every other cancel is reported "stopped".
+                            if ((paper_missing == true) && (cbDeterminedCutsONOFF.Checked == false) && this.selected_plotters.TrueForAll(p => p.TagliPlotter > 0))
                                 ImpostoServerStringToSendJobEnded(pl, "completed");
                             else
                                 ImpostoServerStringToSendJobEnded(pl, "stopped");
@@ -615,7 +615,7 @@ namespace FustellatoreBobine
                     string SN = "";
                     string uName = "";
                     bool numero_seriale_trovato = false;
-                    StreamReader readFile = new StreamReader(path_DevicesNames);
+                    using StreamReader readFile = new StreamReader(path_DevicesNames);
                     while (readFile.Peek() >= 0)
                     {
                         testo = "";

@@ -201,10 +201,9 @@ namespace FustellatoreBobine
             this.secondaryPlotter.cam.set_img_color_cal = true;
 
             // Fonts change only when the width crosses 1274, not on every resize. A width of
-            // exactly 1274 counts as neither side, so fonts are not changed there. For example,
-            // going from 1200 to 1300 grows fonts by 2 and going from 1300 to 1200 shrinks them by
-            // 2, so the two steps cancel out.
-            if (this.Size.Width > 1274 && this.old_form_width <= 1274 || this.Size.Width < 1274 && this.old_form_width >= 1274)
+            // exactly 1274 counts as the small side. For example, going from 1200 to 1300 grows
+            // fonts by 2 and going from 1300 to 1200 shrinks them by 2, so the two steps cancel out.
+            if (this.Size.Width > 1274 && this.old_form_width <= 1274 || this.Size.Width <= 1274 && this.old_form_width > 1274)
             {
                 int num = this.Size.Width > 1274 && this.old_form_width <= 1274 ? 2 : -2;
                 // On the large layout the settings form becomes 1005x664. Otherwise it becomes

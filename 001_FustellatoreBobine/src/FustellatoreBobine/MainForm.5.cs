@@ -60,8 +60,8 @@ namespace FustellatoreBobine
             if (primaryPlotter.cam.preview_color != Color.Empty)
             {
                 Bitmap color_cal_bitmap = new Bitmap(primaryPlotter.cam.btnColorCal.Width - 12, primaryPlotter.cam.btnColorCal.Height - 12);
-                // The Graphics object is not disposed here; only the bitmap is kept.
-                Graphics offScreenDC = Graphics.FromImage(color_cal_bitmap);
+                // Only the bitmap is kept; the Graphics object is released at the end of the block.
+                using Graphics offScreenDC = Graphics.FromImage(color_cal_bitmap);
                 offScreenDC.Clear(primaryPlotter.cam.preview_color);
 
                 // The previous image is disposed before it is replaced, because the button only
@@ -97,7 +97,7 @@ namespace FustellatoreBobine
             if (secondaryPlotter.cam.preview_color != Color.Empty)
             {
                 Bitmap color_cal_bitmap = new Bitmap(secondaryPlotter.cam.btnColorCal.Width - 12, secondaryPlotter.cam.btnColorCal.Height - 12);
-                Graphics offScreenDC = Graphics.FromImage(color_cal_bitmap);
+                using Graphics offScreenDC = Graphics.FromImage(color_cal_bitmap);
                 offScreenDC.Clear(secondaryPlotter.cam.preview_color);
 
                 if (secondaryPlotter.cam.img_color_cal != null) secondaryPlotter.cam.img_color_cal.Dispose();
@@ -356,12 +356,18 @@ namespace FustellatoreBobine
             }
         }
 
+        // The last camera pass failure logged, so a failure repeated on every pass is logged once.
+        private string errore_bwCam;
+
         /// <summary>
         /// The worker restarts itself on every completion, which makes the loop continuous until
         /// bwCam_stop is set. Setting that flag stops it only after the iteration in progress ends.
         /// </summary>
         private void bwCam_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            string errore = e.Error == null ? null : "CAMERA PROCESSING ERROR: " + e.Error.GetType() + "\r\n" + e.Error.Message;
+            if (errore != null && errore != errore_bwCam) this.WriteLog(errore);
+            errore_bwCam = errore;
             if (bwCam_stop == false)
             {
                 if (objSettingsForm.cbQrMode.Checked)

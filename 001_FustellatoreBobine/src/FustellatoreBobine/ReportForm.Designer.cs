@@ -124,6 +124,10 @@ public class ReportForm : Form
             {
                 MessageBox.Show(MsgBox_AlreadyOpened_String);
             }
+            catch (UnauthorizedAccessException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
     }
 };
