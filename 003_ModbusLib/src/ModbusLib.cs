@@ -66,11 +66,13 @@ namespace ModbusLib
         {
             Console.WriteLine("Searching plc serial port...");
             string l_plc_device_id = "VID_04D8&PID_000B";
-            ManagementObjectSearcher searcher =
+            using ManagementObjectSearcher searcher =
             new ManagementObjectSearcher("SELECT * FROM Win32_PnPEntity WHERE Caption like '%(COM%'");
+            using ManagementObjectCollection l_devices = searcher.Get();
 
             // The first matching device whose caption yields a port name wins.
-            foreach (ManagementObject obj in searcher.Get())
+            foreach (ManagementObject obj in l_devices)
+            using (obj)
             {
                 if (obj["DeviceID"].ToString().Contains(l_plc_device_id))
                 {

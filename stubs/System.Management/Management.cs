@@ -36,7 +36,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObject
+    public class ManagementObject : IDisposable
     {
         private readonly Dictionary<string, object> properties = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 
@@ -52,9 +52,14 @@ namespace System.Management
         {
             get { return properties.TryGetValue(propertyName, out object value) ? value : null; }
         }
+
+        /// <summary>Nothing to release: the stand-in's devices are read whole from the list file.</summary>
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> items;
 
@@ -67,9 +72,13 @@ namespace System.Management
         {
             return items.GetEnumerator();
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private static readonly Regex query_format = new Regex(
             @"^\s*SELECT\s+\*\s+FROM\s+Win32_PnPEntity\s*(WHERE\s+(\w+)\s+like\s+'([^']*)')?\s*$", RegexOptions.IgnoreCase);
@@ -97,6 +106,10 @@ namespace System.Management
                 devices = devices.FindAll(d => d[property] != null && pattern.IsMatch(d[property].ToString()));
             }
             return new ManagementObjectCollection(devices);
+        }
+
+        public void Dispose()
+        {
         }
     }
 }
