@@ -22,6 +22,6 @@ LIST
 stubs/devices.sh start "$run"
 trap '"$root/stubs/devices.sh" stop "$run"' EXIT
 cd "$run"
-exe="$root/001_FustellatoreBobine/bin/Debug/net48/FustellatoreBobine.exe"
+exe="$root/FustellatoreBobine/bin/Debug/net48/FustellatoreBobine.exe"
 export LD_PRELOAD="$root/stubs/pty_shim/pty_shim.so"
 if [ -n "${DISPLAY:-}" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi

@@ -48,7 +48,7 @@ namespace Tests
             Assert.Equal(2, jobs.Count);
             MainForm.ClassJob j1 = jobs[0];
             Assert.Equal(new[] { "a.pdf", "b.pdf", "d.pdf", "e.pdf" }, j1.Files.ConvertAll(f => f.File));
-            // issue #5 item 2: the merged record's orders follow the stored ones (3, 4; not 3, 5).
+            // The merged record's orders follow the stored ones (3, 4; not 3, 5).
             Assert.Equal(new[] { 1, 2, 3, 4 }, j1.Files.ConvertAll(f => f.Order));
             Assert.Equal(new[] { "cutting", "completed", "not cutting", "completed" }, j1.Files.ConvertAll(f => f.Status));
             Assert.Equal(2, j1.NumberOfFilesCompleted);
