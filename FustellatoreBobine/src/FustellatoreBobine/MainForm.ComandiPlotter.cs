@@ -88,7 +88,7 @@ namespace FustellatoreBobine
             this.PassoOffset(true, -passo_offset_mm);
         }
 
-        private void btnOffsetY_Click(object sender, EventArgs e)
+        private void btnOffsetYPlus_Click(object sender, EventArgs e)
         {
             this.PassoOffset(false, passo_offset_mm);
         }

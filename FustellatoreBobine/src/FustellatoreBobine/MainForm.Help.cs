@@ -13,7 +13,7 @@ namespace FustellatoreBobine
             this.ApriDocumento(this.path_Manual + "UserManual.pdf");
         }
 
-        private void howToolStripMenuItem_Click(object sender, EventArgs e)
+        private void howToCreateCuttingFileInIllustratorToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.ApriDocumento(this.path_Manual + "HowToCreateCuttingFile.pdf");
         }

@@ -312,7 +312,7 @@ namespace FustellatoreBobine
             howToCreateCuttingFileInIllustratorToolStripMenuItem.Size = new System.Drawing.Size(450, 26);
             howToCreateCuttingFileInIllustratorToolStripMenuItem.Text = "How to create cutting file in illustrator";
             howToCreateCuttingFileInIllustratorToolStripMenuItem.Visible = false;
-            howToCreateCuttingFileInIllustratorToolStripMenuItem.Click += howToolStripMenuItem_Click;
+            howToCreateCuttingFileInIllustratorToolStripMenuItem.Click += howToCreateCuttingFileInIllustratorToolStripMenuItem_Click;
             // 
             // howToCreateCuttingFileInIllustratorForBlankModeToolStripMenuItem
             // 
@@ -624,7 +624,7 @@ namespace FustellatoreBobine
             btnOffsetYPlus.TabIndex = 9;
             btnOffsetYPlus.UseVisualStyleBackColor = true;
             btnOffsetYPlus.EnabledChanged += btnOffsetYPlus_EnabledChanged;
-            btnOffsetYPlus.Click += btnOffsetY_Click;
+            btnOffsetYPlus.Click += btnOffsetYPlus_Click;
             // 
             // lblUnitOffX
             // 

@@ -47,13 +47,12 @@ public class ReportForm : Form
 
     private void InitializeComponent()
     {
-        ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(ReportForm));
+        ComponentResourceManager resources = new ComponentResourceManager(typeof(ReportForm));
         btnSaveReport = new Button();
         sfd = new SaveFileDialog();
         tbReport = new TextBox();
-        TableLayoutPanel tableLayoutPanel = new TableLayoutPanel();
-        tabReport = tableLayoutPanel;
-        tableLayoutPanel.SuspendLayout();
+        tabReport = new TableLayoutPanel();
+        tabReport.SuspendLayout();
         SuspendLayout();
         btnSaveReport.Dock = DockStyle.Fill;
         btnSaveReport.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -92,9 +91,9 @@ public class ReportForm : Form
         AutoScaleMode = AutoScaleMode.Font;
         ClientSize = new Size(904, 327);
         Controls.Add(tabReport);
-        Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
-        base.MinimumSize = new Size(920, 366);
-        base.Name = "ReportForm";
+        Icon = (Icon)resources.GetObject("$this.Icon");
+        MinimumSize = new Size(920, 366);
+        Name = "ReportForm";
         Text = "Report";
         TopMost = true;
         tabReport.ResumeLayout(false);
@@ -130,4 +129,4 @@ public class ReportForm : Form
             }
         }
     }
-};
+}

@@ -2381,7 +2381,7 @@ namespace FustellatoreBobine
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Settings";
             this.TopMost = true;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OldOffsetsForm_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SettingsForm_FormClosing);
             this.VisibleChanged += new System.EventHandler(this.SettingsForm_VisibleChanged);
             this.gbDashedLines.ResumeLayout(false);
             this.tabDashedLines.ResumeLayout(false);

@@ -10,7 +10,7 @@ public partial class SettingsForm : Form
 		Close();
 	}
 
-	private void OldOffsetsForm_FormClosing(object sender, FormClosingEventArgs e)
+	private void SettingsForm_FormClosing(object sender, FormClosingEventArgs e)
 	{
 		// Closing only hides the form, so that the main window can show it again.
 		if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Hide(); }

@@ -24,23 +24,23 @@ public partial class SplashForm : Form
 
     private void InitializeComponent()
     {
-        ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(SplashForm));
+        ComponentResourceManager resources = new ComponentResourceManager(typeof(SplashForm));
         SuspendLayout();
         AutoScaleDimensions = new SizeF(6f, 13f);
         AutoScaleMode = AutoScaleMode.Font;
-        BackgroundImage = (Image)componentResourceManager.GetObject("$this.BackgroundImage");
+        BackgroundImage = (Image)resources.GetObject("$this.BackgroundImage");
         BackgroundImageLayout = ImageLayout.Stretch;
         ClientSize = new Size(426, 439);
         FormBorderStyle = FormBorderStyle.None;
-        Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
-        base.MaximumSize = new Size(426, 439);
-        base.MinimumSize = new Size(426, 439);
-        base.Name = "SplashForm";
+        Icon = (Icon)resources.GetObject("$this.Icon");
+        MaximumSize = new Size(426, 439);
+        MinimumSize = new Size(426, 439);
+        Name = "SplashForm";
         ShowIcon = false;
         ShowInTaskbar = false;
         SizeGripStyle = SizeGripStyle.Hide;
         StartPosition = FormStartPosition.CenterScreen;
         Text = "PRINEREX Series - Digital Label Finishers";
-        ResumeLayout(performLayout: false);
+        ResumeLayout(false);
     }
 }
