@@ -106,7 +106,6 @@ namespace FustellatoreBobine
             // already true for the next run.
             this.primaryPlotter.cam.scan_mark = true;
             CutJobProcessing(this.primaryPlotter);
-            GC.KeepAlive(this);
         }
 
         private void bwCut1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -124,7 +123,6 @@ namespace FustellatoreBobine
                 Module1.Sleep(3000);
             this.secondaryPlotter.cam.scan_mark = true;
             CutJobProcessing(this.secondaryPlotter);
-            GC.KeepAlive(this);
         }
 
         private void bwCut2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -369,7 +367,6 @@ namespace FustellatoreBobine
                                 if (this.bwCheckLever2.IsBusy == false)
                                     this.bwCheckLever2.RunWorkerAsync();
                             }
-                            GC.KeepAlive(this);
                             // The return skips the series chaining below, so no new cut job starts
                             // after a mark error.
                             return;
@@ -470,7 +467,6 @@ namespace FustellatoreBobine
                     }
                 }
             }
-            GC.KeepAlive(this);
         }
 
         #endregion
@@ -482,7 +478,7 @@ namespace FustellatoreBobine
             // after one pass. For example, "12.5" becomes "12,5" when commas are used.
             this.textBox_Offsets = (TextBox)sender;
             string controlText = this.textBox_Offsets.Text;
-            this.textBox_Offsets_String = controlText.ToString();
+            this.textBox_Offsets_String = controlText;
             if (this.numeri_decimali_con_virgola == true && controlText.Contains(".") == true)
             {
                 this.textBox_Offsets.Text = this.textBox_Offsets_String.Replace(".", ","); 
@@ -508,14 +504,13 @@ namespace FustellatoreBobine
             NodoLinguaSelezionata = XmlLanguages.LastChild.LastChild;
             NodoLinguaSelezionata.InnerText = Convert.ToString(languageToolStripMenuItem.DropDownItems.IndexOf(e.ClickedItem));
             XmlLanguages.Save(pathLanguages);
-            if (XmlLanguages is IDisposable) ((IDisposable)XmlLanguages).Dispose();
             lblCuttingCounter.Text = "";
             ImpostaLingua();
         }
 
         private void btnForwardMedia_Click(object sender, EventArgs e)
         {
-            foreach (MainForm.ClassPlotter pl in this.selected_plotters)
+            foreach (ClassPlotter pl in this.selected_plotters)
             {
                 // In blank mode the secondary plotter is skipped, so only the primary feeds media.
                 if ((pl == this.secondaryPlotter &&  cbBlank.Checked == false) ||  (pl != this.secondaryPlotter))
@@ -536,12 +531,11 @@ namespace FustellatoreBobine
                     PlotterMaterialMove(pl, PlotterMovement.forward);
                 }
             }
-            GC.KeepAlive(this);
         }
 
         private void btnFastForwardMedia_Click(object sender, EventArgs e)
         {
-            foreach (MainForm.ClassPlotter pl in this.selected_plotters)
+            foreach (ClassPlotter pl in this.selected_plotters)
             {
                 if ((pl == this.secondaryPlotter &&  cbBlank.Checked == false) ||  (pl != this.secondaryPlotter))
                 {
@@ -557,12 +551,11 @@ namespace FustellatoreBobine
                     PlotterMaterialMove(pl, PlotterMovement.fastforward);
                 }
             }
-            GC.KeepAlive(this);
         }
 
         private void btnBackwardMedia_Click(object sender, EventArgs e)
         {
-            foreach (MainForm.ClassPlotter pl in this.selected_plotters)
+            foreach (ClassPlotter pl in this.selected_plotters)
             {
                 if ((pl == this.secondaryPlotter && cbBlank.Checked == false) || (pl != this.secondaryPlotter))
                 {
@@ -578,12 +571,11 @@ namespace FustellatoreBobine
                     PlotterMaterialMove(pl, PlotterMovement.backward);
                 }
             }
-            GC.KeepAlive(this);
         }
 
         private void btnFastBackwardMedia_Click(object sender, EventArgs e)
         {
-            foreach (MainForm.ClassPlotter pl in this.selected_plotters)
+            foreach (ClassPlotter pl in this.selected_plotters)
             {
                 if ((pl == this.secondaryPlotter &&  cbBlank.Checked == false) ||  (pl != this.secondaryPlotter))
                 {                    
@@ -599,7 +591,6 @@ namespace FustellatoreBobine
                     PlotterMaterialMove(pl, PlotterMovement.fastbackward);
                 }
             }
-            GC.KeepAlive(this);
         }
 
         private void bwCheckLever1_DoWork(object sender, DoWorkEventArgs e)
@@ -611,39 +602,35 @@ namespace FustellatoreBobine
             {
                 if (File.Exists(path_DevicesNames))
                 {
-                    string testo = "";
-                    string SN = "";
-                    string uName = "";
+                    string riga = "";
+                    string numero_seriale = "";
+                    string nome_unita = "";
                     bool numero_seriale_trovato = false;
-                    using StreamReader readFile = new StreamReader(path_DevicesNames);
-                    while (readFile.Peek() >= 0)
+                    using StreamReader lettore = new StreamReader(path_DevicesNames);
+                    while (lettore.Peek() >= 0)
                     {
-                        testo = "";
-                        testo = readFile.ReadLine();
+                        riga = lettore.ReadLine();
                         // Each line of the names file is "serial,name". A line without a comma
                         // throws when the name is read and is logged by the catch below. If
                         // several lines match, the last one wins.
-                        string[] chiave_valore = testo.Split(',');
-                        SN = "";
-                        SN = chiave_valore[0];
+                        string[] chiave_valore = riga.Split(',');
+                        numero_seriale = chiave_valore[0];
                         // The serial is matched as a substring of the file's first field, not by
                         // equality.
-                        if (SN.Contains(this.primaryPlotter.SerialNumber))
+                        if (numero_seriale.Contains(this.primaryPlotter.SerialNumber))
                         {
                             numero_seriale_trovato = true;
-                            uName = "";
-                            uName = chiave_valore[1];
-                            if (uName != this.UnitName)
+                            nome_unita = chiave_valore[1];
+                            if (nome_unita != this.UnitName)
                             {
-                                this.UnitName = uName;
+                                this.UnitName = nome_unita;
                                 // Progress 2 only refreshes the window title. It is handled even
                                 // when the primary plotter is not selected.
                                 bwCheckLever1.ReportProgress(2);
                             }
                         }
                     }
-                    readFile.Close();
-                    if (readFile != null) ((IDisposable)readFile).Dispose();
+                    lettore.Close();
 
                     // When the serial is no longer listed, a name left over from before is cleared
                     // and the title is refreshed.
@@ -677,7 +664,6 @@ namespace FustellatoreBobine
             // The 1 s pause sets the lever polling rate, because the worker is restarted as soon
             // as it completes.
             Module1.Sleep(1000);
-            GC.KeepAlive(this);
         }
 
         private void bwCheckLever1_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -745,7 +731,6 @@ namespace FustellatoreBobine
         {
             CheckLever(this.secondaryPlotter);
             Module1.Sleep(1000);
-            GC.KeepAlive(this);
         }
 
         private void bwCheckLever2_ProgressChanged(object sender, ProgressChangedEventArgs e)

@@ -34,8 +34,7 @@ public partial class MainForm : Form
         XmlSettaggiTaglio.Load(settaggi_data_path);
         // The data root is taken as LastChild, so a trailing comment or other node after the root
         // element would break this.
-        XmlNode root = XmlSettaggiTaglio.LastChild;
-        SettaggiTaglioData = (XmlNode)root;
+        SettaggiTaglioData = XmlSettaggiTaglio.LastChild;
 
         SovrascriviSettaggiTaglio = false;
 
@@ -56,7 +55,7 @@ public partial class MainForm : Form
         {
             // New entries are created with children in the same index order as
             // ControlliSettaggiTaglio, because the writes below go by index, not by name.
-            XmlNode setting_element = (XmlNode)XmlSettaggiTaglio.CreateNode("element", "Name", "");
+            XmlNode setting_element = XmlSettaggiTaglio.CreateNode("element", "Name", "");
             nodo_selezionato = setting_element;
             SettaggiTaglioData.AppendChild(setting_element);
             // Index 21 is the "Name" element holding the job name. Indices 0–20 take their element
@@ -126,27 +125,26 @@ public partial class MainForm : Form
         int i;
         for (int j = 0; j < 2; j++)
         {
-            ClassPlotter f_plotter;
-            if (j == 0) f_plotter = primaryPlotter;
-            else f_plotter = secondaryPlotter;
+            ClassPlotter pl;
+            if (j == 0) pl = primaryPlotter;
+            else pl = secondaryPlotter;
 
             string settaggi_data_path;
             if (double_plotters)
-                settaggi_data_path = $"{path_HOME_DATA}SavedSettings {f_plotter.SerialNumber}.xml";
+                settaggi_data_path = $"{path_HOME_DATA}SavedSettings {pl.SerialNumber}.xml";
             else
                 settaggi_data_path = $"{path_HOME_DATA}SavedSettings.xml";
 
 
             XmlSettaggiTaglio = new XmlDocument();
             XmlSettaggiTaglio.Load(settaggi_data_path);
-            XmlNode root = XmlSettaggiTaglio.LastChild;
-            SettaggiTaglioData = (XmlNode)root;
+            SettaggiTaglioData = XmlSettaggiTaglio.LastChild;
             // The first child is always treated as the default settings entry.
-            nodo_selezionato = (XmlNode)SettaggiTaglioData.FirstChild;
+            nodo_selezionato = SettaggiTaglioData.FirstChild;
             for (i = 0; i < 6; i++)
             {
                 if (nodo_selezionato.ChildNodes[i].Name.Contains("tbForce") || nodo_selezionato.ChildNodes[i].Name.Contains("tbSpeed"))
-                nodo_selezionato.ChildNodes[i].InnerText = f_plotter.ControlliSettaggiTaglio[i].Text;
+                nodo_selezionato.ChildNodes[i].InnerText = pl.ControlliSettaggiTaglio[i].Text;
             }
             XmlSettaggiTaglio.Save(settaggi_data_path);
             if (!double_plotters) break;
@@ -167,12 +165,12 @@ public partial class MainForm : Form
 
             // tutti i controlli nel group box left, escluso la barra di stato
 
-            foreach (Control ctrl2 in tabLeft.Controls)
+            foreach (Control ctrl in tabLeft.Controls)
             {
                 // The status label and PDF preview are left alone so they stay usable whatever the
                 // lock state.
-                if (ctrl2 != lblStatus && ctrl2 != gbPDFpreview)
-                ctrl2.Enabled = true;
+                if (ctrl != lblStatus && ctrl != gbPDFpreview)
+                ctrl.Enabled = true;
             }
             tabMoveMedia.Enabled = true;
             cbPrimaryPlotter.Enabled = true;
@@ -197,12 +195,12 @@ public partial class MainForm : Form
             // tutti i controlli nel tab copy mode
 
             tabCopyMode.Enabled = true;
-            foreach (Control ctrl2 in tabCopyMode.Controls)
+            foreach (Control ctrl in tabCopyMode.Controls)
             {
                 // The copies box is re-enabled only when determined cuts is checked. All other
                 // copy-mode controls are always enabled.
-                if (ctrl2 != tbCopies || cbDeterminedCutsONOFF.Checked)
-                ctrl2.Enabled = true;
+                if (ctrl != tbCopies || cbDeterminedCutsONOFF.Checked)
+                ctrl.Enabled = true;
             }
 
             btnPrint.Enabled = true;
@@ -232,9 +230,9 @@ public partial class MainForm : Form
 
             // tutti i controlli nel group box left, escluso la barra di stato
 
-            foreach (Control ctrl2 in tabLeft.Controls)
-                if (ctrl2 != lblStatus && ctrl2 != gbPDFpreview)
-                ctrl2.Enabled = false;
+            foreach (Control ctrl in tabLeft.Controls)
+                if (ctrl != lblStatus && ctrl != gbPDFpreview)
+                ctrl.Enabled = false;
 
             tabMoveMedia.Enabled = false;
             cbPrimaryPlotter.Enabled = false;
@@ -274,10 +272,9 @@ public partial class MainForm : Form
 
     public void ShowMaterialEndedAlarm_Proc()
     {
-        ShowMaterialEndedAlarm_Delegate myDelegate = new ShowMaterialEndedAlarm_Delegate(ShowMaterialEndedAlarm_Worker);
         // Invoke marshals the dialog onto the UI thread. This method is called from the cut-job
         // background worker.
-        Invoke(myDelegate);
+        Invoke(new ShowMaterialEndedAlarm_Delegate(ShowMaterialEndedAlarm_Worker));
     }
 
 
@@ -417,15 +414,13 @@ public partial class MainForm : Form
                     // - time_start_pause). For example, 500 + (12000 - 9000) = 3500.
                     // time_start_pause has to be stamped before the wait, otherwise the span is
                     // wrong.
-                    int PausaRiavviata = FilePrimario.time_pause - FilePrimario.time_start_pause + Module1.clock();
-                    primaryPlotter.PdfFile.time_pause = PausaRiavviata;
+                    primaryPlotter.PdfFile.time_pause = FilePrimario.time_pause - FilePrimario.time_start_pause + Module1.clock();
                     ClassPdfProc FileSecondario = secondaryPlotter.PdfFile;
                     // The second update is skipped when both plotters share one PdfFile. Otherwise
                     // the same pause would be added twice.
                     if (FileSecondario != primaryPlotter.PdfFile)
                     {
-                        int PausaRiavviataSec = FileSecondario.time_pause - FileSecondario.time_start_pause + Module1.clock();
-                        secondaryPlotter.PdfFile.time_pause = PausaRiavviataSec;
+                        secondaryPlotter.PdfFile.time_pause = FileSecondario.time_pause - FileSecondario.time_start_pause + Module1.clock();
                     }
                 }
             }
@@ -498,13 +493,11 @@ public partial class MainForm : Form
                     } while (paper_missing);
 
                     ClassPdfProc FilePrimario = primaryPlotter.PdfFile;
-                    int PausaRiavviata = FilePrimario.time_pause - FilePrimario.time_start_pause + Module1.clock();
-                    primaryPlotter.PdfFile.time_pause = PausaRiavviata;
+                    primaryPlotter.PdfFile.time_pause = FilePrimario.time_pause - FilePrimario.time_start_pause + Module1.clock();
                     ClassPdfProc FileSecondario = secondaryPlotter.PdfFile;
                     if (FileSecondario != primaryPlotter.PdfFile)
                     {
-                        int PausaRiavviataSec = FileSecondario.time_pause - FileSecondario.time_start_pause + Module1.clock();
-                        secondaryPlotter.PdfFile.time_pause = PausaRiavviataSec;
+                        secondaryPlotter.PdfFile.time_pause = FileSecondario.time_pause - FileSecondario.time_start_pause + Module1.clock();
                     }
                 }
             }
@@ -514,20 +507,20 @@ public partial class MainForm : Form
 
     public string GetDatePattern()
     {
-        string obj_date_format = "";
+        string formato_data = "";
         try
         {
-            obj_date_format = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
+            formato_data = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
             // cambiare il formato di data giorno/mese/anno con / in -
 
-            obj_date_format = obj_date_format.Replace("/", "-");
+            formato_data = formato_data.Replace("/", "-");
         }
         catch (Exception e)
         {
-            obj_date_format = "dd-MM-yyyy";
+            formato_data = "dd-MM-yyyy";
             MessageBox.Show($"COULD NOT GET DATE PATTERN: {e.GetType()}\r\n{e.Message}", "ERROR");
         }
-        return obj_date_format;
+        return formato_data;
     }
 
 
@@ -537,19 +530,19 @@ public partial class MainForm : Form
         objSettingsForm.BringToFront();
         else
         {
-            ClassPlotter f_plotter;
+            ClassPlotter pl;
 
             for (int j = 0; j < 2; j++)
             {
-                if (j == 0) f_plotter = primaryPlotter;
-                else f_plotter = secondaryPlotter;
+                if (j == 0) pl = primaryPlotter;
+                else pl = secondaryPlotter;
 
-                f_plotter.tb_delta_x.Text = f_plotter.DeltaX_String;
-                f_plotter.tb_delta_y.Text = f_plotter.DeltaY_String;
-                f_plotter.tb_blank_delta_x.Text = f_plotter.Blank_DeltaX_String;
-                f_plotter.tb_blank_delta_y.Text = f_plotter.Blank_DeltaY_String;
-                f_plotter.tb_dist_x.Text = f_plotter.DistX_String;
-                f_plotter.tb_dist_y.Text = f_plotter.DistY_String;
+                pl.tb_delta_x.Text = pl.DeltaX_String;
+                pl.tb_delta_y.Text = pl.DeltaY_String;
+                pl.tb_blank_delta_x.Text = pl.Blank_DeltaX_String;
+                pl.tb_blank_delta_y.Text = pl.Blank_DeltaY_String;
+                pl.tb_dist_x.Text = pl.DistX_String;
+                pl.tb_dist_y.Text = pl.DistY_String;
 
                 if (!double_plotters) break;
             }
@@ -579,33 +572,33 @@ public partial class MainForm : Form
         if (!SalvataggioParametriSettings())
         {
             objSettingsForm.SaveSettings = true;
-            ClassPlotter f_plotter;
+            ClassPlotter pl;
 
             for (int j = 0; j < 2; j++)
             {
-                if (j == 0) f_plotter = primaryPlotter;
-                else f_plotter = secondaryPlotter;
+                if (j == 0) pl = primaryPlotter;
+                else pl = secondaryPlotter;
 
                 // salvataggio parametri
 
-                f_plotter.DeltaX_String = f_plotter.tb_delta_x.Text;
-                f_plotter.DeltaY_String = f_plotter.tb_delta_y.Text;
-                f_plotter.Blank_DeltaX_String = f_plotter.tb_blank_delta_x.Text;
-                f_plotter.Blank_DeltaY_String = f_plotter.tb_blank_delta_y.Text;
+                pl.DeltaX_String = pl.tb_delta_x.Text;
+                pl.DeltaY_String = pl.tb_delta_y.Text;
+                pl.Blank_DeltaX_String = pl.tb_blank_delta_x.Text;
+                pl.Blank_DeltaY_String = pl.tb_blank_delta_y.Text;
                 // With the distortion fixer off, zeros are stored so that reopening the settings
                 // shows the fixer off.
                 if (objSettingsForm.cbEnableDistortionFixer.Checked)
                 {
-                    f_plotter.DistX_String = f_plotter.tb_dist_x.Text;
-                    f_plotter.DistY_String = f_plotter.tb_dist_y.Text;
+                    pl.DistX_String = pl.tb_dist_x.Text;
+                    pl.DistY_String = pl.tb_dist_y.Text;
                 }
                 else
                 {
-                    f_plotter.DistX_String = "0";
-                    f_plotter.DistY_String = "0";
+                    pl.DistX_String = "0";
+                    pl.DistY_String = "0";
                 }
 
-                SalvaDeltaEAbilitazioneSensori(f_plotter);
+                SalvaDeltaEAbilitazioneSensori(pl);
 
                 if (!double_plotters) break;
             }
@@ -625,24 +618,23 @@ public partial class MainForm : Form
 
     private void btnResetSettings_Click(object sender, EventArgs e)
     {
-        double skew_default = 0d;
-        ClassPlotter f_plotter;
+        ClassPlotter pl;
 
         for (int j = 0; j < 2; j++)
         {
-            if (j == 0) f_plotter = primaryPlotter;
-            else f_plotter = secondaryPlotter;
+            if (j == 0) pl = primaryPlotter;
+            else pl = secondaryPlotter;
 
-            string text_da_mostrare = GetStringWithPlotterNum(f_plotter, lista_altri_testi[17]);
+            string text_da_mostrare = GetStringWithPlotterNum(pl, lista_altri_testi[17]);
 
             // Each plotter is confirmed on its own. The shared settings-form defaults are also
             // reset inside each confirmed pass.
             if (DialogResult.Yes == MessageBox.Show(text_da_mostrare, "", MessageBoxButtons.YesNo))
             {
-                f_plotter.tb_delta_x.Text = "-3";
-                f_plotter.tb_delta_y.Text = "-10.2";
-                f_plotter.tb_blank_delta_x.Text = "-3";
-                f_plotter.tb_blank_delta_y.Text = "0.0";
+                pl.tb_delta_x.Text = "-3";
+                pl.tb_delta_y.Text = "-10.2";
+                pl.tb_blank_delta_x.Text = "-3";
+                pl.tb_blank_delta_y.Text = "0.0";
 
                 objSettingsForm.tbCutLength.Text = "1";
                 objSettingsForm.tbSpaceLength.Text = "1";
@@ -652,27 +644,27 @@ public partial class MainForm : Form
                 objSettingsForm.cmbCurveApprox.SelectedIndex = 0;
                 objSettingsForm.cbCutSorting.Checked = true;
                 objSettingsForm.cbEnableDistortionFixer.Checked = false;
-                f_plotter.tb_dist_x.Text = "0";
-                f_plotter.tb_dist_y.Text = "0";
+                pl.tb_dist_x.Text = "0";
+                pl.tb_dist_y.Text = "0";
 
                 objSettingsForm.cbEnableOvercut.Checked = true;
                 objSettingsForm.tbOvercutStart.Text = "0.7";
                 objSettingsForm.tbOvercutEnd.Text = "0";
 
-                f_plotter.nud_skew.Value = (decimal)skew_default;
-                f_plotter.tb_rot.Text = "0.0";
+                pl.nud_skew.Value = 0;
+                pl.tb_rot.Text = "0.0";
 
-                f_plotter.Settings.AreaX = objSettingsForm.area_x_off;
-                f_plotter.Settings.tb_area_x.Text = "0";
+                pl.Settings.AreaX = objSettingsForm.area_x_off;
+                pl.Settings.tb_area_x.Text = "0";
 
-                f_plotter.Settings.AreaY = objSettingsForm.area_y_off;
-                f_plotter.Settings.tb_area_y.Text = "0";
+                pl.Settings.AreaY = objSettingsForm.area_y_off;
+                pl.Settings.tb_area_y.Text = "0";
 
-                f_plotter.Settings.AreaWidth = 150;
-                f_plotter.Settings.tb_area_width.Text = "150";
+                pl.Settings.AreaWidth = 150;
+                pl.Settings.tb_area_width.Text = "150";
 
-                f_plotter.Settings.AreaHeight = 200;
-                f_plotter.Settings.tb_area_height.Text = "200";
+                pl.Settings.AreaHeight = 200;
+                pl.Settings.tb_area_height.Text = "200";
 
                 objSettingsForm.cbVerticalStartPoint.Checked = true;
                 objSettingsForm.cbEnforceMark.Checked = false;
@@ -706,7 +698,7 @@ public partial class MainForm : Form
                 objSettingsForm.tbBlackmark2x2MinArea.Text = (objSettingsForm.min_area_2x2).ToString();
                 objSettingsForm.tbBlackmark2x2MaxArea.Text = (objSettingsForm.max_area_2x2).ToString();
 
-                SalvaDeltaEAbilitazioneSensori(f_plotter);
+                SalvaDeltaEAbilitazioneSensori(pl);
 
                 ImpostaTolleranzeBlackmark(cbBlackmarkFilter.Checked);
             }
@@ -732,35 +724,34 @@ public partial class MainForm : Form
         int i;
         for (int j = 0; j < 2; j++)
         {
-            ClassPlotter f_plotter;
-            if (j == 0) f_plotter = primaryPlotter;
-            else f_plotter = secondaryPlotter;
+            ClassPlotter pl;
+            if (j == 0) pl = primaryPlotter;
+            else pl = secondaryPlotter;
 
             string settaggi_data_path;
             if (double_plotters)
-            settaggi_data_path = $"{path_HOME_DATA}SavedSettings {f_plotter.SerialNumber}.xml";
+            settaggi_data_path = $"{path_HOME_DATA}SavedSettings {pl.SerialNumber}.xml";
             else
             settaggi_data_path = $"{path_HOME_DATA}SavedSettings.xml";
 
             XmlSettaggiTaglio = new XmlDocument();
             XmlSettaggiTaglio.Load(settaggi_data_path);
-            XmlNode root = XmlSettaggiTaglio.LastChild;
-            SettaggiTaglioData = (XmlNode)root;
-            nodo_selezionato = (XmlNode)SettaggiTaglioData.FirstChild;
+            SettaggiTaglioData = XmlSettaggiTaglio.LastChild;
+            nodo_selezionato = SettaggiTaglioData.FirstChild;
             if (objSaveNewDefaultSetForm.cbSetMain.Checked)
             {
                 for (i = 0; i < 6; i++)
                 {
                     if (i == 3 || i == 4 || i == 18)
                     {
-                        cbSettaggioTaglio = (CheckBox)(f_plotter.ControlliSettaggiTaglio[i]);
+                        cbSettaggioTaglio = (CheckBox)(pl.ControlliSettaggiTaglio[i]);
                         if (cbSettaggioTaglio.Checked)
                         nodo_selezionato.ChildNodes[i].InnerText = "1";
                         else
                         nodo_selezionato.ChildNodes[i].InnerText = "0";
                     }
                     else
-                        nodo_selezionato.ChildNodes[i].InnerText = f_plotter.ControlliSettaggiTaglio[i].Text;
+                        nodo_selezionato.ChildNodes[i].InnerText = pl.ControlliSettaggiTaglio[i].Text;
                 }
             }
             if (objSaveNewDefaultSetForm.cbSetSettings.Checked)
@@ -769,7 +760,7 @@ public partial class MainForm : Form
                 {
                     if (i == 9 || i == 10 || i == 13 || i == 17 || i == 18 || i == 19)
                     {
-                        cbSettaggioTaglio = (CheckBox)(f_plotter.ControlliSettaggiTaglio[i]);
+                        cbSettaggioTaglio = (CheckBox)(pl.ControlliSettaggiTaglio[i]);
                         if (cbSettaggioTaglio.Checked)
                         nodo_selezionato.ChildNodes[i].InnerText = "1";
                         else
@@ -777,16 +768,16 @@ public partial class MainForm : Form
                     }
                     else if (i == 6)
                     {
-                        cmbSettaggioTaglio = (ComboBox)(f_plotter.ControlliSettaggiTaglio[6]);
+                        cmbSettaggioTaglio = (ComboBox)(pl.ControlliSettaggiTaglio[6]);
                         nodo_selezionato.ChildNodes[6].InnerText = Convert.ToString(cmbSettaggioTaglio.SelectedIndex);
                     }
                     else
-                        nodo_selezionato.ChildNodes[i].InnerText = f_plotter.ControlliSettaggiTaglio[i].Text;
+                        nodo_selezionato.ChildNodes[i].InnerText = pl.ControlliSettaggiTaglio[i].Text;
                 }
             }
             XmlSettaggiTaglio.Save(settaggi_data_path);
 
-            SalvaDeltaEAbilitazioneSensori(f_plotter);
+            SalvaDeltaEAbilitazioneSensori(pl);
             ImpostaTolleranzeBlackmark(cbBlackmarkFilter.Checked);
 
             if (!double_plotters) break;
@@ -804,7 +795,6 @@ public partial class MainForm : Form
     private void Controls_EnabledChanged(object sender, EventArgs e)
     {
         Control ctrl = (Control)sender;
-        Color col;
         if (ctrl.Enabled == true)
         {
             if (ctrl.BackColor == SystemColors.ControlDarkDark)
@@ -813,8 +803,7 @@ public partial class MainForm : Form
                 ctrl.BackColor = accent_color;
                 else
                 {
-                    Color col1 = SystemColors.ScrollBar;
-                    ctrl.BackColor = col1;
+                    ctrl.BackColor = SystemColors.ScrollBar;
                 }
             }
         }
@@ -822,8 +811,7 @@ public partial class MainForm : Form
         {
             if (ctrl.BackColor == accent_color || ctrl.BackColor == SystemColors.ScrollBar)
             {
-                col = SystemColors.ControlDarkDark;
-                ctrl.BackColor = col;
+                ctrl.BackColor = SystemColors.ControlDarkDark;
             }
         }
     }
