@@ -24,14 +24,10 @@ namespace FustellatoreBobine
         /// </summary>
         private void ProcBeforeRunJob(ClassPlotter f_plotter)
         {
-            string str;
-            string str1;
-            string str2;
             // Pause time starts at 0 for each run, so pauses from an earlier run are not counted
             // again.
             f_plotter.PdfFile.time_pause = 0;
-            DateTime now = DateTime.Now;
-            f_plotter.PdfFile.date_time_start = now.ToString(CURRENT_DATE_AND_HOUR_PATTERN);
+            f_plotter.PdfFile.date_time_start = DateTime.Now.ToString(CURRENT_DATE_AND_HOUR_PATTERN);
             f_plotter.PdfFile.time_start = Module1.clock();
             // The whole queue read-back is skipped when the server is off or the cut was
             // cancelled, so the old_* counters keep whatever values they held before.
@@ -47,44 +43,40 @@ namespace FustellatoreBobine
                 catch (Exception exception)
                 {
                     f_plotter.old_job_file_cuts_done = 0;
-                    string[] strArrays = new string[] { "Layouts done value not valid. Layouts done for this file will be restored to 0 in the jobs queue: ", exception.GetType().ToString(), "\r\n", exception.Message };
-                    str = string.Concat(strArrays);
-                    this.WriteLog(str);
-                    MessageBox.Show(str);
+                    string messaggio = string.Concat(new string[] { "Layouts done value not valid. Layouts done for this file will be restored to 0 in the jobs queue: ", exception.GetType().ToString(), "\r\n", exception.Message });
+                    this.WriteLog(messaggio);
+                    MessageBox.Show(messaggio);
                 }
                 try
                 {
                     f_plotter.old_job_file_cut_tests = Convert.ToInt32(f_plotter.old_JobFileData.CutTestsDone);
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
                     f_plotter.old_job_file_cut_tests = 0;
-                    string[] strArrays1 = new string[] { "Cut tests done value not valid. Cut tests done for this file will be restored to 0 in the jobs queue: ", exception1.GetType().ToString(), "\r\n", exception1.Message };
-                    str1 = string.Concat(strArrays1);
-                    this.WriteLog(str1);
-                    MessageBox.Show(str1);
+                    string messaggio = string.Concat(new string[] { "Cut tests done value not valid. Cut tests done for this file will be restored to 0 in the jobs queue: ", exception.GetType().ToString(), "\r\n", exception.Message });
+                    this.WriteLog(messaggio);
+                    MessageBox.Show(messaggio);
                 }
                 try
                 {
                     f_plotter.old_job_file_time_elapsed_seconds = Convert.ToInt32(f_plotter.old_JobFileData.TimeElapsed);
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
                     f_plotter.old_job_file_time_elapsed_seconds = 0;
-                    string[] strArrays2 = new string[] { "Time elapsed value not valid. Time elapsed done for this file will be restored to 0 in the jobs queue: ", exception2.GetType().ToString(), "\r\n", exception2.Message };
-                    str2 = string.Concat(strArrays2);
-                    this.WriteLog(str2);
-                    MessageBox.Show(str2);
+                    string messaggio = string.Concat(new string[] { "Time elapsed value not valid. Time elapsed done for this file will be restored to 0 in the jobs queue: ", exception.GetType().ToString(), "\r\n", exception.Message });
+                    this.WriteLog(messaggio);
+                    MessageBox.Show(messaggio);
                 }
                 // Two-second wait before the queue status becomes "cutting". This blocks the
                 // calling thread, once per selected plotter.
                 if (objIndustry4Form.myIndustry4Settings.avvio_server_tcp_ip)
                 {
-                    Module1.Sleep(2000u);
+                    Module1.Sleep(2000);
                     this.UpdateFileStatus(f_plotter, "cutting");
                 }
             }
-            GC.KeepAlive(this);
         }
 
         private void bwProcessingCutJob_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -100,16 +92,15 @@ namespace FustellatoreBobine
         {
             if (this.y_non_maggiori_di_0)
             {
-                // This branch is taken when y_non_maggiori_di_0 is set. The message shown depends
-                // on whether blank mode is on.
-                string str = this.GetStringWithPlotterNum(this.plotter_processing_cut_job, string.Empty);
+                // The message shown depends on whether blank mode is on.
+                string prefisso_plotter = this.GetStringWithPlotterNum(this.plotter_processing_cut_job, string.Empty);
                 if (this.cbBlank.Checked)
                 {
-                    MessageBox.Show(string.Concat(str, this.lista_altri_testi[32]), this.lista_altri_testi[18]);
+                    MessageBox.Show(string.Concat(prefisso_plotter, this.lista_altri_testi[32]), this.lista_altri_testi[18]);
                 }
                 else
                 {
-                    MessageBox.Show(string.Concat(str, this.lista_altri_testi[33]), this.lista_altri_testi[18]);
+                    MessageBox.Show(string.Concat(prefisso_plotter, this.lista_altri_testi[33]), this.lista_altri_testi[18]);
                 }
                 this.btnPrint.Text = this.Start_String;
                 this.lblStatus.Text = "";
@@ -161,13 +152,9 @@ namespace FustellatoreBobine
                 // ProcBeforeRunJob runs on every selected plotter before bwCutJob starts, so start
                 // times and queue counters are set before cutting begins. With the server on, each
                 // plotter adds its own two-second wait.
-                using (List<ClassPlotter>.Enumerator enumerator = this.selected_plotters.GetEnumerator())
+                foreach (ClassPlotter plotter in this.selected_plotters)
                 {
-                    while (enumerator.MoveNext())
-                    {
-                        ClassPlotter current = enumerator.Current;
-                        this.ProcBeforeRunJob(current);
-                    }
+                    this.ProcBeforeRunJob(plotter);
                 }
                 // If the cut worker is still busy, it is not started again and this run is not
                 // queued.
@@ -187,12 +174,12 @@ namespace FustellatoreBobine
             this.pbCam1.Height = this.tabCam.Height - this.pbCam1.Margin.All;
             // The width is the height divided by 1.333. For example, a height of 600 gives a width
             // of 450.
-            this.pbCam1.Width = (int)((double)this.pbCam1.Height / 1.333);
+            this.pbCam1.Width = (int)(this.pbCam1.Height / 1.333);
 
             if (this.double_plotters)
             {
                 this.pbCam2.Height = this.tabCam.Height - this.pbCam2.Margin.All;
-                this.pbCam2.Width = (int)((double)this.pbCam2.Height / 1.333);
+                this.pbCam2.Width = (int)(this.pbCam2.Height / 1.333);
             }
 
             // Both cameras are flagged to refresh their colour-calibration image after a resize,
@@ -205,7 +192,7 @@ namespace FustellatoreBobine
             // fonts by 2 and going from 1300 to 1200 shrinks them by 2, so the two steps cancel out.
             if (this.Size.Width > 1274 && this.old_form_width <= 1274 || this.Size.Width <= 1274 && this.old_form_width > 1274)
             {
-                int num = this.Size.Width > 1274 && this.old_form_width <= 1274 ? 2 : -2;
+                int variazione_font = this.Size.Width > 1274 && this.old_form_width <= 1274 ? 2 : -2;
                 // On the large layout the settings form becomes 1005x664. Otherwise it becomes
                 // 880x584.
                 this.objSettingsForm.Size = this.Size.Width > 1274 && this.old_form_width <= 1274 ? new Size(1005, 664) : new Size(880, 584);
@@ -216,35 +203,34 @@ namespace FustellatoreBobine
                         // Font sizes are changed relative to the current size, not set to a fixed
                         // size. That keeps the layout correct only as long as old_form_width
                         // follows every change.
-                        control.Font = new Font(control.Font.Name, control.Font.Size + (float)num, control.Font.Style);
+                        control.Font = new Font(control.Font.Name, control.Font.Size + variazione_font, control.Font.Style);
                     }
                 }
-                float single = (float)num;
-                this.tsbAdvanced.Font = new Font(this.tsbAdvanced.Font.Name, this.tsbAdvanced.Font.Size + single, this.tsbAdvanced.Font.Style);
-                this.settingsToolStripMenuItem.Font = new Font(this.settingsToolStripMenuItem.Font.Name, this.settingsToolStripMenuItem.Font.Size + single, this.settingsToolStripMenuItem.Font.Style);
-                this.reportToolStripMenuItem.Font = new Font(this.reportToolStripMenuItem.Font.Name, this.reportToolStripMenuItem.Font.Size + single, this.reportToolStripMenuItem.Font.Style);
-                this.languageToolStripMenuItem.Font = new Font(this.languageToolStripMenuItem.Font.Name, this.languageToolStripMenuItem.Font.Size + single, this.languageToolStripMenuItem.Font.Style);
-                this.englishToolStripMenuItem.Font = new Font(this.englishToolStripMenuItem.Font.Name, this.englishToolStripMenuItem.Font.Size + single, this.englishToolStripMenuItem.Font.Style);
-                this.italianToolStripMenuItem.Font = new Font(this.italianToolStripMenuItem.Font.Name, this.italianToolStripMenuItem.Font.Size + single, this.italianToolStripMenuItem.Font.Style);
-                this.japaneseToolStripMenuItem.Font = new Font(this.japaneseToolStripMenuItem.Font.Name, this.japaneseToolStripMenuItem.Font.Size + single, this.japaneseToolStripMenuItem.Font.Style);
-                this.germanToolStripMenuItem.Font = new Font(this.germanToolStripMenuItem.Font.Name, this.germanToolStripMenuItem.Font.Size + single, this.germanToolStripMenuItem.Font.Style);
-                this.polishToolStripMenuItem.Font = new Font(this.polishToolStripMenuItem.Font.Name, this.polishToolStripMenuItem.Font.Size + single, this.polishToolStripMenuItem.Font.Style);
-                this.spanishToolStripMenuItem.Font = new Font(this.spanishToolStripMenuItem.Font.Name, this.spanishToolStripMenuItem.Font.Size + single, this.spanishToolStripMenuItem.Font.Style);
-                this.initCutterToolStripMenuItem.Font = new Font(this.initCutterToolStripMenuItem.Font.Name, this.initCutterToolStripMenuItem.Font.Size + single, this.initCutterToolStripMenuItem.Font.Style);
-                this.aboutToolStripMenuItem.Font = new Font(this.aboutToolStripMenuItem.Font.Name, this.aboutToolStripMenuItem.Font.Size + single, this.aboutToolStripMenuItem.Font.Style);
-                this.toolStripButtonHelp.Font = new Font(this.toolStripButtonHelp.Font.Name, this.toolStripButtonHelp.Font.Size + single, this.toolStripButtonHelp.Font.Style);
-                this.tsbPadNumber.Font = new Font(this.tsbPadNumber.Font.Name, this.tsbPadNumber.Font.Size + single, this.tsbPadNumber.Font.Style);
-                this.userManualToolStripMenuItem.Font = new Font(this.userManualToolStripMenuItem.Font.Name, this.userManualToolStripMenuItem.Font.Size + single, this.userManualToolStripMenuItem.Font.Style);
-                this.howToCreateCuttingFileInIllustratorToolStripMenuItem.Font = new Font(this.howToCreateCuttingFileInIllustratorToolStripMenuItem.Font.Name, this.howToCreateCuttingFileInIllustratorToolStripMenuItem.Font.Size + single, this.howToCreateCuttingFileInIllustratorToolStripMenuItem.Font.Style);
-                this.howToCreateCuttingFileInIllustratorForBlankModeToolStripMenuItem.Font = new Font(this.howToCreateCuttingFileInIllustratorForBlankModeToolStripMenuItem.Font.Name, this.howToCreateCuttingFileInIllustratorForBlankModeToolStripMenuItem.Font.Size + single, this.howToCreateCuttingFileInIllustratorForBlankModeToolStripMenuItem.Font.Style);
-                this.howToLoadTheMaterialToolStripMenuItem.Font = new Font(this.howToLoadTheMaterialToolStripMenuItem.Font.Name, this.howToLoadTheMaterialToolStripMenuItem.Font.Size + single, this.howToLoadTheMaterialToolStripMenuItem.Font.Style);
-                this.industry40SettingsToolStripMenuItem.Font = new Font(this.industry40SettingsToolStripMenuItem.Font.Name, this.industry40SettingsToolStripMenuItem.Font.Size + single, this.industry40SettingsToolStripMenuItem.Font.Style);
-                this.objSettingsForm.gbSavedOffsets.Font = new Font(this.objSettingsForm.gbSavedOffsets.Font.Name, this.objSettingsForm.gbSavedOffsets.Font.Size + single, this.objSettingsForm.gbSavedOffsets.Font.Style);
-                this.objSettingsForm.gbDashedLines.Font = new Font(this.objSettingsForm.gbDashedLines.Font.Name, this.objSettingsForm.gbDashedLines.Font.Size + single, this.objSettingsForm.gbDashedLines.Font.Style);
-                this.objSettingsForm.gbBlackmarkTolerances.Font = new Font(this.objSettingsForm.gbBlackmarkTolerances.Font.Name, this.objSettingsForm.gbBlackmarkTolerances.Font.Size + single, this.objSettingsForm.gbBlackmarkTolerances.Font.Style);
-                this.objSettingsForm.gbTools.Font = new Font(this.objSettingsForm.gbTools.Font.Name, this.objSettingsForm.gbTools.Font.Size + single, this.objSettingsForm.gbTools.Font.Style);
-                this.objSettingsForm.gbCheckArea.Font = new Font(this.objSettingsForm.gbCheckArea.Font.Name, this.objSettingsForm.gbCheckArea.Font.Size + single, this.objSettingsForm.gbCheckArea.Font.Style);
-                this.objSettingsForm.gbSensors.Font = new Font(this.objSettingsForm.gbSensors.Font.Name, this.objSettingsForm.gbSensors.Font.Size + single, this.objSettingsForm.gbSensors.Font.Style);
+                this.tsbAdvanced.Font = new Font(this.tsbAdvanced.Font.Name, this.tsbAdvanced.Font.Size + variazione_font, this.tsbAdvanced.Font.Style);
+                this.settingsToolStripMenuItem.Font = new Font(this.settingsToolStripMenuItem.Font.Name, this.settingsToolStripMenuItem.Font.Size + variazione_font, this.settingsToolStripMenuItem.Font.Style);
+                this.reportToolStripMenuItem.Font = new Font(this.reportToolStripMenuItem.Font.Name, this.reportToolStripMenuItem.Font.Size + variazione_font, this.reportToolStripMenuItem.Font.Style);
+                this.languageToolStripMenuItem.Font = new Font(this.languageToolStripMenuItem.Font.Name, this.languageToolStripMenuItem.Font.Size + variazione_font, this.languageToolStripMenuItem.Font.Style);
+                this.englishToolStripMenuItem.Font = new Font(this.englishToolStripMenuItem.Font.Name, this.englishToolStripMenuItem.Font.Size + variazione_font, this.englishToolStripMenuItem.Font.Style);
+                this.italianToolStripMenuItem.Font = new Font(this.italianToolStripMenuItem.Font.Name, this.italianToolStripMenuItem.Font.Size + variazione_font, this.italianToolStripMenuItem.Font.Style);
+                this.japaneseToolStripMenuItem.Font = new Font(this.japaneseToolStripMenuItem.Font.Name, this.japaneseToolStripMenuItem.Font.Size + variazione_font, this.japaneseToolStripMenuItem.Font.Style);
+                this.germanToolStripMenuItem.Font = new Font(this.germanToolStripMenuItem.Font.Name, this.germanToolStripMenuItem.Font.Size + variazione_font, this.germanToolStripMenuItem.Font.Style);
+                this.polishToolStripMenuItem.Font = new Font(this.polishToolStripMenuItem.Font.Name, this.polishToolStripMenuItem.Font.Size + variazione_font, this.polishToolStripMenuItem.Font.Style);
+                this.spanishToolStripMenuItem.Font = new Font(this.spanishToolStripMenuItem.Font.Name, this.spanishToolStripMenuItem.Font.Size + variazione_font, this.spanishToolStripMenuItem.Font.Style);
+                this.initCutterToolStripMenuItem.Font = new Font(this.initCutterToolStripMenuItem.Font.Name, this.initCutterToolStripMenuItem.Font.Size + variazione_font, this.initCutterToolStripMenuItem.Font.Style);
+                this.aboutToolStripMenuItem.Font = new Font(this.aboutToolStripMenuItem.Font.Name, this.aboutToolStripMenuItem.Font.Size + variazione_font, this.aboutToolStripMenuItem.Font.Style);
+                this.toolStripButtonHelp.Font = new Font(this.toolStripButtonHelp.Font.Name, this.toolStripButtonHelp.Font.Size + variazione_font, this.toolStripButtonHelp.Font.Style);
+                this.tsbPadNumber.Font = new Font(this.tsbPadNumber.Font.Name, this.tsbPadNumber.Font.Size + variazione_font, this.tsbPadNumber.Font.Style);
+                this.userManualToolStripMenuItem.Font = new Font(this.userManualToolStripMenuItem.Font.Name, this.userManualToolStripMenuItem.Font.Size + variazione_font, this.userManualToolStripMenuItem.Font.Style);
+                this.howToCreateCuttingFileInIllustratorToolStripMenuItem.Font = new Font(this.howToCreateCuttingFileInIllustratorToolStripMenuItem.Font.Name, this.howToCreateCuttingFileInIllustratorToolStripMenuItem.Font.Size + variazione_font, this.howToCreateCuttingFileInIllustratorToolStripMenuItem.Font.Style);
+                this.howToCreateCuttingFileInIllustratorForBlankModeToolStripMenuItem.Font = new Font(this.howToCreateCuttingFileInIllustratorForBlankModeToolStripMenuItem.Font.Name, this.howToCreateCuttingFileInIllustratorForBlankModeToolStripMenuItem.Font.Size + variazione_font, this.howToCreateCuttingFileInIllustratorForBlankModeToolStripMenuItem.Font.Style);
+                this.howToLoadTheMaterialToolStripMenuItem.Font = new Font(this.howToLoadTheMaterialToolStripMenuItem.Font.Name, this.howToLoadTheMaterialToolStripMenuItem.Font.Size + variazione_font, this.howToLoadTheMaterialToolStripMenuItem.Font.Style);
+                this.industry40SettingsToolStripMenuItem.Font = new Font(this.industry40SettingsToolStripMenuItem.Font.Name, this.industry40SettingsToolStripMenuItem.Font.Size + variazione_font, this.industry40SettingsToolStripMenuItem.Font.Style);
+                this.objSettingsForm.gbSavedOffsets.Font = new Font(this.objSettingsForm.gbSavedOffsets.Font.Name, this.objSettingsForm.gbSavedOffsets.Font.Size + variazione_font, this.objSettingsForm.gbSavedOffsets.Font.Style);
+                this.objSettingsForm.gbDashedLines.Font = new Font(this.objSettingsForm.gbDashedLines.Font.Name, this.objSettingsForm.gbDashedLines.Font.Size + variazione_font, this.objSettingsForm.gbDashedLines.Font.Style);
+                this.objSettingsForm.gbBlackmarkTolerances.Font = new Font(this.objSettingsForm.gbBlackmarkTolerances.Font.Name, this.objSettingsForm.gbBlackmarkTolerances.Font.Size + variazione_font, this.objSettingsForm.gbBlackmarkTolerances.Font.Style);
+                this.objSettingsForm.gbTools.Font = new Font(this.objSettingsForm.gbTools.Font.Name, this.objSettingsForm.gbTools.Font.Size + variazione_font, this.objSettingsForm.gbTools.Font.Style);
+                this.objSettingsForm.gbCheckArea.Font = new Font(this.objSettingsForm.gbCheckArea.Font.Name, this.objSettingsForm.gbCheckArea.Font.Size + variazione_font, this.objSettingsForm.gbCheckArea.Font.Style);
+                this.objSettingsForm.gbSensors.Font = new Font(this.objSettingsForm.gbSensors.Font.Name, this.objSettingsForm.gbSensors.Font.Size + variazione_font, this.objSettingsForm.gbSensors.Font.Style);
             }
             // Updated on every resize, including the ones that do not cross the threshold, so the
             // next crossing is measured from the real previous width.
@@ -266,10 +252,9 @@ namespace FustellatoreBobine
                 this.objPadNumberForm = new PadNumberForm();
                 foreach (Control control in this.objPadNumberForm.tabPadNumber.Controls)
                 {
-                    Type controlType = control.GetType();
                     // The match is on the exact type name, so controls of a type derived from
                     // Button are not wired.
-                    if (!(controlType.Name == "Button"))
+                    if (control.GetType().Name != "Button")
                     {
                         continue;
                     }
@@ -294,12 +279,11 @@ namespace FustellatoreBobine
         private void Panel_Click(object sender, EventArgs e)
         {
             Button button = (Button)sender;
-            PadNumberForm padNumberForm = this.objPadNumberForm;
-            if (button == padNumberForm.btnPanelCanc)
+            if (button == this.objPadNumberForm.btnPanelCanc)
             {
                 this.SelectedTextBox.Text = "";
             }
-            else if (button == padNumberForm.btnPanelClear)
+            else if (button == this.objPadNumberForm.btnPanelClear)
             {
                 // On an empty text box Clear does nothing, so Remove is never called with index
                 // -1.
@@ -311,7 +295,6 @@ namespace FustellatoreBobine
             else
             {
                 this.SelectedTextBox.Text = string.Concat(this.SelectedTextBox.Text, button.Text);
-                return;
             }
         }
 
@@ -343,12 +326,11 @@ namespace FustellatoreBobine
         /// </summary>
         private void bwContactServer_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            Module1.Sleep(50u);
+            Module1.Sleep(50);
             if (!this.sto_chiudendo_virgo)
             {
                 this.bwContactServer.RunWorkerAsync();
             }
-            GC.KeepAlive(this);
         }
 
         private void industry40SettingsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -370,8 +352,7 @@ namespace FustellatoreBobine
             }
             catch (Exception exception)
             {
-                string[] strArrays = new string[] { "SERVER PORT NOT VALID: ", exception.GetType().ToString(), "\r\n", exception.Message };
-                string str = string.Concat(strArrays);
+                string str = string.Concat(new string[] { "SERVER PORT NOT VALID: ", exception.GetType().ToString(), "\r\n", exception.Message });
                 this.WriteLog(str);
                 MessageBox.Show(str);
             }
@@ -405,65 +386,59 @@ namespace FustellatoreBobine
         /// </summary>
         private void SetSelectedPlotter(ClassPlotter f_plotter)
         {
-            CheckBox checkBox;
-            CheckBox checkBox1;
-            SettingsForm settingsForm;
-            CheckBox checkBox2;
-            CheckBox checkBox3;
-            TableLayoutPanel tableLayoutPanel;
-            TableLayoutPanel tableLayoutPanel1;
+            CheckBox cb_plotter;
+            CheckBox cb_led;
+            CheckBox cb_plotter_impostazioni;
+            CheckBox cb_led_impostazioni;
+            TableLayoutPanel tab_plotter;
+            TableLayoutPanel tab_plotter_impostazioni;
             if (f_plotter == this.primaryPlotter)
             {
-                checkBox = this.cbPrimaryPlotter;
-                checkBox1 = this.cbPrimaryLed;
-                tableLayoutPanel = this.tabPrimaryPlotter;
-                settingsForm = this.objSettingsForm;
-                checkBox2 = settingsForm.cbPrimaryPlotterSettings;
-                checkBox3 = settingsForm.cbPrimaryLedSettings;
-                tableLayoutPanel1 = settingsForm.tabPrimaryPlotterSettings;
+                cb_plotter = this.cbPrimaryPlotter;
+                cb_led = this.cbPrimaryLed;
+                tab_plotter = this.tabPrimaryPlotter;
+                cb_plotter_impostazioni = this.objSettingsForm.cbPrimaryPlotterSettings;
+                cb_led_impostazioni = this.objSettingsForm.cbPrimaryLedSettings;
+                tab_plotter_impostazioni = this.objSettingsForm.tabPrimaryPlotterSettings;
             }
             else
             {
-                checkBox = this.cbSecondaryPlotter;
-                checkBox1 = this.cbSecondaryLed;
-                tableLayoutPanel = this.tabSecondaryPlotter;
-                settingsForm = this.objSettingsForm;
-                checkBox2 = settingsForm.cbSecondaryPlotterSettings;
-                checkBox3 = settingsForm.cbSecondaryLedSettings;
-                tableLayoutPanel1 = settingsForm.tabSecondaryPlotterSettings;
+                cb_plotter = this.cbSecondaryPlotter;
+                cb_led = this.cbSecondaryLed;
+                tab_plotter = this.tabSecondaryPlotter;
+                cb_plotter_impostazioni = this.objSettingsForm.cbSecondaryPlotterSettings;
+                cb_led_impostazioni = this.objSettingsForm.cbSecondaryLedSettings;
+                tab_plotter_impostazioni = this.objSettingsForm.tabSecondaryPlotterSettings;
             }
-            checkBox1.Checked = checkBox.Checked;
-            checkBox3.Checked = checkBox.Checked;
-            if (!checkBox.Checked)
+            cb_led.Checked = cb_plotter.Checked;
+            cb_led_impostazioni.Checked = cb_plotter.Checked;
+            if (!cb_plotter.Checked)
             {
                 this.RemoveSelectedPlotter(f_plotter);
                 // The unselected border is the back colour darkened by 15 on each channel.
                 // FromArgb needs every channel of that back colour to be at least 15.
-                checkBox1.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(checkBox1.BackColor.R - 15, checkBox1.BackColor.G - 15, checkBox1.BackColor.B - 15);
-                checkBox3.FlatAppearance.BorderColor = checkBox1.FlatAppearance.BorderColor;
-                checkBox.FlatAppearance.MouseOverBackColor = checkBox.BackColor;
-                checkBox2.FlatAppearance.MouseOverBackColor = checkBox.FlatAppearance.MouseOverBackColor;
-                checkBox.FlatAppearance.MouseDownBackColor = checkBox.BackColor;
-                checkBox2.FlatAppearance.MouseDownBackColor = checkBox.FlatAppearance.MouseDownBackColor;
-                tableLayoutPanel.BackColor = checkBox.BackColor;
-                tableLayoutPanel1.BackColor = tableLayoutPanel.BackColor;
+                cb_led.FlatAppearance.BorderColor = Color.FromArgb(cb_led.BackColor.R - 15, cb_led.BackColor.G - 15, cb_led.BackColor.B - 15);
+                cb_led_impostazioni.FlatAppearance.BorderColor = cb_led.FlatAppearance.BorderColor;
+                cb_plotter.FlatAppearance.MouseOverBackColor = cb_plotter.BackColor;
+                cb_plotter_impostazioni.FlatAppearance.MouseOverBackColor = cb_plotter.FlatAppearance.MouseOverBackColor;
+                cb_plotter.FlatAppearance.MouseDownBackColor = cb_plotter.BackColor;
+                cb_plotter_impostazioni.FlatAppearance.MouseDownBackColor = cb_plotter.FlatAppearance.MouseDownBackColor;
+                tab_plotter.BackColor = cb_plotter.BackColor;
+                tab_plotter_impostazioni.BackColor = tab_plotter.BackColor;
             }
             else
             {
                 this.AddSelectedPlotter(f_plotter);
-                Color backColor = checkBox1.FlatAppearance.CheckedBackColor;
-                Color checkedBackColor = checkBox1.FlatAppearance.CheckedBackColor;
-                Color color = checkBox1.FlatAppearance.CheckedBackColor;
-                Color green = checkedBackColor;
+                Color colore_selezionato = cb_led.FlatAppearance.CheckedBackColor;
                 // The selected border is the checked back colour with green lowered by 36.
-                checkBox1.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(color.R, green.G - 36, backColor.B);
-                checkBox3.FlatAppearance.BorderColor = checkBox1.FlatAppearance.BorderColor;
-                checkBox.FlatAppearance.MouseOverBackColor = checkBox.FlatAppearance.CheckedBackColor;
-                checkBox2.FlatAppearance.MouseOverBackColor = checkBox.FlatAppearance.MouseOverBackColor;
-                checkBox.FlatAppearance.MouseDownBackColor = checkBox.FlatAppearance.CheckedBackColor;
-                checkBox2.FlatAppearance.MouseDownBackColor = checkBox.FlatAppearance.MouseOverBackColor;
-                tableLayoutPanel.BackColor = checkBox.FlatAppearance.CheckedBackColor;
-                tableLayoutPanel1.BackColor = tableLayoutPanel.BackColor;
+                cb_led.FlatAppearance.BorderColor = Color.FromArgb(colore_selezionato.R, colore_selezionato.G - 36, colore_selezionato.B);
+                cb_led_impostazioni.FlatAppearance.BorderColor = cb_led.FlatAppearance.BorderColor;
+                cb_plotter.FlatAppearance.MouseOverBackColor = cb_plotter.FlatAppearance.CheckedBackColor;
+                cb_plotter_impostazioni.FlatAppearance.MouseOverBackColor = cb_plotter.FlatAppearance.MouseOverBackColor;
+                cb_plotter.FlatAppearance.MouseDownBackColor = cb_plotter.FlatAppearance.CheckedBackColor;
+                cb_plotter_impostazioni.FlatAppearance.MouseDownBackColor = cb_plotter.FlatAppearance.MouseOverBackColor;
+                tab_plotter.BackColor = cb_plotter.FlatAppearance.CheckedBackColor;
+                tab_plotter_impostazioni.BackColor = tab_plotter.BackColor;
                 // In single-plotter mode, selecting one plotter unchecks the other. That raises
                 // the other box's CheckedChanged, which runs this method again for that plotter.
                 if (this.cbUseJustOnePlotter.Checked)
@@ -478,38 +453,34 @@ namespace FustellatoreBobine
                     }
                 }
             }
-            f_plotter.tb_off_x.Enabled = checkBox.Checked;
+            f_plotter.tb_off_x.Enabled = cb_plotter.Checked;
             // In blank mode only the primary plotter's Y offset can be edited.
-            f_plotter.tb_off_y.Enabled = checkBox.Checked && (!this.cbBlank.Checked || f_plotter == this.primaryPlotter);
-            f_plotter.tb_force.Enabled = checkBox.Checked;
-            f_plotter.tb_speed.Enabled = checkBox.Checked;
-            f_plotter.tb_delta_x.Enabled = checkBox.Checked;
-            f_plotter.tb_delta_y.Enabled = checkBox.Checked;
-            f_plotter.tb_blank_delta_x.Enabled = checkBox.Checked;
-            f_plotter.tb_blank_delta_y.Enabled = checkBox.Checked;
+            f_plotter.tb_off_y.Enabled = cb_plotter.Checked && (!this.cbBlank.Checked || f_plotter == this.primaryPlotter);
+            f_plotter.tb_force.Enabled = cb_plotter.Checked;
+            f_plotter.tb_speed.Enabled = cb_plotter.Checked;
+            f_plotter.tb_delta_x.Enabled = cb_plotter.Checked;
+            f_plotter.tb_delta_y.Enabled = cb_plotter.Checked;
+            f_plotter.tb_blank_delta_x.Enabled = cb_plotter.Checked;
+            f_plotter.tb_blank_delta_y.Enabled = cb_plotter.Checked;
             // Distortion fields stay disabled unless the distortion fixer is enabled in the
             // settings.
-            f_plotter.tb_dist_x.Enabled = checkBox.Checked && this.objSettingsForm.cbEnableDistortionFixer.Checked;
-            f_plotter.tb_dist_y.Enabled = checkBox.Checked && this.objSettingsForm.cbEnableDistortionFixer.Checked;
-            f_plotter.nud_skew.Enabled = checkBox.Checked;
-            f_plotter.tb_rot.Enabled = checkBox.Checked;
-            f_plotter.Settings.tb_area_x.Enabled = checkBox.Checked;
-            f_plotter.Settings.tb_area_y.Enabled = checkBox.Checked;
-            f_plotter.Settings.tb_area_width.Enabled = checkBox.Checked;
-            f_plotter.Settings.tb_area_height.Enabled = checkBox.Checked;
-            using (List<Label>.Enumerator enumerator = f_plotter.number_labels.GetEnumerator())
+            f_plotter.tb_dist_x.Enabled = cb_plotter.Checked && this.objSettingsForm.cbEnableDistortionFixer.Checked;
+            f_plotter.tb_dist_y.Enabled = cb_plotter.Checked && this.objSettingsForm.cbEnableDistortionFixer.Checked;
+            f_plotter.nud_skew.Enabled = cb_plotter.Checked;
+            f_plotter.tb_rot.Enabled = cb_plotter.Checked;
+            f_plotter.Settings.tb_area_x.Enabled = cb_plotter.Checked;
+            f_plotter.Settings.tb_area_y.Enabled = cb_plotter.Checked;
+            f_plotter.Settings.tb_area_width.Enabled = cb_plotter.Checked;
+            f_plotter.Settings.tb_area_height.Enabled = cb_plotter.Checked;
+            foreach (Label etichetta in f_plotter.number_labels)
             {
-                while (enumerator.MoveNext())
+                if (cb_plotter.Checked)
                 {
-                    Control control = enumerator.Current;
-                    if (checkBox.Checked)
-                    {
-                        control.ForeColor = SystemColors.ControlText;
-                    }
-                    else
-                    {
-                        control.ForeColor = SystemColors.ActiveBorder;
-                    }
+                    etichetta.ForeColor = SystemColors.ControlText;
+                }
+                else
+                {
+                    etichetta.ForeColor = SystemColors.ActiveBorder;
                 }
             }
             f_plotter.tb_force.Text = f_plotter.Force_String;

@@ -61,8 +61,8 @@ namespace FustellatoreBobine
             {
                 Bitmap color_cal_bitmap = new Bitmap(primaryPlotter.cam.btnColorCal.Width - 12, primaryPlotter.cam.btnColorCal.Height - 12);
                 // Only the bitmap is kept; the Graphics object is released at the end of the block.
-                using Graphics offScreenDC = Graphics.FromImage(color_cal_bitmap);
-                offScreenDC.Clear(primaryPlotter.cam.preview_color);
+                using Graphics grafica = Graphics.FromImage(color_cal_bitmap);
+                grafica.Clear(primaryPlotter.cam.preview_color);
 
                 // The previous image is disposed before it is replaced, because the button only
                 // holds a reference and would otherwise leak GDI handles on every hover.
@@ -97,8 +97,8 @@ namespace FustellatoreBobine
             if (secondaryPlotter.cam.preview_color != Color.Empty)
             {
                 Bitmap color_cal_bitmap = new Bitmap(secondaryPlotter.cam.btnColorCal.Width - 12, secondaryPlotter.cam.btnColorCal.Height - 12);
-                using Graphics offScreenDC = Graphics.FromImage(color_cal_bitmap);
-                offScreenDC.Clear(secondaryPlotter.cam.preview_color);
+                using Graphics grafica = Graphics.FromImage(color_cal_bitmap);
+                grafica.Clear(secondaryPlotter.cam.preview_color);
 
                 if (secondaryPlotter.cam.img_color_cal != null) secondaryPlotter.cam.img_color_cal.Dispose();
                 secondaryPlotter.cam.img_color_cal = color_cal_bitmap;
@@ -190,8 +190,8 @@ namespace FustellatoreBobine
                 }
                 catch (Exception ex)
                 {
-                    string exeption_type = "Couldn't close barcode reader port: " + ex.GetType() + "\r\n" + ex.Message;
-                    WriteLog(exeption_type);
+                    string messaggio = "Couldn't close barcode reader port: " + ex.GetType() + "\r\n" + ex.Message;
+                    WriteLog(messaggio);
                 }
 
                 if (double_plotters)
@@ -276,8 +276,7 @@ namespace FustellatoreBobine
 
         private void timerCam_Tick(object sender, EventArgs e)
         {
-            int mseconds;
-            mseconds = Module1.clock();
+            int mseconds = Module1.clock();
             CamProcessing(primaryPlotter);
             // The open and frame flags are cleared after every processing pass, so the next tick
             // starts from a state with no frame acquired.
@@ -297,12 +296,10 @@ namespace FustellatoreBobine
             CamInterface(secondaryPlotter);
 
             // Frame pacing: each tick aims at 33 ms, about 30 frames per second. If processing
-            // took 20 ms, ttt is 13 and the thread sleeps 13 ms; if it took 33 ms or more, ttt is
-            // zero or negative and there is no sleep.
-            int ttt = mseconds - Module1.clock() + 33; //x 1000/33 = frames/second
-            if (ttt > 0) Module1.Sleep((uint)ttt);
-            // Keeps the form reachable until the native sleep returns.
-            GC.KeepAlive(this);
+            // took 20 ms, attesa_ms is 13 and the thread sleeps 13 ms; if it took 33 ms or more,
+            // attesa_ms is zero or negative and there is no sleep.
+            int attesa_ms = mseconds - Module1.clock() + 33; //x 1000/33 = frames/second
+            if (attesa_ms > 0) Module1.Sleep((uint)attesa_ms);
         }
 
         /// <summary>
@@ -311,8 +308,7 @@ namespace FustellatoreBobine
         /// </summary>
         private void bwCam_DoWork(object sender, DoWorkEventArgs e)
         {
-            int mseconds;
-            mseconds = Module1.clock();
+            int mseconds = Module1.clock();
             CamProcessing(primaryPlotter);
             primaryPlotter.cam.is_open = false;
             primaryPlotter.cam.got_frame = false;
@@ -330,14 +326,13 @@ namespace FustellatoreBobine
                 if (!objSettingsForm.cbQrMode.Checked) bwCam.ReportProgress(2);
             }
             
-            int ttt = mseconds - Module1.clock() + 33; //x 1000/33 = frames/second
-            if (ttt > 0) Module1.Sleep((uint)ttt);
+            int attesa_ms = mseconds - Module1.clock() + 33; //x 1000/33 = frames/second
+            if (attesa_ms > 0) Module1.Sleep((uint)attesa_ms);
 
             // The extra cut delay is added after the frame pacing, so one iteration lasts at least
             // 33 ms plus cut_delay.
             int delay = cut_delay;
             if (delay > 0) Module1.Sleep((uint)delay);
-            GC.KeepAlive(this);
         }
 
         /// <summary>
@@ -433,9 +428,9 @@ namespace FustellatoreBobine
             /// Instance factory that ignores its own instance and returns a new object. Row is not
             /// set, so it stays 0.
             /// </summary>
-            public MainForm.JobFileData GetJobFileData(int file_order, string file_name, string file_status, string material, string cut_tests_done, string layouts_done, string layouts_to_do, string tot_labels, string time_elapsed, string material_speed, string file_start_at)
+            public JobFileData GetJobFileData(int file_order, string file_name, string file_status, string material, string cut_tests_done, string layouts_done, string layouts_to_do, string tot_labels, string time_elapsed, string material_speed, string file_start_at)
             {
-                MainForm.JobFileData new_job_file_data = new JobFileData();
+                JobFileData new_job_file_data = new JobFileData();
                 new_job_file_data.Order = file_order;
                 new_job_file_data.File = file_name;
                 new_job_file_data.Status = file_status;
@@ -452,7 +447,6 @@ namespace FustellatoreBobine
 
             public JobFileData()
             {
-                //instance CTor
                 this.Status = "not cutting";
                 this.Order = 0;
                 this.File = "";
@@ -620,8 +614,8 @@ namespace FustellatoreBobine
                 }
             }
 
-            public MainForm.JobFileData objJobFileData;
-            public MainForm.JobFileData old_JobFileData;
+            public JobFileData objJobFileData;
+            public JobFileData old_JobFileData;
 
             public string SerialNumber;
             public string CurrHubPort;
@@ -761,9 +755,9 @@ namespace FustellatoreBobine
                 this.OffX = 0;
                 this.OffY = 0;
 
-                // DeltaX is kept in plotter units at 4 per mm: -12 corresponds to -3 mm, and the
-                // string holds the mm value shown to the user.
-                this.DeltaX = -12; // +-3mm
+                // DeltaX is kept in plotter units at 40 per mm: -12 corresponds to -0.3 mm, and
+                // the string holds the mm value shown to the user.
+                this.DeltaX = -12; // -0.3mm
                 this.DeltaX_String = Convert.ToString(-3);
 
                 // 40 units per mm on Y: -408 corresponds to -10.2 mm.
@@ -793,11 +787,11 @@ namespace FustellatoreBobine
                 // Native command buffers are allocated once per plotter; the 5,000,000-byte one
                 // holds a whole command stream. They must be released through the matching native
                 // free.
-                this.strComando = (sbyte*)((void*)Module1.AllocateMemory(5000000));
-                this.IstruzionePlotter = (sbyte*)((void*)Module1.AllocateMemory(512));
-                this.send_istruzione = (sbyte*)((void*)Module1.AllocateMemory(512));
-                this.DatoPlotter = (sbyte*)((void*)Module1.AllocateMemory(314));
-                this.AvanzaTaglio = (sbyte*)((void*)Module1.AllocateMemory(600));
+                this.strComando = (sbyte*)Module1.AllocateMemory(5000000);
+                this.IstruzionePlotter = (sbyte*)Module1.AllocateMemory(512);
+                this.send_istruzione = (sbyte*)Module1.AllocateMemory(512);
+                this.DatoPlotter = (sbyte*)Module1.AllocateMemory(314);
+                this.AvanzaTaglio = (sbyte*)Module1.AllocateMemory(600);
                 this.barcode_file_name = string.Empty;
 
                 // -1 means no previous Y coordinate has been recorded yet.
@@ -816,7 +810,7 @@ namespace FustellatoreBobine
                 this.server_string_to_send_cutting_value = "";
                 this.server_job_ended_value = "";
 
-                this.number_labels = new System.Collections.Generic.List<Label>();
+                this.number_labels = new List<Label>();
                 this.old_job_file_cuts_done = 0;
                 this.old_job_file_cut_tests = 0;
                 this.old_job_file_time_elapsed_seconds = 0;
