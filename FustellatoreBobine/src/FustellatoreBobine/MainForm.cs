@@ -32,59 +32,59 @@ namespace FustellatoreBobine
 		/// </summary>
 		public List<ClassJob> ReturnJobsQueueList(ClassPlotter f_plotter, string[] JobsQueueArray)
 		{
-			int num;
-			List<ClassJob> ClassJobList = new List<ClassJob>();
-			int num1 = 0;
-			if (0 < (int)JobsQueueArray.Length)
+			int nextLineIndex;
+			List<ClassJob> jobs = new List<ClassJob>();
+			int lineIndex = 0;
+			if (0 < JobsQueueArray.Length)
 			{
 				do
 				{
-					if (JobsQueueArray[num1].Length > 0)
+					if (JobsQueueArray[lineIndex].Length > 0)
 					{
-						string[] strArrays = JobsQueueArray[num1].Split(new char[] { ';' });
-						if ((int)strArrays.Length > 0)
+						string[] segments = JobsQueueArray[lineIndex].Split(new char[] { ';' });
+						if (segments.Length > 0)
 						{
-							string[] strArrays1 = strArrays[0].Split(new char[] { ',' });
-							ClassJob ClassJob = new ClassJob();
-							int num2 = 0;
-							if (0 < (int)strArrays1.Length)
+							string[] jobTokens = segments[0].Split(new char[] { ',' });
+							ClassJob job = new ClassJob();
+							int jobTokenIndex = 0;
+							if (0 < jobTokens.Length)
 							{
 								do
 								{
-									string str = strArrays1[num2];
-									if (str.Length > 0)
+									string token = jobTokens[jobTokenIndex];
+									if (token.Length > 0)
 									{
 										// Tokens are matched with Contains, not by prefix, so the
 										// order of these tests decides which field a token fills.
 										// Replace strips the tag wherever it appears in the token,
 										// not only at its start.
-										if (str.Contains("N:"))
+										if (token.Contains("N:"))
 										{
-											ClassJob.Code = str.Replace("N:", null);
+											job.Code = token.Replace("N:", null);
 										}
-										else if (str.Contains("STJ:"))
+										else if (token.Contains("STJ:"))
 										{
-											ClassJob.Status = str.Replace("STJ:", null);
+											job.Status = token.Replace("STJ:", null);
 										}
-										else if (str.Contains("C:"))
+										else if (token.Contains("C:"))
 										{
-											ClassJob.Customer = str.Replace("C:", null);
+											job.Customer = token.Replace("C:", null);
 										}
-										else if (str.Contains("TS:"))
+										else if (token.Contains("TS:"))
 										{
-											ClassJob.JobStartAt = str.Replace("TS:", null);
+											job.JobStartAt = token.Replace("TS:", null);
 										}
 									}
-									num2++;
+									jobTokenIndex++;
 								}
-								while (num2 < (int)strArrays1.Length);
+								while (jobTokenIndex < jobTokens.Length);
 							}
-							int num3 = 0;
-							for (int i = 1; i < (int)strArrays.Length; i++)
+							int fileOrder = 0;
+							for (int i = 1; i < segments.Length; i++)
 							{
-								if (strArrays[i].Length > 0)
+								if (segments[i].Length > 0)
 								{
-									string[] strArrays2 = strArrays[i].Split(new char[] { ',' });
+									string[] fileTokens = segments[i].Split(new char[] { ',' });
 									// Each field starts from the plotter's objJobFileData values,
 									// so any tag missing from a file segment keeps that default.
 									JobFileData objJobFileData = f_plotter.objJobFileData;
@@ -98,64 +98,64 @@ namespace FustellatoreBobine
 									string timeElapsed = objJobFileData.TimeElapsed;
 									string materialSpeed = objJobFileData.MaterialSpeed;
 									string fileStartAt = objJobFileData.FileStartAt;
-									int num4 = 0;
-									if (0 < (int)strArrays2.Length)
+									int fileTokenIndex = 0;
+									if (0 < fileTokens.Length)
 									{
 										do
 										{
-											string str1 = strArrays2[num4];
-											if (str1.Length > 0)
+											string token = fileTokens[fileTokenIndex];
+											if (token.Length > 0)
 											{
-												if (str1.Contains("F:"))
+												if (token.Contains("F:"))
 												{
-													file = str1.Replace("F:", null);
+													file = token.Replace("F:", null);
 												}
-												else if (str1.Contains("ST:"))
+												else if (token.Contains("ST:"))
 												{
-													status = str1.Replace("ST:", null);
+													status = token.Replace("ST:", null);
 												}
-												else if (str1.Contains("M:"))
+												else if (token.Contains("M:"))
 												{
-													material = str1.Replace("M:", null);
+													material = token.Replace("M:", null);
 												}
-												else if (str1.Contains("CT:"))
+												else if (token.Contains("CT:"))
 												{
-													cutTestsDone = str1.Replace("CT:", null);
+													cutTestsDone = token.Replace("CT:", null);
 												}
-												else if (str1.Contains("LD:"))
+												else if (token.Contains("LD:"))
 												{
-													layoutsDone = str1.Replace("LD:", null);
+													layoutsDone = token.Replace("LD:", null);
 												}
-												else if (str1.Contains("LTD:"))
+												else if (token.Contains("LTD:"))
 												{
-													layoutsToDo = str1.Replace("LTD:", null);
+													layoutsToDo = token.Replace("LTD:", null);
 												}
-												else if (str1.Contains("TL:"))
+												else if (token.Contains("TL:"))
 												{
-													totLabels = str1.Replace("TL:", null);
+													totLabels = token.Replace("TL:", null);
 												}
-												else if (str1.Contains("TE:"))
+												else if (token.Contains("TE:"))
 												{
-													timeElapsed = str1.Replace("TE:", null);
+													timeElapsed = token.Replace("TE:", null);
 												}
-												else if (str1.Contains("MS:"))
+												else if (token.Contains("MS:"))
 												{
-													materialSpeed = str1.Replace("MS:", null);
+													materialSpeed = token.Replace("MS:", null);
 												}
-												else if (str1.Contains("FS:"))
+												else if (token.Contains("FS:"))
 												{
-													fileStartAt = str1.Replace("FS:", null);
+													fileStartAt = token.Replace("FS:", null);
 												}
 											}
-											num4++;
+											fileTokenIndex++;
 										}
-										while (num4 < (int)strArrays2.Length);
+										while (fileTokenIndex < fileTokens.Length);
 									}
 									// Orders are 1-based and count only the non-empty file
 									// segments of this one record.
-									int num5 = num3 + 1;
-									num3 = num5;
-									ClassJob.Files.Add(f_plotter.objJobFileData.GetJobFileData(num5, file, 
+									int nextFileOrder = fileOrder + 1;
+									fileOrder = nextFileOrder;
+									job.Files.Add(f_plotter.objJobFileData.GetJobFileData(nextFileOrder, file, 
 										status,
 										material,
 										cutTestsDone,
@@ -170,9 +170,9 @@ namespace FustellatoreBobine
 							}
 							// Records with no file segments are dropped, so a job always has at
 							// least one file.
-							if (ClassJob.Files.Count > 0)
+							if (job.Files.Count > 0)
 							{
-								IEnumerator<ClassJob> enumerator = ClassJobList.GetEnumerator();
+								IEnumerator<ClassJob> enumerator = jobs.GetEnumerator();
 								// A record whose job code is already in the list has its files
 								// merged into that job. A new ClassJob is added only when no code
 								// matches.
@@ -180,19 +180,19 @@ namespace FustellatoreBobine
 								{
 									while (true)
 									{
-										ClassJob Current = enumerator.Current;
-										if (ClassJob.Code == Current.Code)
+										ClassJob storedJob = enumerator.Current;
+										if (job.Code == storedJob.Code)
 										{
-											IEnumerator<JobFileData> filesEnumerator = ClassJob.Files.GetEnumerator();
+											IEnumerator<JobFileData> filesEnumerator = job.Files.GetEnumerator();
 											if (filesEnumerator.MoveNext())
 											{
 												do
 												{
-													JobFileData JobFileDatum = filesEnumerator.Current;
+													JobFileData jobFile = filesEnumerator.Current;
 													// Incoming files follow the stored ones in turn:
 													// with 2 stored, orders 1 and 2 become 3 and 4.
-													JobFileDatum.Order = Current.Files.Count + 1;
-													Current.Files.Add(JobFileDatum);
+													jobFile.Order = storedJob.Files.Count + 1;
+													storedJob.Files.Add(jobFile);
 												}
 												while (filesEnumerator.MoveNext());
 											}
@@ -200,46 +200,46 @@ namespace FustellatoreBobine
 										}
 										if (!enumerator.MoveNext())
 										{
-											ClassJobList.Add(ClassJob);
+											jobs.Add(job);
 											break;
 										}
 									}
 								}
 								else
 								{
-									ClassJobList.Add(ClassJob);
+									jobs.Add(job);
 								}
 							}
 						}
 					}
-					num = num1 + 1;
-					num1 = num;
+					nextLineIndex = lineIndex + 1;
+					lineIndex = nextLineIndex;
 				}
-				while (num < (int)JobsQueueArray.Length);
+				while (nextLineIndex < JobsQueueArray.Length);
 			}
 			// Statuses are computed before the rows are numbered. Row is a 0-based index running
 			// across all files of all jobs in list order.
-			SetJobsStatus(ClassJobList);
-			int num6 = 0;
-			IEnumerator<ClassJob> enumerator1 = ClassJobList.GetEnumerator();
-			if (enumerator1.MoveNext())
+			SetJobsStatus(jobs);
+			int row = 0;
+			IEnumerator<ClassJob> jobEnumerator = jobs.GetEnumerator();
+			if (jobEnumerator.MoveNext())
 			{
 				do
 				{
-					IEnumerator<JobFileData> enumerator2 = enumerator1.Current.Files.GetEnumerator();
-					if (enumerator2.MoveNext())
+					IEnumerator<JobFileData> fileEnumerator = jobEnumerator.Current.Files.GetEnumerator();
+					if (fileEnumerator.MoveNext())
 					{
 						do
 						{
-							enumerator2.Current.Row = num6;
-							num6++;
+							fileEnumerator.Current.Row = row;
+							row++;
 						}
-						while (enumerator2.MoveNext());
+						while (fileEnumerator.MoveNext());
 					}
 				}
-				while (enumerator1.MoveNext());
+				while (jobEnumerator.MoveNext());
 			}
-			return ClassJobList;
+			return jobs;
 		}
 
 		/// <summary>
@@ -248,168 +248,166 @@ namespace FustellatoreBobine
 		/// </summary>
 		public void SetJobsStatus(List<ClassJob> InputList)
 		{
-			string str = "";
+			string emptyStatus = "";
 			string fileStartAt = "";
-			int num = 0;
-			int num1 = 0;
-			string str1 = "";
+			int filesWithStartTime = 0;
+			int filesCompleted = 0;
+			string jobStatus = "";
 			IEnumerator<ClassJob> enumerator = InputList.GetEnumerator();
 			while (enumerator.MoveNext())
 			{
-				ClassJob Current = enumerator.Current;
-				num = 0;
+				ClassJob job = enumerator.Current;
+				filesWithStartTime = 0;
 				fileStartAt = "";
-				str = fileStartAt;
-				num1 = 0;
-				str1 = str;
-				IEnumerator<JobFileData> enumerator1 = Current.Files.GetEnumerator();
-				while (enumerator1.MoveNext())
+				emptyStatus = fileStartAt;
+				filesCompleted = 0;
+				jobStatus = emptyStatus;
+				IEnumerator<JobFileData> fileEnumerator = job.Files.GetEnumerator();
+				while (fileEnumerator.MoveNext())
 				{
-					JobFileData JobFileDatum = enumerator1.Current;
+					JobFileData jobFile = fileEnumerator.Current;
 					try
 					{
 						// A LayoutsToDo value containing "u" skips the completion check, so that
 						// file is never counted as completed here.
-						if (!JobFileDatum.LayoutsToDo.Contains("u"))
+						if (!jobFile.LayoutsToDo.Contains("u"))
 						{
-							int num2 = 0;
 							// Non-numeric counts throw. The error is logged and shown in a message
 							// box for each such file, and that file is not counted as completed.
-							num2 = Convert.ToInt32(JobFileDatum.LayoutsDone);
-							int num3 = 0;
-							num3 = Convert.ToInt32(JobFileDatum.LayoutsToDo);
-							if (num2 >= num3)
+							int layoutsDone = Convert.ToInt32(jobFile.LayoutsDone);
+							int layoutsToDo = Convert.ToInt32(jobFile.LayoutsToDo);
+							if (layoutsDone >= layoutsToDo)
 							{
-								num1++;
-								JobFileDatum.Status = "completed";
+								filesCompleted++;
+								jobFile.Status = "completed";
 							}
 						}
 					}
 					catch (Exception exception)
 					{
-						string str2 = string.Concat(string.Concat(string.Concat(string.Concat("COULD NOT CHECK IF THE FILE WAS COMPLETED (", JobFileDatum.File), "): "), exception.GetType()), "\r\n") + exception.Message;
-						this.WriteLog(str2);
-						MessageBox.Show(str2);
+						string message = string.Concat(string.Concat(string.Concat(string.Concat("COULD NOT CHECK IF THE FILE WAS COMPLETED (", jobFile.File), "): "), exception.GetType()), "\r\n") + exception.Message;
+						this.WriteLog(message);
+						MessageBox.Show(message);
 					}
 					// When several files are cutting or paused, the last one in the list sets the
 					// job status.
-					if (JobFileDatum.Status == "cutting" || JobFileDatum.Status == "paused")
+					if (jobFile.Status == "cutting" || jobFile.Status == "paused")
 					{
-						str1 = JobFileDatum.Status;
+						jobStatus = jobFile.Status;
 					}
-					if (JobFileDatum.FileStartAt.Length <= 0)
+					if (jobFile.FileStartAt.Length <= 0)
 					{
 						continue;
 					}
-					fileStartAt = JobFileDatum.FileStartAt;
-					num++;
+					fileStartAt = jobFile.FileStartAt;
+					filesWithStartTime++;
 				}
 				// The job start time is taken from a file only when exactly one file has a start
 				// time. With zero or several, JobStartAt is left unchanged.
-				if (num == 1)
+				if (filesWithStartTime == 1)
 				{
-					Current.JobStartAt = fileStartAt;
+					job.JobStartAt = fileStartAt;
 				}
-				Current.NumberOfFilesCompleted = num1;
+				job.NumberOfFilesCompleted = filesCompleted;
 				// A job with every file completed is marked completed even if one of its files
 				// says cutting.
-				if (Current.NumberOfFilesCompleted >= Current.Files.Count)
+				if (job.NumberOfFilesCompleted >= job.Files.Count)
 				{
-					Current.Status = "completed";
+					job.Status = "completed";
 				}
-				else if (str1.Length <= 0)
+				else if (jobStatus.Length <= 0)
 				{
-					Current.Status = "not cutting";
+					job.Status = "not cutting";
 				}
 				else
 				{
-					Current.Status = str1;
+					job.Status = jobStatus;
 				}
 			}
 		}
 
 		public string GetStringWithPlotterNum(ClassPlotter f_plotter, string f_message)
 		{
-			string empty = string.Empty;
+			string prefix = string.Empty;
 			if (this.double_plotters)
 			{
 				// With two plotters, the primary one is labelled NR.2 and the other NR.1. With a
 				// single plotter, no prefix is added.
 				if (f_plotter == this.primaryPlotter)
 				{
-					empty = string.Concat(empty, "PLOTTER NR.2 - ");
+					prefix = string.Concat(prefix, "PLOTTER NR.2 - ");
 				}
 				else
 				{
-					empty = string.Concat(empty, "PLOTTER NR.1 - ");
+					prefix = string.Concat(prefix, "PLOTTER NR.1 - ");
 				}
 			}
-			return string.Concat(empty, f_message);
+			return string.Concat(prefix, f_message);
 		}
 
 		public void UpdateTbForeColors()
 		{
-			int num = 0;
+			int plotterIndex = 0;
 			do
 			{
 				// The loop runs once for the primary plotter and a second time for the secondary
 				// only when double_plotters is set.
-				ClassPlotter classPlotter = (num == 0 ? this.primaryPlotter : this.secondaryPlotter);
-				Color controlText = new Color();
+				ClassPlotter plotter = (plotterIndex == 0 ? this.primaryPlotter : this.secondaryPlotter);
+				Color textColor = new Color();
 				FontStyle fontStyle = FontStyle.Regular;
 				// An empty preview colour means default text in regular weight. Any other colour
 				// is applied in bold.
-				if (classPlotter.cam.preview_color == Color.Empty)
+				if (plotter.cam.preview_color == Color.Empty)
 				{
-					controlText = SystemColors.ControlText;
+					textColor = SystemColors.ControlText;
 					fontStyle = FontStyle.Regular;
 				}
 				else
 				{
-					controlText = classPlotter.cam.preview_color;
+					textColor = plotter.cam.preview_color;
 					fontStyle = FontStyle.Bold;
 				}
 				// While force and speed are locked, their colours are left as they are.
 				if (!cbLockForceSpeed.Checked)
 				{
-					classPlotter.tb_force.ForeColor = controlText;
-					classPlotter.tb_speed.ForeColor = controlText;
+					plotter.tb_force.ForeColor = textColor;
+					plotter.tb_speed.ForeColor = textColor;
 				}
 				// Every field copies its font name and size from tb_off_x, so only the style
 				// changes.
-				classPlotter.tb_off_x.Font = new Font(classPlotter.tb_off_x.Font.Name, classPlotter.tb_off_x.Font.Size, fontStyle);
-				classPlotter.tb_off_x.ForeColor = controlText;
-				classPlotter.tb_off_y.Font = new Font(classPlotter.tb_off_x.Font.Name, classPlotter.tb_off_x.Font.Size, fontStyle);
-				classPlotter.tb_off_y.ForeColor = controlText;
-				classPlotter.tb_delta_x.Font = new Font(classPlotter.tb_off_x.Font.Name, classPlotter.tb_off_x.Font.Size, fontStyle);
-				classPlotter.tb_delta_x.ForeColor = controlText;
-				classPlotter.tb_delta_y.Font = new Font(classPlotter.tb_off_x.Font.Name, classPlotter.tb_off_x.Font.Size, fontStyle);
-				classPlotter.tb_delta_y.ForeColor = controlText;
-				classPlotter.tb_blank_delta_x.Font = new Font(classPlotter.tb_off_x.Font.Name, classPlotter.tb_off_x.Font.Size, fontStyle);
-				classPlotter.tb_blank_delta_x.ForeColor = controlText;
-				classPlotter.tb_blank_delta_y.Font = new Font(classPlotter.tb_off_x.Font.Name, classPlotter.tb_off_x.Font.Size, fontStyle);
-				classPlotter.tb_blank_delta_y.ForeColor = controlText;
-				classPlotter.tb_dist_x.Font = new Font(classPlotter.tb_off_x.Font.Name, classPlotter.tb_off_x.Font.Size, fontStyle);
-				classPlotter.tb_dist_x.ForeColor = controlText;
-				classPlotter.tb_dist_y.Font = new Font(classPlotter.tb_off_x.Font.Name, classPlotter.tb_off_x.Font.Size, fontStyle);
-				classPlotter.tb_dist_y.ForeColor = controlText;
-				classPlotter.nud_skew.Font = new Font(classPlotter.tb_off_x.Font.Name, classPlotter.tb_off_x.Font.Size, fontStyle);
-				classPlotter.nud_skew.ForeColor = controlText;
-				classPlotter.tb_rot.Font = new Font(classPlotter.tb_off_x.Font.Name, classPlotter.tb_off_x.Font.Size, fontStyle);
-				classPlotter.tb_rot.ForeColor = controlText;
-				classPlotter.Settings.tb_area_x.Font = new Font(classPlotter.tb_off_x.Font.Name, classPlotter.tb_off_x.Font.Size, fontStyle);
-				classPlotter.Settings.tb_area_x.ForeColor = controlText;
-				classPlotter.Settings.tb_area_y.Font = new Font(classPlotter.tb_off_x.Font.Name, classPlotter.tb_off_x.Font.Size, fontStyle);
-				classPlotter.Settings.tb_area_y.ForeColor = controlText;
-				classPlotter.Settings.tb_area_width.Font = new Font(classPlotter.tb_off_x.Font.Name, classPlotter.tb_off_x.Font.Size, fontStyle);
-				classPlotter.Settings.tb_area_width.ForeColor = controlText;
-				classPlotter.Settings.tb_area_height.Font = new Font(classPlotter.tb_off_x.Font.Name, classPlotter.tb_off_x.Font.Size, fontStyle);
-				classPlotter.Settings.tb_area_height.ForeColor = controlText;
+				plotter.tb_off_x.Font = new Font(plotter.tb_off_x.Font.Name, plotter.tb_off_x.Font.Size, fontStyle);
+				plotter.tb_off_x.ForeColor = textColor;
+				plotter.tb_off_y.Font = new Font(plotter.tb_off_x.Font.Name, plotter.tb_off_x.Font.Size, fontStyle);
+				plotter.tb_off_y.ForeColor = textColor;
+				plotter.tb_delta_x.Font = new Font(plotter.tb_off_x.Font.Name, plotter.tb_off_x.Font.Size, fontStyle);
+				plotter.tb_delta_x.ForeColor = textColor;
+				plotter.tb_delta_y.Font = new Font(plotter.tb_off_x.Font.Name, plotter.tb_off_x.Font.Size, fontStyle);
+				plotter.tb_delta_y.ForeColor = textColor;
+				plotter.tb_blank_delta_x.Font = new Font(plotter.tb_off_x.Font.Name, plotter.tb_off_x.Font.Size, fontStyle);
+				plotter.tb_blank_delta_x.ForeColor = textColor;
+				plotter.tb_blank_delta_y.Font = new Font(plotter.tb_off_x.Font.Name, plotter.tb_off_x.Font.Size, fontStyle);
+				plotter.tb_blank_delta_y.ForeColor = textColor;
+				plotter.tb_dist_x.Font = new Font(plotter.tb_off_x.Font.Name, plotter.tb_off_x.Font.Size, fontStyle);
+				plotter.tb_dist_x.ForeColor = textColor;
+				plotter.tb_dist_y.Font = new Font(plotter.tb_off_x.Font.Name, plotter.tb_off_x.Font.Size, fontStyle);
+				plotter.tb_dist_y.ForeColor = textColor;
+				plotter.nud_skew.Font = new Font(plotter.tb_off_x.Font.Name, plotter.tb_off_x.Font.Size, fontStyle);
+				plotter.nud_skew.ForeColor = textColor;
+				plotter.tb_rot.Font = new Font(plotter.tb_off_x.Font.Name, plotter.tb_off_x.Font.Size, fontStyle);
+				plotter.tb_rot.ForeColor = textColor;
+				plotter.Settings.tb_area_x.Font = new Font(plotter.tb_off_x.Font.Name, plotter.tb_off_x.Font.Size, fontStyle);
+				plotter.Settings.tb_area_x.ForeColor = textColor;
+				plotter.Settings.tb_area_y.Font = new Font(plotter.tb_off_x.Font.Name, plotter.tb_off_x.Font.Size, fontStyle);
+				plotter.Settings.tb_area_y.ForeColor = textColor;
+				plotter.Settings.tb_area_width.Font = new Font(plotter.tb_off_x.Font.Name, plotter.tb_off_x.Font.Size, fontStyle);
+				plotter.Settings.tb_area_width.ForeColor = textColor;
+				plotter.Settings.tb_area_height.Font = new Font(plotter.tb_off_x.Font.Name, plotter.tb_off_x.Font.Size, fontStyle);
+				plotter.Settings.tb_area_height.ForeColor = textColor;
 				if (!double_plotters)
 					break;
-				num++;
+				plotterIndex++;
 			}
-			while (num < 2);
+			while (plotterIndex < 2);
 		}
 
 		public void CheckSerialData(SerialPort f_serialPort)
@@ -420,23 +418,23 @@ namespace FustellatoreBobine
 				// The 100 ms wait gives the rest of a message time to arrive before ReadExisting
 				// takes what is buffered.
 				Module1.Sleep(100);
-				string str = f_serialPort.ReadExisting();
-				Console.WriteLine($"{f_serialPort.PortName} string: {str}");
-				str = str.Replace("\r", "\n");
-				string[] strArray = str.Split('\n');
-				for (int i = 0; i < strArray.Length; i++)
+				string received = f_serialPort.ReadExisting();
+				Console.WriteLine($"{f_serialPort.PortName} string: {received}");
+				received = received.Replace("\r", "\n");
+				string[] lines = received.Split('\n');
+				for (int i = 0; i < lines.Length; i++)
 				{
-					string outStr = strArray[i];
+					string line = lines[i];
 					// A 3-character line is read as a dancer height. The first such line sets the
 					// value, marks this port as the dancer port and returns, so printer strings in
 					// the same read are ignored. A non-numeric 3-character line throws and is only
 					// logged.
-					if (outStr.Length == 3)
+					if (line.Length == 3)
 					{
-						int num = Convert.ToInt32(outStr) - dancer_top_thresh;
-						dancer_height_val = num;
+						int height = Convert.ToInt32(line) - dancer_top_thresh;
+						dancer_height_val = height;
 						// Readings below dancer_top_thresh are clamped to 0.
-						if (num < 0) dancer_height_val = 0;
+						if (height < 0) dancer_height_val = 0;
 						dancer_serial_port = f_serialPort;
 						ControlloDancer();
 						return;
@@ -445,27 +443,27 @@ namespace FustellatoreBobine
 				if (f_serialPort != dancer_serial_port)
 				{
 					// When both start and stop strings appear in one read, the later one wins.
-					bool printerStart = str.LastIndexOf(printer_start_string) > str.LastIndexOf(printer_stop_string);
-					bool printerStop = str.LastIndexOf(printer_stop_string) > str.LastIndexOf(printer_start_string);
-					if (str.Contains(printer_stop_string) && printerStop)
+					bool printerStart = received.LastIndexOf(printer_start_string) > received.LastIndexOf(printer_stop_string);
+					bool printerStop = received.LastIndexOf(printer_stop_string) > received.LastIndexOf(printer_start_string);
+					if (received.Contains(printer_stop_string) && printerStop)
 					{
 						printer_issues = true;
 					}
-					else if (str.Contains(printer_start_string) && printerStart)
+					else if (received.Contains(printer_start_string) && printerStart)
 					{
 						printer_issues = false;
 					}
-					else if (str.Contains(printer_material_end_string))
+					else if (received.Contains(printer_material_end_string))
 					{
 						printer_material_end_count++;
 					}
-					else if (str.Contains(printer_count_reset_string))
+					else if (received.Contains(printer_count_reset_string))
 					{
 						printer_material_end_count = 0;
 					}
 					// Paper is flagged missing either by the explicit string or after 10
 					// material-end messages with no count reset in between.
-					if (str.Contains(material_end_string) || printer_material_end_count >= 10)
+					if (received.Contains(material_end_string) || printer_material_end_count >= 10)
 					{
 						paper_missing = true;
 					}
@@ -473,8 +471,8 @@ namespace FustellatoreBobine
 			}
 			catch (Exception ex)
 			{
-				string str = $"CheckSerialData error ({f_serialPort.PortName}): {ex.GetType()}" + "\r\n" + ex.Message;
-				WriteLog(str);
+				string message = $"CheckSerialData error ({f_serialPort.PortName}): {ex.GetType()}" + "\r\n" + ex.Message;
+				WriteLog(message);
 			}
 			// Keeps the form reachable until the handler finishes.
 			GC.KeepAlive(this);
@@ -486,137 +484,136 @@ namespace FustellatoreBobine
 		/// </summary>
 		public void CreateAdvancedSettings()
 		{
-			bool pATH_DATA = false;
-			bool pATH_REPORT = false;
-			bool dEVELOPER_MODE = false;
-			bool lED_LIGHT = false;
-			bool mARK_THRESHOLD_VALUE = false;
-			bool mARK_CLOSE = false;
-			bool cUT_DELAY = false;
-			bool sYNC_CUT_LENGTH = false;
-			bool cUT_ACCELERATION = false;
-			bool bARCODE_READ_RETRIES = false;
-			bool sAVE_BARCODE_ERROR_PREVIEW = false;
-			bool eNABLE_NEGATIVE_COORDINATES = false;
-			bool mOVE_HEAD_TO_LEFT = false;
-			bool eNABLE_PLC = false;
-			bool wHILE_CUT = false;
-			bool cAMERA_ROTATION = false;
-			bool bARCODE_REFRESH_DEFAULT_ADV_PARAMS = false;
-			bool dANCER_TOP_OFF = false;
-			bool dANCER_LOW_OFF = false;
-			bool aLIGN_MARK_SHIFT = false;
+			bool data_path_presente = false;
+			bool report_path_presente = false;
+			bool developer_mode_presente = false;
+			bool led_light_presente = false;
+			bool mark_threshold_value_presente = false;
+			bool mark_close_presente = false;
+			bool cut_delay_presente = false;
+			bool sync_cut_length_presente = false;
+			bool cut_acceleration_presente = false;
+			bool barcode_read_retries_presente = false;
+			bool save_barcode_error_preview_presente = false;
+			bool enable_negative_coordinates_presente = false;
+			bool move_head_to_left_presente = false;
+			bool enable_plc_presente = false;
+			bool disable_clockwise_presente = false;
+			bool camera_rotation_presente = false;
+			bool barcode_refresh_default_adv_params_presente = false;
+			bool dancer_top_off_presente = false;
+			bool dancer_low_off_presente = false;
+			bool align_mark_shift_presente = false;
 			if (File.Exists(this.path_AdvancedSettings))
 			{
 				try
 				{
 					StreamReader streamReader = new StreamReader(this.path_AdvancedSettings);
-					string end = "";
-					end = streamReader.ReadToEnd();
+					string contenuto = streamReader.ReadToEnd();
 					string[] strArrays = null;
 					char[] chrArray = new char[] { '_' };
 					// Each setting line begins with '_', so splitting on it yields one chunk per
 					// key. Keys are matched by Contains, in this order.
-					strArrays = end.Split(chrArray);
+					strArrays = contenuto.Split(chrArray);
 					string[] strArrays1 = strArrays;
-					int num = 0;
-					while (num < (int)strArrays1.Length)
+					int i = 0;
+					while (i < strArrays1.Length)
 					{
-						string str = strArrays1[num];
-						if (str.Contains("DATA PATH"))
+						string voce = strArrays1[i];
+						if (voce.Contains("DATA PATH"))
 						{
-							pATH_DATA = true;
+							data_path_presente = true;
 						}
-						else if (str.Contains("REPORT PATH"))
+						else if (voce.Contains("REPORT PATH"))
 						{
-							pATH_REPORT = true;
+							report_path_presente = true;
 						}
-						else if (str.Contains("DEVELOPER MODE"))
+						else if (voce.Contains("DEVELOPER MODE"))
 						{
-							dEVELOPER_MODE = true;
+							developer_mode_presente = true;
 						}
-						else if (str.Contains("LED LIGHT"))
+						else if (voce.Contains("LED LIGHT"))
 						{
-							lED_LIGHT = true;
+							led_light_presente = true;
 						}
-						else if (str.Contains("MARK THRESHOLD VALUE"))
+						else if (voce.Contains("MARK THRESHOLD VALUE"))
 						{
-							mARK_THRESHOLD_VALUE = true;
+							mark_threshold_value_presente = true;
 						}
-						else if (str.Contains("MARK CLOSE"))
+						else if (voce.Contains("MARK CLOSE"))
 						{
-							mARK_CLOSE = true;
+							mark_close_presente = true;
 						}
-						else if (str.Contains("CUT DELAY"))
+						else if (voce.Contains("CUT DELAY"))
 						{
-							cUT_DELAY = true;
+							cut_delay_presente = true;
 						}
-						else if (str.Contains("SYNC CUT LENGTH"))
+						else if (voce.Contains("SYNC CUT LENGTH"))
 						{
-							sYNC_CUT_LENGTH = true;
+							sync_cut_length_presente = true;
 						}
-						else if (str.Contains("CUT ACCELERATION"))
+						else if (voce.Contains("CUT ACCELERATION"))
 						{
-							cUT_ACCELERATION = true;
+							cut_acceleration_presente = true;
 						}
-						else if (str.Contains("BARCODE READ RETRIES"))
+						else if (voce.Contains("BARCODE READ RETRIES"))
 						{
-							bARCODE_READ_RETRIES = true;
+							barcode_read_retries_presente = true;
 						}
-						else if (str.Contains("SAVE BARCODE ERROR PREVIEW"))
+						else if (voce.Contains("SAVE BARCODE ERROR PREVIEW"))
 						{
-							sAVE_BARCODE_ERROR_PREVIEW = true;
+							save_barcode_error_preview_presente = true;
 						}
-						else if (str.Contains("ENABLE NEGATIVE COORDINATES"))
+						else if (voce.Contains("ENABLE NEGATIVE COORDINATES"))
 						{
-							eNABLE_NEGATIVE_COORDINATES = true;
+							enable_negative_coordinates_presente = true;
 						}
-						else if (str.Contains("MOVE HEAD TO LEFT"))
+						else if (voce.Contains("MOVE HEAD TO LEFT"))
 						{
-							mOVE_HEAD_TO_LEFT = true;
+							move_head_to_left_presente = true;
 						}
-						else if (str.Contains("ENABLE PLC"))
+						else if (voce.Contains("ENABLE PLC"))
 						{
-							eNABLE_PLC = true;
+							enable_plc_presente = true;
 						}
-						else if (str.Contains("WHILE CUT SORTING AND VERT ARE DISABLED SWITCH OFF CLOCKWISE"))
+						else if (voce.Contains("WHILE CUT SORTING AND VERT ARE DISABLED SWITCH OFF CLOCKWISE"))
 						{
-							wHILE_CUT = true;
+							disable_clockwise_presente = true;
 						}
-						else if (str.Contains("CAMERA ROTATION"))
+						else if (voce.Contains("CAMERA ROTATION"))
 						{
-							cAMERA_ROTATION = true;
+							camera_rotation_presente = true;
 						}
-						else if (str.Contains("BARCODE REFRESH DEFAULT ADV PARAMS"))
+						else if (voce.Contains("BARCODE REFRESH DEFAULT ADV PARAMS"))
 						{
-							bARCODE_REFRESH_DEFAULT_ADV_PARAMS = true;
+							barcode_refresh_default_adv_params_presente = true;
 						}
-						else if (str.Contains("DANCER TOP OFF"))
+						else if (voce.Contains("DANCER TOP OFF"))
 						{
-							dANCER_TOP_OFF = true;
+							dancer_top_off_presente = true;
 						}
-						else if (str.Contains("DANCER LOW OFF"))
+						else if (voce.Contains("DANCER LOW OFF"))
 						{
-							dANCER_LOW_OFF = true;
+							dancer_low_off_presente = true;
 						}
-						else if (str.Contains("ALIGN MARK SHIFT"))
+						else if (voce.Contains("ALIGN MARK SHIFT"))
 						{
-							aLIGN_MARK_SHIFT = true;
+							align_mark_shift_presente = true;
 						}
-						num++;
+						i++;
 					}
 					streamReader.Close();
 					streamReader.Dispose();
 				}
 				catch (Exception exception)
 				{
-					string end1 = "COULD NOT READ THE ADVANCED SETTINGS: " + exception.GetType().ToString() + "\r\n" + exception.Message;
-					this.WriteLog(end1);
-					MessageBox.Show(end1);
+					string messaggio = "COULD NOT READ THE ADVANCED SETTINGS: " + exception.GetType() + "\r\n" + exception.Message;
+					this.WriteLog(messaggio);
+					MessageBox.Show(messaggio);
 				}
 				// Returns early only when every checked key was found. Otherwise the missing
 				// defaults are appended below.
-				if (pATH_DATA && pATH_REPORT && dEVELOPER_MODE && lED_LIGHT && mARK_THRESHOLD_VALUE && mARK_CLOSE && cUT_DELAY && sYNC_CUT_LENGTH && cUT_ACCELERATION && bARCODE_READ_RETRIES && sAVE_BARCODE_ERROR_PREVIEW && eNABLE_NEGATIVE_COORDINATES && mOVE_HEAD_TO_LEFT && eNABLE_PLC && wHILE_CUT && cAMERA_ROTATION && bARCODE_REFRESH_DEFAULT_ADV_PARAMS && dANCER_TOP_OFF && dANCER_LOW_OFF && aLIGN_MARK_SHIFT)
+				if (data_path_presente && report_path_presente && developer_mode_presente && led_light_presente && mark_threshold_value_presente && mark_close_presente && cut_delay_presente && sync_cut_length_presente && cut_acceleration_presente && barcode_read_retries_presente && save_barcode_error_preview_presente && enable_negative_coordinates_presente && move_head_to_left_presente && enable_plc_presente && disable_clockwise_presente && camera_rotation_presente && barcode_refresh_default_adv_params_presente && dancer_top_off_presente && dancer_low_off_presente && align_mark_shift_presente)
 				{
 					return;
 				}
@@ -626,87 +623,83 @@ namespace FustellatoreBobine
 				// The file is opened for append, so only keys not found in the read are added and
 				// existing lines are kept. Spaces in paths are written as '%'.
 				StreamWriter streamWriter = new StreamWriter(this.path_AdvancedSettings, true);
-				if (!pATH_DATA)
+				if (!data_path_presente)
 				{
-					string end2 = "";
-					end2 = string.Concat("_DATA PATH: ", this.path_HOME_DATA.Replace(" ", "%"));
-					streamWriter.WriteLine(end2);
+					streamWriter.WriteLine(string.Concat("_DATA PATH: ", this.path_HOME_DATA.Replace(" ", "%")));
 				}
-				if (!pATH_REPORT)
+				if (!report_path_presente)
 				{
-					string end3 = "";
-					end3 = string.Concat("_REPORT PATH: ", this.path_HOME_REPORT.Replace(" ", "%"));
-					streamWriter.WriteLine(end3);
+					streamWriter.WriteLine(string.Concat("_REPORT PATH: ", this.path_HOME_REPORT.Replace(" ", "%")));
 				}
-				if (!dEVELOPER_MODE)
+				if (!developer_mode_presente)
 				{
 					streamWriter.WriteLine("_DEVELOPER MODE (ON/OFF): OFF");
 				}
-				if (!lED_LIGHT)
+				if (!led_light_presente)
 				{
 					streamWriter.WriteLine("_LED LIGHT (1-9): 9");
 				}
-				if (!mARK_THRESHOLD_VALUE)
+				if (!mark_threshold_value_presente)
 				{
 					streamWriter.WriteLine("_MARK THRESHOLD VALUE: 4");
 				}
-				if (!mARK_CLOSE)
+				if (!mark_close_presente)
 				{
 					streamWriter.WriteLine("_MARK CLOSE (ON/OFF): ON");
 				}
-				if (!cUT_DELAY)
+				if (!cut_delay_presente)
 				{
 					streamWriter.WriteLine("_CUT DELAY: 0");
 				}
-				if (!sYNC_CUT_LENGTH)
+				if (!sync_cut_length_presente)
 				{
 					streamWriter.WriteLine("_SYNC CUT LENGTH (mm): 160");
 				}
-				if (!cUT_ACCELERATION)
+				if (!cut_acceleration_presente)
 				{
 					streamWriter.WriteLine("_CUT ACCELERATION (1-3): 3");
 				}
-				if (!bARCODE_READ_RETRIES)
+				if (!barcode_read_retries_presente)
 				{
 					streamWriter.WriteLine($"_BARCODE READ RETRIES: {this.barcode_read_retries}");
 				}
-				if (!sAVE_BARCODE_ERROR_PREVIEW)
+				if (!save_barcode_error_preview_presente)
 				{
 					streamWriter.WriteLine("_SAVE BARCODE ERROR PREVIEW (ON/OFF): OFF");
 				}
-				if (!eNABLE_NEGATIVE_COORDINATES)
+				if (!enable_negative_coordinates_presente)
 				{
 					streamWriter.WriteLine("_ENABLE NEGATIVE COORDINATES (ON/OFF): ON");
 				}
-				if (!mOVE_HEAD_TO_LEFT)
+				if (!move_head_to_left_presente)
 				{
 					streamWriter.WriteLine("_MOVE HEAD TO LEFT (ON/OFF): OFF");
 				}
-				if (!eNABLE_PLC)
+				if (!enable_plc_presente)
 				{
 					streamWriter.WriteLine("_ENABLE PLC (ON/OFF): OFF");
 				}
-				if (!wHILE_CUT)
+				if (!disable_clockwise_presente)
 				{
 					streamWriter.WriteLine("_WHILE CUT SORTING AND VERT ARE DISABLED SWITCH OFF CLOCKWISE (ON/OFF): OFF");
 				}
-				if (!cAMERA_ROTATION)
+				if (!camera_rotation_presente)
 				{
 					streamWriter.WriteLine($"_CAMERA ROTATION (0-360): { this.curr_cam_flip}");
 				}
-				if (!bARCODE_REFRESH_DEFAULT_ADV_PARAMS)
+				if (!barcode_refresh_default_adv_params_presente)
 				{
 					streamWriter.WriteLine("_BARCODE REFRESH DEFAULT ADV PARAMS: ON");
 				}
-				if (!dANCER_TOP_OFF)
+				if (!dancer_top_off_presente)
 				{
 					streamWriter.WriteLine($"_DANCER TOP OFF: {this.dancer_top_off}");
 				}
-				if (!dANCER_LOW_OFF)
+				if (!dancer_low_off_presente)
 				{
 					streamWriter.WriteLine($"_DANCER LOW OFF: {this.dancer_low_off}");
 				}
-				if (!aLIGN_MARK_SHIFT)
+				if (!align_mark_shift_presente)
 				{
 					streamWriter.WriteLine($"_ALIGN MARK SHIFT: { this.align_mark_shift}");
 				}
@@ -715,9 +708,9 @@ namespace FustellatoreBobine
 			}
 			catch (Exception exception1)
 			{
-				string end4 = "COULD NOT SET THE ADVANCED SETTINGS: " + exception1.GetType().ToString() + "\r\n" + exception1.Message;
-				this.WriteLog(end4);
-				MessageBox.Show(end4);
+				string messaggio = "COULD NOT SET THE ADVANCED SETTINGS: " + exception1.GetType() + "\r\n" + exception1.Message;
+				this.WriteLog(messaggio);
+				MessageBox.Show(messaggio);
 			}
 		}
 
@@ -760,17 +753,17 @@ namespace FustellatoreBobine
 			try
 			{
 				DateTime now = DateTime.Now;
-				string str = now.ToString(this.CURRENT_DATE_AND_HOUR_PATTERN);
-				string str1 = "\r\n";
-				f_LogText = string.Concat(string.Concat(string.Concat(string.Concat("LOG CM ", str), str1), f_LogText), str1, "========================================================");
-				string str2 = "";
-				string pATHLog = this.path_Log;
+				string timestamp = now.ToString(this.CURRENT_DATE_AND_HOUR_PATTERN);
+				string newLine = "\r\n";
+				f_LogText = string.Concat(string.Concat(string.Concat(string.Concat("LOG CM ", timestamp), newLine), f_LogText), newLine, "========================================================");
+				string logFilePath = "";
+				string logFolder = this.path_Log;
 				now = DateTime.Now;
 				// One log file per day. path_Log is joined to the date by plain concatenation, so
 				// it must end with a separator.
-				string str3 = pATHLog + now.ToString(this.CURRENT_DATE_PATTERN);
-				str2 = str3 + ".txt";
-				StreamWriter streamWriter = new StreamWriter(str2, true);
+				string logPathWithoutExtension = logFolder + now.ToString(this.CURRENT_DATE_PATTERN);
+				logFilePath = logPathWithoutExtension + ".txt";
+				StreamWriter streamWriter = new StreamWriter(logFilePath, true);
 				streamWriter.WriteLine(f_LogText);
 				streamWriter.Close();
 				streamWriter.Dispose();
@@ -793,11 +786,11 @@ namespace FustellatoreBobine
 				{
 					while (true)
 					{
-						ClassPdfProc Current = enumerator.Current;
-						if (Current.path_PDF == f_path_pdf)
+						ClassPdfProc finishedJob = enumerator.Current;
+						if (finishedJob.path_PDF == f_path_pdf)
 						{
-							f_plotter.PdfFile = Current;
-							this.secondary_plotter_finished_jobs.Remove(Current);
+							f_plotter.PdfFile = finishedJob;
+							this.secondary_plotter_finished_jobs.Remove(finishedJob);
 							// Returns right after Remove, so the enumerator is never advanced on
 							// the changed list.
 							return true;
@@ -819,31 +812,31 @@ namespace FustellatoreBobine
 
 		public void CaricaSettaggiTaglio(ClassPlotter f_plotter, bool carico_parametri_default_aggiornati)
 		{
-			ClassPlotter item;
-			// item is the plotter whose shared controls are on screen: the only selected plotter,
-			// otherwise the secondary.
+			ClassPlotter plotter_visualizzato;
+			// plotter_visualizzato is the plotter whose shared controls are on screen: the only selected
+			// plotter, otherwise the secondary.
 			if (this.selected_plotters.Count != 1)
 			{
-				item = this.secondaryPlotter;
+				plotter_visualizzato = this.secondaryPlotter;
 			}
 			else
 			{
-				item = this.selected_plotters[0];
+				plotter_visualizzato = this.selected_plotters[0];
 			}
-			string str;
+			string settaggi_data_path;
 			if (this.double_plotters)
 			{
 				// With two plotters, each serial number has its own settings file.
-				str = string.Concat(string.Concat(string.Concat(this.path_HOME_DATA, "SavedSettings "), f_plotter.SerialNumber), ".xml");
+				settaggi_data_path = string.Concat(string.Concat(string.Concat(this.path_HOME_DATA, "SavedSettings "), f_plotter.SerialNumber), ".xml");
 			}
 			else
 			{
-				str = string.Concat(this.path_HOME_DATA, "SavedSettings.xml");
+				settaggi_data_path = string.Concat(this.path_HOME_DATA, "SavedSettings.xml");
 			}
 			XmlDocument xmlDocument = new XmlDocument();
 			this.XmlSettaggiTaglio = xmlDocument;
 			// Load throws when the file is missing or malformed. This method does not catch it.
-			xmlDocument.Load(str);
+			xmlDocument.Load(settaggi_data_path);
 			XmlNode lastChild = this.XmlSettaggiTaglio.LastChild;
 			this.SettaggiTaglioData = lastChild;
 			this.SettaggioTrovato = false;
@@ -852,15 +845,15 @@ namespace FustellatoreBobine
 			{
 				while (enumerator.MoveNext())
 				{
-					XmlNode current = (XmlNode)enumerator.Current;
+					XmlNode nodo = (XmlNode)enumerator.Current;
 					// A settings node matches when its last child holds the file name without
 					// extension.
-					if (current.LastChild.InnerText != f_plotter.PdfFile.safe_name_no_extention)
+					if (nodo.LastChild.InnerText != f_plotter.PdfFile.safe_name_no_extention)
 					{
 						continue;
 					}
 					this.SettaggioTrovato = true;
-					this.nodo_selezionato = current;
+					this.nodo_selezionato = nodo;
 					break;
 				}
 			}
@@ -878,15 +871,15 @@ namespace FustellatoreBobine
 			{
 				this.nodo_selezionato = this.SettaggiTaglioData.FirstChild;
 			}
-			int num = 0;
+			int i = 0;
 			do
 			{
 				// These indices are checkboxes, where "1" means checked. Index 6 is a combo box
 				// whose stored text is its SelectedIndex.
-				if (num == 3 || num == 4 || num == 9 || num == 10 || num == 13 || num == 17 || num == 18 || num == 19)
+				if (i == 3 || i == 4 || i == 9 || i == 10 || i == 13 || i == 17 || i == 18 || i == 19)
 				{
-					this.cbSettaggioTaglio = (CheckBox)f_plotter.ControlliSettaggiTaglio[num];
-					if (this.nodo_selezionato.ChildNodes[num].InnerText != "1")
+					this.cbSettaggioTaglio = (CheckBox)f_plotter.ControlliSettaggiTaglio[i];
+					if (this.nodo_selezionato.ChildNodes[i].InnerText != "1")
 					{
 						this.cbSettaggioTaglio.Checked = false;
 					}
@@ -895,68 +888,68 @@ namespace FustellatoreBobine
 						this.cbSettaggioTaglio.Checked = true;
 					}
 				}
-				else if (num != 6)
+				else if (i != 6)
 				{
 					// With two plotters, force, speed and the distances are always stored on the
 					// plotter, but they are written to the screen only when that plotter is the
 					// one shown.
 					if (!this.double_plotters)
 					{
-						f_plotter.ControlliSettaggiTaglio[num].Text = this.nodo_selezionato.ChildNodes[num].InnerText;
+						f_plotter.ControlliSettaggiTaglio[i].Text = this.nodo_selezionato.ChildNodes[i].InnerText;
 					}
 					else
 					{
-						Control item1 = f_plotter.ControlliSettaggiTaglio[num];
-						if (item1 == f_plotter.tb_force)
+						Control ctrl = f_plotter.ControlliSettaggiTaglio[i];
+						if (ctrl == f_plotter.tb_force)
 						{
-							string innerText = this.nodo_selezionato.ChildNodes[num].InnerText;
-							f_plotter.Force_String = innerText;
-							if (f_plotter == item)
+							string valore = this.nodo_selezionato.ChildNodes[i].InnerText;
+							f_plotter.Force_String = valore;
+							if (f_plotter == plotter_visualizzato)
 							{
-								f_plotter.ControlliSettaggiTaglio[num].Text = innerText;
+								f_plotter.ControlliSettaggiTaglio[i].Text = valore;
 							}
 						}
-						else if (item1 == f_plotter.tb_speed)
+						else if (ctrl == f_plotter.tb_speed)
 						{
-							string str1 = this.nodo_selezionato.ChildNodes[num].InnerText;
-							f_plotter.Speed_String = str1;
-							if (f_plotter == item)
+							string valore = this.nodo_selezionato.ChildNodes[i].InnerText;
+							f_plotter.Speed_String = valore;
+							if (f_plotter == plotter_visualizzato)
 							{
-								f_plotter.ControlliSettaggiTaglio[num].Text = str1;
+								f_plotter.ControlliSettaggiTaglio[i].Text = valore;
 							}
 						}
-						else if (item1 == f_plotter.tb_dist_x)
+						else if (ctrl == f_plotter.tb_dist_x)
 						{
-							string innerText1 = this.nodo_selezionato.ChildNodes[num].InnerText;
-							f_plotter.DistX_String = innerText1;
-							if (f_plotter == item)
+							string valore = this.nodo_selezionato.ChildNodes[i].InnerText;
+							f_plotter.DistX_String = valore;
+							if (f_plotter == plotter_visualizzato)
 							{
-								f_plotter.ControlliSettaggiTaglio[num].Text = innerText1;
+								f_plotter.ControlliSettaggiTaglio[i].Text = valore;
 							}
 						}
-						else if (item1 != f_plotter.tb_dist_y)
+						else if (ctrl != f_plotter.tb_dist_y)
 						{
-							f_plotter.ControlliSettaggiTaglio[num].Text = this.nodo_selezionato.ChildNodes[num].InnerText;
+							f_plotter.ControlliSettaggiTaglio[i].Text = this.nodo_selezionato.ChildNodes[i].InnerText;
 						}
 						else
 						{
-							string str2 = this.nodo_selezionato.ChildNodes[num].InnerText;
-							f_plotter.DistY_String = str2;
-							if (f_plotter == item)
+							string valore = this.nodo_selezionato.ChildNodes[i].InnerText;
+							f_plotter.DistY_String = valore;
+							if (f_plotter == plotter_visualizzato)
 							{
-								f_plotter.ControlliSettaggiTaglio[num].Text = str2;
+								f_plotter.ControlliSettaggiTaglio[i].Text = valore;
 							}
 						}
 					}
 				}
 				else
 				{
-					this.cmbSettaggioTaglio = (ComboBox)f_plotter.ControlliSettaggiTaglio[num];
-					this.cmbSettaggioTaglio.SelectedIndex = Convert.ToInt32(this.nodo_selezionato.ChildNodes[num].InnerText);
+					this.cmbSettaggioTaglio = (ComboBox)f_plotter.ControlliSettaggiTaglio[i];
+					this.cmbSettaggioTaglio.SelectedIndex = Convert.ToInt32(this.nodo_selezionato.ChildNodes[i].InnerText);
 				}
-				num++;
+				i++;
 			}
-			while (num < 21);
+			while (i < 21);
 			IDisposable disposable1 = this.XmlSettaggiTaglio as IDisposable;
 			if (disposable1 != null)
 			{
