@@ -1,8 +1,6 @@
 using System;
 using System.Configuration.Install;
 using System.ComponentModel;
-using System.Runtime.ExceptionServices;
-using System.Windows.Forms;
 
 namespace InstallCM
 {
@@ -53,7 +51,7 @@ namespace InstallCM
             System.ComponentModel.Container container = this.components;
             if (container != null)
             {
-                ((IDisposable)container).Dispose();
+                container.Dispose();
             }
         }
 

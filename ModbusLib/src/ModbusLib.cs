@@ -77,24 +77,22 @@ namespace ModbusLib
                 if (obj["DeviceID"].ToString().Contains(l_plc_device_id))
                 {
                     string l_caption = obj["Caption"].ToString();
-                    int l_start_index = 0;
-                    l_start_index = l_caption.IndexOf("COM");
-                    int end_index = 0;
+                    int l_start_index = l_caption.IndexOf("COM");
+                    int l_end_index = 0;
                     // Keeps the last ')' after "COM", so "USB Serial Device (COM5)" gives end 23,
                     // start 18, length 5 and name "COM5".
                     for (int i = l_start_index; i < l_caption.Length; i++)
                     {
                         if (l_caption[i] == ')')
                         {
-                            end_index = i;
+                            l_end_index = i;
                         }
                     }
                     // An end index of zero means no ')' followed "COM", so this device is skipped.
-                    if (end_index != 0)
+                    if (l_end_index != 0)
                     {
-                        int length = 0;
-                        length = end_index - l_start_index;
-                        string l_port_name = l_caption.Substring(l_start_index, length);
+                        int l_length = l_end_index - l_start_index;
+                        string l_port_name = l_caption.Substring(l_start_index, l_length);
                         Console.WriteLine("Plc port found: " + l_port_name);
                         return l_port_name;
                     }

@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using System.Management;
-using System.Net.Sockets;
-using System.Timers;
-using System.Runtime;
 using WW.Cad.IO;
 using WW.Cad.Model;
 using WW.Cad.Model.Entities;
@@ -59,7 +54,7 @@ namespace PRINEREX_Software
         public int time_seconds = 0;
         public int time_elapsed = 0;
 
-        public void CreateCutTestString(ref string f_comandoString, int cut_test_n)
+        public void CreateCutTestString(ref string f_comandoString, int f_cut_test_n)
         {
 
             f_comandoString = f_comandoString + "@ctr{-3300}@ctn{1}";
@@ -75,7 +70,7 @@ namespace PRINEREX_Software
 
         public static StringBuilder AppendRepeatString(StringBuilder f_stringBuilder, string f_suffix, int f_repeatCount)
         {
-            for (int importStringNth = 0; importStringNth < f_repeatCount; importStringNth++)
+            for (int i = 0; i < f_repeatCount; i++)
             {
                 f_stringBuilder.Append(f_suffix);
             }
@@ -136,23 +131,17 @@ namespace PRINEREX_Software
                 {
                     if (entity.EntityType == "LINE")
                     {
-                        DxfPolyline2D new_poly = null;
                         // Each entity is cloned into a scratch model so the loaded model is not
                         // changed.
                         DxfModel temp_model = new DxfModel();
                         CloneContext ctx = new CloneContext(entity.Model, temp_model, ReferenceResolutionType.CloneMissing);
                         DxfLine line = (DxfLine)entity.Clone(ctx);
-                        new_poly = new DxfPolyline2D();
+                        DxfPolyline2D new_poly = new DxfPolyline2D();
                         new_poly.Layer = line.Layer;
-                        EntityColor color = line.Color;
-                        new_poly.Color = color;
-                        Point3D start = line.Start;
-                        Point3D endd = line.Start;
-                        Point2D new_point = new Point2D(endd.X, start.Y);
+                        new_poly.Color = line.Color;
+                        Point2D new_point = new Point2D(line.Start.X, line.Start.Y);
                         new_poly.Vertices.Add(new_point);
-                        Point3D end = line.End;
-                        Point3D start3 = line.End;
-                        Point2D new_point2 = new Point2D(start3.X, end.Y);
+                        Point2D new_point2 = new Point2D(line.End.X, line.End.Y);
                         new_poly.Vertices.Add(new_point2);
                         if (!ConnectEntityToFigures(new_poly, temp_poly_list))
                         {
@@ -166,9 +155,7 @@ namespace PRINEREX_Software
                         CloneContext ctx = new CloneContext(entity.Model, temp_model, ReferenceResolutionType.CloneMissing);
                         DxfLwPolyline en_lw_poly = (DxfLwPolyline)entity.Clone(ctx);
 
-                        DxfLwPolyline.VertexCollection verts = null;
-
-                        verts = en_lw_poly.Vertices;
+                        DxfLwPolyline.VertexCollection verts = en_lw_poly.Vertices;
 
                         // A closed polyline gets its first vertex repeated at the end, so the cut
                         // path closes explicitly.
@@ -178,8 +165,7 @@ namespace PRINEREX_Software
 
                         new_poly = new DxfPolyline2D();
                         new_poly.Layer = en_lw_poly.Layer;
-                        EntityColor color = en_lw_poly.Color;
-                        new_poly.Color = color;
+                        new_poly.Color = en_lw_poly.Color;
                         foreach (DxfLwPolyline.Vertex vert in verts)
                         {
                             Point2D new_point = new Point2D(vert.X, vert.Y);
@@ -193,15 +179,12 @@ namespace PRINEREX_Software
                     }
                     else if (entity.EntityType == "POLYLINE")
                     {
-                        DxfPolyline2D first_poly_temp = null;
                         DxfModel temp_model = new DxfModel();
                         CloneContext ctx = new CloneContext(entity.Model, temp_model, ReferenceResolutionType.CloneMissing);
 
                         first_poly = (DxfPolyline2D)entity.Clone(ctx);
-                        first_poly_temp = null;
 
-                        DxfVertex2DCollection verts = null;
-                        verts = first_poly.Vertices;
+                        DxfVertex2DCollection verts = first_poly.Vertices;
 
                         if (first_poly.Closed == true)
                         {
@@ -210,8 +193,7 @@ namespace PRINEREX_Software
 
                         DxfPolyline2D new_poly = new DxfPolyline2D();
                         new_poly.Layer = first_poly.Layer;
-                        EntityColor color = first_poly.Color;
-                        new_poly.Color = color;
+                        new_poly.Color = first_poly.Color;
                         foreach (DxfVertex2D vert in verts)
                         {
                             Point2D new_point = new Point2D(vert.X, vert.Y);
@@ -230,34 +212,27 @@ namespace PRINEREX_Software
 
                     if (entity.EntityType == "HATCH")
                     {
-                        DxfHatch.BoundaryPath boundaryPath = null;
                         DxfModel temp_model = new DxfModel();
                         CloneContext ctx = new CloneContext(entity.Model, temp_model, ReferenceResolutionType.CloneMissing);
-                        DxfHatch hatch = null;
+                        DxfHatch hatch = (DxfHatch)entity.Clone(ctx);
 
-                        hatch = (DxfHatch)entity.Clone(ctx);
-
-                        foreach (DxfHatch.BoundaryPath testb in hatch.BoundaryPaths)
+                        foreach (DxfHatch.BoundaryPath boundaryPath in hatch.BoundaryPaths)
                         {
-                            boundaryPath = testb;
                             if (boundaryPath.IsPolyline)
                             {
-                                bool privacy_bool = false;
                                 // Four-vertex hatch boundaries with a first edge shorter than 8
                                 // are skipped here. These are the same small squares that
                                 // GetBlackmark looks for.
                                 if (boundaryPath.PolylineData.Vertices.Count == 4)
                                 {
-                                    double privacy_dist = GetDistance(boundaryPath.PolylineData.Vertices[0].X, boundaryPath.PolylineData.Vertices[0].Y, boundaryPath.PolylineData.Vertices[1].X, boundaryPath.PolylineData.Vertices[1].Y);
-                                    if (privacy_dist < 8)
+                                    double blackmark_edge = GetDistance(boundaryPath.PolylineData.Vertices[0].X, boundaryPath.PolylineData.Vertices[0].Y, boundaryPath.PolylineData.Vertices[1].X, boundaryPath.PolylineData.Vertices[1].Y);
+                                    if (blackmark_edge < 8)
                                     {
-                                        privacy_bool = true; //non considero il dxf
-                                        continue;
+                                        continue; //non considero il dxf
                                     }
                                 }
                                 Console.WriteLine("Boundary path vertices: " + boundaryPath.PolylineData.Vertices.Count);
-                                DxfLwPolyline.VertexCollection verts = null;
-                                verts = new DxfLwPolyline.VertexCollection();
+                                DxfLwPolyline.VertexCollection verts = new DxfLwPolyline.VertexCollection();
 
                                 foreach (DxfHatch.BoundaryPath.Polyline.Vertex vert in boundaryPath.PolylineData.Vertices)
                                 {
@@ -267,8 +242,7 @@ namespace PRINEREX_Software
 
                                 DxfPolyline2D new_poly = new DxfPolyline2D();
                                 new_poly.Layer = hatch.Layer;
-                                EntityColor color = hatch.Color;
-                                new_poly.Color = color;
+                                new_poly.Color = hatch.Color;
                                 int n = 0;
                                 foreach (DxfLwPolyline.Vertex vert in verts)
                                 {
@@ -320,16 +294,14 @@ namespace PRINEREX_Software
             {
                 if (entity.EntityType == "HATCH" && entity.Visible)
                 {
-                    DxfHatch.BoundaryPath boundaryPath = null;
                     DxfModel temp_model = new DxfModel();
                     CloneContext ctx = new CloneContext(entity.Model, temp_model, ReferenceResolutionType.CloneMissing);
                     DxfHatch hatch = null;
 
                     hatch = (DxfHatch)entity.Clone(ctx);
 
-                    foreach (DxfHatch.BoundaryPath testb in hatch.BoundaryPaths)
+                    foreach (DxfHatch.BoundaryPath boundaryPath in hatch.BoundaryPaths)
                     {
-                        boundaryPath = testb;
                         if (boundaryPath.IsPolyline)
                         {
                             if (boundaryPath.PolylineData.Vertices.Count == 4)
@@ -337,7 +309,6 @@ namespace PRINEREX_Software
                                 bool isrect = true;
                                 DxfHatch.BoundaryPath.Polyline.Vertex first = null;
                                 DxfHatch.BoundaryPath.Polyline.Vertex second = null;
-                                DxfHatch.BoundaryPath.Polyline.Vertex leftmost = new DxfHatch.BoundaryPath.Polyline.Vertex(100000, 100000);
                                 for (int i = 0; i < 4; i++)
                                 {
                                     first = boundaryPath.PolylineData.Vertices[i];
@@ -362,22 +333,16 @@ namespace PRINEREX_Software
                                         isrect = false;
                                     }
 
-                                    if (first.X <= leftmost.X && first.Y < leftmost.Y)
-                                    {
-                                        leftmost.X = first.X;
-                                        leftmost.Y = first.Y;
-                                    }
-
                                 }
                                 if (isrect)
                                 {
-                                    bool first_condition = false;
+                                    bool replaces_blackmark = false;
                                     // The first square found is always taken. After that, a square
                                     // replaces it only if one of its vertices is at least as far
                                     // left as the stored lowest-left vertex and strictly lower.
                                     if (firsthatch)
                                     {
-                                        first_condition = true;
+                                        replaces_blackmark = true;
                                         firsthatch = false;
                                     }
                                     else
@@ -386,10 +351,10 @@ namespace PRINEREX_Software
                                         {
                                             if (vert.X <= left_most_hatch_vertex.X && vert.Y < left_most_hatch_vertex.Y)
                                             {
-                                                first_condition = true;
+                                                replaces_blackmark = true;
                                             }
                                         }
-                                        if (!first_condition) continue;
+                                        if (!replaces_blackmark) continue;
                                     }
 
                                     for (int i = 0; i < 4; i++)
@@ -465,8 +430,7 @@ namespace PRINEREX_Software
                 figures_row.Add(new_figures_row);
             }
 
-            //figure_row_of_figures
-            //sorting figure row
+            // ordino le righe
             int i = 0;
             // Bubble-style sort that starts again at index 0 after every swap (i = -1, then i++).
             // This is quadratic in swaps but needs no extra lists. With fewer than two rows
@@ -475,16 +439,16 @@ namespace PRINEREX_Software
             {
                 do
                 {
-                    List<DxfEntity> f_Current_list = figures_row[i];
-                    DxfEntity currentDxfEntity = f_Current_list[0];
+                    List<DxfEntity> current_row = figures_row[i];
+                    DxfEntity currentDxfEntity = current_row[0];
 
                     List<DxfEntity> currentDxfEntityList = new List<DxfEntity>();
                     currentDxfEntityList.Add(currentDxfEntity);
 
                     double current_height = GetHeightYPoint(false, currentDxfEntityList);
 
-                    List<DxfEntity> f_Next_list = figures_row[i + 1];
-                    DxfEntity NextDxfEntity = f_Next_list[0];
+                    List<DxfEntity> next_row = figures_row[i + 1];
+                    DxfEntity NextDxfEntity = next_row[0];
 
                     List<DxfEntity> NextDxfEntityList = new List<DxfEntity>();
                     NextDxfEntityList.Add(NextDxfEntity);
@@ -493,15 +457,15 @@ namespace PRINEREX_Software
 
                     if (current_height > next_height)
                     {
-                        figures_row[i] = f_Next_list;
-                        figures_row[i + 1] = f_Current_list;
+                        figures_row[i] = next_row;
+                        figures_row[i + 1] = current_row;
                         i = -1;
                     }
                     i++;
                 } while (i < figures_row.Count - 1);
             }
 
-            //senior list
+            // ordino ogni riga
             foreach (List<DxfEntity> figure_row in figures_row)
             {
                 int j = 0;
@@ -566,24 +530,22 @@ namespace PRINEREX_Software
                     }
                 }
             }
-            GC.KeepAlive(this);
             return sorted_figures_list;
         }
 
-        public double GetWidthXPoint(bool f_find_far, List<DxfEntity> f_figures_list) //ok
+        public double GetWidthXPoint(bool f_find_far, List<DxfEntity> f_figures_list)
         {
             // Same -1 sentinel as GetHeightYPoint. For circles, the left or right extent is the
             // centre X minus or plus the radius.
             double x_results = -1;
-            foreach (DxfEntity Figure in f_figures_list)
+            foreach (DxfEntity figure in f_figures_list)
             {
-                if (Figure.EntityType == "CIRCLE")
+                if (figure.EntityType == "CIRCLE")
                 {
-                    DxfCircle cur_entity = (DxfCircle)Figure;
+                    DxfCircle cur_entity = (DxfCircle)figure;
                     if (f_find_far)
                     {
-                        Point3D pnt = cur_entity.Center;
-                        double temp_result = cur_entity.Radius + pnt.X;
+                        double temp_result = cur_entity.Radius + cur_entity.Center.X;
                         if (x_results < temp_result)
                         {
                             x_results = temp_result;
@@ -592,8 +554,7 @@ namespace PRINEREX_Software
                     }
                     else
                     {
-                        Point3D pnt = cur_entity.Center;
-                        double temp_result = pnt.X - cur_entity.Radius;
+                        double temp_result = cur_entity.Center.X - cur_entity.Radius;
                         if (x_results >= temp_result || x_results < 0)
                         {
                             x_results = temp_result;
@@ -601,7 +562,7 @@ namespace PRINEREX_Software
                     }
                     continue;
                 }
-                foreach (DxfVertex2D vertex in ((DxfPolyline2D)Figure).Vertices)
+                foreach (DxfVertex2D vertex in ((DxfPolyline2D)figure).Vertices)
                 {
                     if (x_results < 0)
                     {
@@ -625,7 +586,7 @@ namespace PRINEREX_Software
             return x_results;
         }
 
-        public double GetWidthXPoint(bool f_find_far, DxfEntity f_figure) //ok
+        public double GetWidthXPoint(bool f_find_far, DxfEntity f_figure)
         {
             List<DxfEntity> new_list_of_figures = new List<DxfEntity>();
             new_list_of_figures.Add(f_figure);
@@ -638,15 +599,14 @@ namespace PRINEREX_Software
             // is replaced, so minimum and maximum are only right for non-negative coordinates. An
             // empty list returns -1.
             double y_results = -1;
-            foreach (DxfEntity Figure in f_figures_list)
+            foreach (DxfEntity figure in f_figures_list)
             {
-                if (Figure.EntityType == "CIRCLE")
+                if (figure.EntityType == "CIRCLE")
                 {
-                    DxfCircle cur_entity = (DxfCircle)Figure;
+                    DxfCircle cur_entity = (DxfCircle)figure;
                     if (f_find_far)
                     {
-                        Point3D pnt = cur_entity.Center;
-                        double temp_result = cur_entity.Radius + pnt.Y;
+                        double temp_result = cur_entity.Radius + cur_entity.Center.Y;
                         if (temp_result > y_results)
                         {
                             y_results = temp_result;
@@ -655,8 +615,7 @@ namespace PRINEREX_Software
                     }
                     else
                     {
-                        Point3D pnt = cur_entity.Center;
-                        double temp_result = pnt.Y - cur_entity.Radius;
+                        double temp_result = cur_entity.Center.Y - cur_entity.Radius;
                         if (temp_result < y_results || y_results < 0)
                         {
                             y_results = temp_result;
@@ -664,7 +623,7 @@ namespace PRINEREX_Software
                     }
                     continue;
                 }
-                foreach (DxfVertex2D vertex in ((DxfPolyline2D)Figure).Vertices)
+                foreach (DxfVertex2D vertex in ((DxfPolyline2D)figure).Vertices)
                 {
                     if (y_results < 0)
                     {
@@ -743,8 +702,7 @@ namespace PRINEREX_Software
                         {
                             DxfPolyline2D reversed_poly = new DxfPolyline2D();
                             reversed_poly.Layer = poly.Layer;
-                            EntityColor color = poly.Color;
-                            reversed_poly.Color = color;
+                            reversed_poly.Color = poly.Color;
                             for (int i = poly.Vertices.Count - 1; i >= 0; i--)
                             {
                                 reversed_poly.Vertices.Add(poly.Vertices[i]);
@@ -766,13 +724,11 @@ namespace PRINEREX_Software
         {
             DxfPolyline2D result = new DxfPolyline2D();
             result.Layer = f_figure.Layer;
-            int idx;
-            EntityColor color = f_figure.Color;
-            result.Color = color;
+            result.Color = f_figure.Color;
             // If f_new_origin is not in the list, IndexOf gives -1 and the Vertices[-1] read
             // throws. Callers pass a vertex taken from the same collection, or one just inserted
             // into it.
-            idx = f_figure.Vertices.IndexOf(f_new_origin);
+            int idx = f_figure.Vertices.IndexOf(f_new_origin);
             for (int i = 0; i < f_figure.Vertices.Count; i++)
             {
                 // When idx reaches the last index it wraps to 0 before that vertex is copied, so
@@ -855,7 +811,6 @@ namespace PRINEREX_Software
                     }
                 }
             }
-            GC.KeepAlive(this);
             return f_figures_list;
         }
 
@@ -893,7 +848,7 @@ namespace PRINEREX_Software
                 double coeff_ang = (f_start_point.Y - f_end_point.Y) / (f_start_point.X - f_end_point.X);
                 double temp = f_start_point.X * f_end_point.Y;
                 double temp2 = temp - f_start_point.Y * f_end_point.X;
-                double intersect = temp2 / (f_start_point.X - f_end_point.X);
+                double y_intercept = temp2 / (f_start_point.X - f_end_point.X);
                 result.X = f_start_point.X;
                 result.Y = f_start_point.Y;
                 double temp3 = Math.Pow(result.X - f_start_point.X, 2);
@@ -908,7 +863,7 @@ namespace PRINEREX_Software
                     // land far from it.
                     do
                     {
-                        result.X = (result.Y - intersect) / coeff_ang;
+                        result.X = (result.Y - y_intercept) / coeff_ang;
                         if (f_start_point.Y < f_end_point.Y)
                         {
                             result.Y = result.Y + 0.1;
@@ -976,15 +931,15 @@ namespace PRINEREX_Software
                 if (cur_pol.EntityType == "POLYLINE")
                 {
                     DxfPolyline2D master_poly = (DxfPolyline2D)cur_pol;
-                    DxfVertex2D master_start = new DxfVertex2D(f_poly.Vertices[0].X, f_poly.Vertices[0].Y);
-                    DxfVertex2D master_end = new DxfVertex2D(f_poly.Vertices[f_poly.Vertices.Count - 1].X, f_poly.Vertices[f_poly.Vertices.Count - 1].Y);
-                    bool master_start_is_before_result = (master_poly.Vertices[0].X == master_start.X && master_poly.Vertices[0].Y == master_start.Y) ? true : false;
-                    bool master_start_is_after_result = (master_poly.Vertices[0].X == master_end.X && master_poly.Vertices[0].Y == master_end.Y) ? true : false;
-                    bool master_end_is_before_result = (master_poly.Vertices[master_poly.Vertices.Count - 1].X == master_start.X && master_poly.Vertices[master_poly.Vertices.Count - 1].Y == master_start.Y) ? true : false;
-                    bool master_end_is_after_result = (master_poly.Vertices[master_poly.Vertices.Count - 1].X == master_end.X && master_poly.Vertices[master_poly.Vertices.Count - 1].Y == master_end.Y) ? true : false;
+                    DxfVertex2D poly_start = new DxfVertex2D(f_poly.Vertices[0].X, f_poly.Vertices[0].Y);
+                    DxfVertex2D poly_end = new DxfVertex2D(f_poly.Vertices[f_poly.Vertices.Count - 1].X, f_poly.Vertices[f_poly.Vertices.Count - 1].Y);
+                    bool master_start_on_poly_start = master_poly.Vertices[0].X == poly_start.X && master_poly.Vertices[0].Y == poly_start.Y;
+                    bool master_start_on_poly_end = master_poly.Vertices[0].X == poly_end.X && master_poly.Vertices[0].Y == poly_end.Y;
+                    bool master_end_on_poly_start = master_poly.Vertices[master_poly.Vertices.Count - 1].X == poly_start.X && master_poly.Vertices[master_poly.Vertices.Count - 1].Y == poly_start.Y;
+                    bool master_end_on_poly_end = master_poly.Vertices[master_poly.Vertices.Count - 1].X == poly_end.X && master_poly.Vertices[master_poly.Vertices.Count - 1].Y == poly_end.Y;
                     // The matching endpoint of f_poly is copied too, so the joined polyline holds
                     // that point twice.
-                    if (master_start_is_before_result)
+                    if (master_start_on_poly_start)
                     {
                         // Inserting at 0 one by one reverses f_poly, so its end leads into the
                         // master's old start.
@@ -994,7 +949,7 @@ namespace PRINEREX_Software
                         }
                         return true;
                     }
-                    if (master_start_is_after_result)
+                    if (master_start_on_poly_end)
                     {
                         for (int i = f_poly.Vertices.Count - 1; i >= 0; i--)
                         {
@@ -1002,7 +957,7 @@ namespace PRINEREX_Software
                         }
                         return true;
                     }
-                    if (master_end_is_before_result)
+                    if (master_end_on_poly_start)
                     {
                         for (int i = 0; i < f_poly.Vertices.Count; i++)
                         {
@@ -1010,7 +965,7 @@ namespace PRINEREX_Software
                         }
                         return true;
                     }
-                    if (master_end_is_after_result)
+                    if (master_end_on_poly_end)
                     {
                         for (int i = f_poly.Vertices.Count - 1; i >= 0; i--)
                         {
@@ -1024,7 +979,7 @@ namespace PRINEREX_Software
         }
     }
     //
-    //SOCKET
+    //COLORI
     //
     public partial class ClassPdfProc
     {
