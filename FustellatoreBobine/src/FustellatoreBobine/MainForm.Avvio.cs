@@ -354,11 +354,11 @@ namespace FustellatoreBobine
             foreach (ClassPlotter plotter in new ClassPlotter[] { this.primaryPlotter, this.secondaryPlotter })
             {
                 if (plotter == null || plotter.strComando == null) continue;
-                Module1.FreeMemory(plotter.strComando);
-                Module1.FreeMemory(plotter.IstruzionePlotter);
-                Module1.FreeMemory(plotter.send_istruzione);
-                Module1.FreeMemory(plotter.DatoPlotter);
-                Module1.FreeMemory(plotter.AvanzaTaglio);
+                NativeHelpers.FreeMemory(plotter.strComando);
+                NativeHelpers.FreeMemory(plotter.IstruzionePlotter);
+                NativeHelpers.FreeMemory(plotter.send_istruzione);
+                NativeHelpers.FreeMemory(plotter.DatoPlotter);
+                NativeHelpers.FreeMemory(plotter.AvanzaTaglio);
                 plotter.strComando = null;
             }
             foreach (System.IO.Ports.SerialPort porta in new System.IO.Ports.SerialPort[] { this.sensors_serial_port, this.dancer_serial_port })

@@ -69,7 +69,7 @@ namespace FustellatoreBobine
             Dictionary<ClassPlotter, ClassPdfProc> file_prima = selected_plotters.ToDictionary(p => p, p => p.PdfFile);
             if (selected_plotters.Contains(primaryPlotter)) bwCheckDmtx1.RunWorkerAsync();
             if (selected_plotters.Contains(secondaryPlotter)) bwCheckDmtx2.RunWorkerAsync();
-            while (bwCheckDmtx1.IsBusy || bwCheckDmtx2.IsBusy) Module1.Sleep(10);
+            while (bwCheckDmtx1.IsBusy || bwCheckDmtx2.IsBusy) NativeHelpers.Sleep(10);
             start_barcode_series = false;
             // A plotter that left a file it cut in this series reports that file.
             foreach (ClassPlotter pl in selected_plotters.FindAll(p => p.PdfFile != file_prima[p] && file_prima[p].TagliEffettuati > 0))

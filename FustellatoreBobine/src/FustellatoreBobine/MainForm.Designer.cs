@@ -30,7 +30,7 @@ namespace FustellatoreBobine
         private System.Windows.Forms.Label lblOffsetY;
         private System.Windows.Forms.TextBox tbOffsetY1;
         private System.Windows.Forms.Label lblUnitOffY;
-        private protected System.Windows.Forms.Button btnOffsetYPlus;
+        private System.Windows.Forms.Button btnOffsetYPlus;
         private System.Windows.Forms.GroupBox gbPDFpreview;
         private System.Windows.Forms.PictureBox pbPDFpreview1;
         private System.Windows.Forms.GroupBox gbBlank;

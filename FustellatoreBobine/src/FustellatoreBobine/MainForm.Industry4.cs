@@ -149,7 +149,7 @@ namespace FustellatoreBobine
                 }
                 catch (Exception)
                 {
-                    Module1.Sleep(100u);
+                    NativeHelpers.Sleep(100u);
                 }
             }
         }
@@ -162,7 +162,7 @@ namespace FustellatoreBobine
         {
             // The polling interval is spent here, on the worker, connected or not, so the window's
             // thread only waits RunWorkerCompleted's 50 ms between polls.
-            Module1.Sleep(1000u);
+            NativeHelpers.Sleep(1000u);
             if (!this.objIndustry4Form.myIndustry4Settings.avvio_server_tcp_ip)
                 return;
             lock (this.lock_server)
@@ -243,7 +243,7 @@ namespace FustellatoreBobine
         private string StringaStatoFile(ClassPlotter f_plotter, string f_status, int f_layouts, int f_cut_tests, bool f_tempo)
         {
             ClassPdfProc pdf = f_plotter.PdfFile;
-            int secondi = f_tempo ? (Module1.clock() - pdf.time_start - pdf.time_pause) / 1000 : 0;
+            int secondi = f_tempo ? (NativeHelpers.clock() - pdf.time_start - pdf.time_pause) / 1000 : 0;
             string inizio = f_plotter.old_JobFileData.FileStartAt.Length > 0 ? f_plotter.old_JobFileData.FileStartAt : pdf.date_time_start;
             return "F:" + pdf.nome_senza_percorso + ",ST:" + f_status + ",CT:" + (f_plotter.old_job_file_cut_tests + f_cut_tests) + ",LD:" + (f_plotter.old_job_file_cuts_done + f_layouts) + ",TE:" + (f_plotter.old_job_file_time_elapsed_seconds + secondi) + ",FS:" + inizio;
         }

@@ -28,7 +28,7 @@ namespace FustellatoreBobine
             // again.
             f_plotter.PdfFile.time_pause = 0;
             f_plotter.PdfFile.date_time_start = DateTime.Now.ToString(CURRENT_DATE_AND_HOUR_PATTERN);
-            f_plotter.PdfFile.time_start = Module1.clock();
+            f_plotter.PdfFile.time_start = NativeHelpers.clock();
             // The whole queue read-back is skipped when the server is off or the cut was
             // cancelled, so the old_* counters keep whatever values they held before.
             if (objIndustry4Form.myIndustry4Settings.avvio_server_tcp_ip && !this.CancelCutJob)
@@ -73,7 +73,7 @@ namespace FustellatoreBobine
                 // calling thread, once per selected plotter.
                 if (objIndustry4Form.myIndustry4Settings.avvio_server_tcp_ip)
                 {
-                    Module1.Sleep(2000);
+                    NativeHelpers.Sleep(2000);
                     this.UpdateFileStatus(f_plotter, "cutting");
                 }
             }
@@ -326,7 +326,7 @@ namespace FustellatoreBobine
         /// </summary>
         private void bwContactServer_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            Module1.Sleep(50);
+            NativeHelpers.Sleep(50);
             if (!this.sto_chiudendo_virgo)
             {
                 this.bwContactServer.RunWorkerAsync();

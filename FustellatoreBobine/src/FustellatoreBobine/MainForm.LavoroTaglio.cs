@@ -101,7 +101,7 @@ namespace FustellatoreBobine
             // With dancer sync on, the primary waits 3 s before its job when it has one cut done
             // and the secondary has none. This staggers the two plotters.
             if ((sync_dancer == true) && (primaryPlotter.TagliPlotter == 1) && (secondaryPlotter.TagliPlotter == 0))
-                Module1.Sleep(3000);
+                NativeHelpers.Sleep(3000);
             // The flag is set before the job starts and again when the worker completes, so it is
             // already true for the next run.
             this.primaryPlotter.cam.scan_mark = true;
@@ -120,7 +120,7 @@ namespace FustellatoreBobine
             // The secondary waits only when it has one cut, the primary has none and the primary's
             // lever is up. This mirrors the primary worker's check, with the lever added.
             if ((sync_dancer == true) && (secondaryPlotter.TagliPlotter == 1) && (primaryPlotter.TagliPlotter == 0 && primaryPlotter.leva_abbassata == false))
-                Module1.Sleep(3000);
+                NativeHelpers.Sleep(3000);
             this.secondaryPlotter.cam.scan_mark = true;
             CutJobProcessing(this.secondaryPlotter);
         }
@@ -181,7 +181,7 @@ namespace FustellatoreBobine
                 if (this.selected_plotters.Contains(this.secondaryPlotter))
                     bwCut2.CancelAsync();
                 while (bwCut1.IsBusy || bwCut2.IsBusy)
-                    Module1.Sleep(20);
+                    NativeHelpers.Sleep(20);
                 lblStatus.Text = lista_altri_testi[12];
                 if (selected_plotters.Count == 1)
                     lblCuttingCounter.Text = selected_plotters[0].PdfFile.TagliEffettuati.ToString();
@@ -285,7 +285,7 @@ namespace FustellatoreBobine
                             bwCut1.CancelAsync();
                             bwCut2.CancelAsync();
                             while (bwCut1.IsBusy || bwCut2.IsBusy)
-                                Module1.Sleep(20);
+                                NativeHelpers.Sleep(20);
                             lblStatus.Text = lista_altri_testi[12];
                             if (this.selected_plotters.Count == 1)
                                 lblCuttingCounter.Text = this.selected_plotters[0].PdfFile.TagliEffettuati.ToString();
@@ -524,7 +524,7 @@ namespace FustellatoreBobine
                     {
                         do
                         {
-                            Module1.Sleep(500);
+                            NativeHelpers.Sleep(500);
                         }
                         while (pl.sto_controllando_leva == true);
                     }
@@ -544,7 +544,7 @@ namespace FustellatoreBobine
                     {
                         do
                         {
-                            Module1.Sleep(500);
+                            NativeHelpers.Sleep(500);
                         }
                         while (pl.sto_controllando_leva == true);
                     }
@@ -564,7 +564,7 @@ namespace FustellatoreBobine
                     {
                         do
                         {
-                            Module1.Sleep(500);
+                            NativeHelpers.Sleep(500);
                         }
                         while (pl.sto_controllando_leva == true);
                     }
@@ -584,7 +584,7 @@ namespace FustellatoreBobine
                     {
                         do
                         {
-                            Module1.Sleep(500);
+                            NativeHelpers.Sleep(500);
                         }
                         while (pl.sto_controllando_leva == true);
                     }
@@ -663,7 +663,7 @@ namespace FustellatoreBobine
             }
             // The 1 s pause sets the lever polling rate, because the worker is restarted as soon
             // as it completes.
-            Module1.Sleep(1000);
+            NativeHelpers.Sleep(1000);
         }
 
         private void bwCheckLever1_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -730,7 +730,7 @@ namespace FustellatoreBobine
         private void bwCheckLever2_DoWork(object sender, DoWorkEventArgs e)
         {
             CheckLever(this.secondaryPlotter);
-            Module1.Sleep(1000);
+            NativeHelpers.Sleep(1000);
         }
 
         private void bwCheckLever2_ProgressChanged(object sender, ProgressChangedEventArgs e)

@@ -268,7 +268,7 @@ namespace FustellatoreBobine
             while (bwCheckLever1.IsBusy || bwCheckLever2.IsBusy)
             {
                 Application.DoEvents();
-                Module1.Sleep(20);
+                NativeHelpers.Sleep(20);
             }
             bwCam_stop = true;
             SwitchLedOnOff(false);
@@ -276,7 +276,7 @@ namespace FustellatoreBobine
 
         private void timerCam_Tick(object sender, EventArgs e)
         {
-            int mseconds = Module1.clock();
+            int mseconds = NativeHelpers.clock();
             CamProcessing(primaryPlotter);
             // The open and frame flags are cleared after every processing pass, so the next tick
             // starts from a state with no frame acquired.
@@ -298,8 +298,8 @@ namespace FustellatoreBobine
             // Frame pacing: each tick aims at 33 ms, about 30 frames per second. If processing
             // took 20 ms, attesa_ms is 13 and the thread sleeps 13 ms; if it took 33 ms or more,
             // attesa_ms is zero or negative and there is no sleep.
-            int attesa_ms = mseconds - Module1.clock() + 33; //x 1000/33 = frames/second
-            if (attesa_ms > 0) Module1.Sleep((uint)attesa_ms);
+            int attesa_ms = mseconds - NativeHelpers.clock() + 33; //x 1000/33 = frames/second
+            if (attesa_ms > 0) NativeHelpers.Sleep((uint)attesa_ms);
         }
 
         /// <summary>
@@ -308,7 +308,7 @@ namespace FustellatoreBobine
         /// </summary>
         private void bwCam_DoWork(object sender, DoWorkEventArgs e)
         {
-            int mseconds = Module1.clock();
+            int mseconds = NativeHelpers.clock();
             CamProcessing(primaryPlotter);
             primaryPlotter.cam.is_open = false;
             primaryPlotter.cam.got_frame = false;
@@ -326,13 +326,13 @@ namespace FustellatoreBobine
                 if (!objSettingsForm.cbQrMode.Checked) bwCam.ReportProgress(2);
             }
             
-            int attesa_ms = mseconds - Module1.clock() + 33; //x 1000/33 = frames/second
-            if (attesa_ms > 0) Module1.Sleep((uint)attesa_ms);
+            int attesa_ms = mseconds - NativeHelpers.clock() + 33; //x 1000/33 = frames/second
+            if (attesa_ms > 0) NativeHelpers.Sleep((uint)attesa_ms);
 
             // The extra cut delay is added after the frame pacing, so one iteration lasts at least
             // 33 ms plus cut_delay.
             int delay = cut_delay;
-            if (delay > 0) Module1.Sleep((uint)delay);
+            if (delay > 0) NativeHelpers.Sleep((uint)delay);
         }
 
         /// <summary>
@@ -787,11 +787,11 @@ namespace FustellatoreBobine
                 // Native command buffers are allocated once per plotter; the 5,000,000-byte one
                 // holds a whole command stream. They must be released through the matching native
                 // free.
-                this.strComando = (sbyte*)Module1.AllocateMemory(5000000);
-                this.IstruzionePlotter = (sbyte*)Module1.AllocateMemory(512);
-                this.send_istruzione = (sbyte*)Module1.AllocateMemory(512);
-                this.DatoPlotter = (sbyte*)Module1.AllocateMemory(314);
-                this.AvanzaTaglio = (sbyte*)Module1.AllocateMemory(600);
+                this.strComando = (sbyte*)NativeHelpers.AllocateMemory(5000000);
+                this.IstruzionePlotter = (sbyte*)NativeHelpers.AllocateMemory(512);
+                this.send_istruzione = (sbyte*)NativeHelpers.AllocateMemory(512);
+                this.DatoPlotter = (sbyte*)NativeHelpers.AllocateMemory(314);
+                this.AvanzaTaglio = (sbyte*)NativeHelpers.AllocateMemory(600);
                 this.barcode_file_name = string.Empty;
 
                 // -1 means no previous Y coordinate has been recorded yet.

@@ -331,7 +331,7 @@ public partial class MainForm : Form
                 while (!CancelCutJob)
                 {
                     ShowMaterialEndedAlarm_Proc();
-                    Module1.Sleep(300);
+                    NativeHelpers.Sleep(300);
                     if (!CheckPlcAlarm()) break;
                 }
             }
@@ -355,7 +355,7 @@ public partial class MainForm : Form
                                 {
                                     return;
                                 }
-                                Module1.Sleep(20);
+                                NativeHelpers.Sleep(20);
                             }
                             bwCutJob.ReportProgress(0);
                         }
@@ -381,7 +381,7 @@ public partial class MainForm : Form
                                 printer_issues = false;
                                 return;
                             }
-                            Module1.Sleep(10);
+                            NativeHelpers.Sleep(10);
                         } while (!serialPort1.DsrHolding);
                     }
 
@@ -393,18 +393,18 @@ public partial class MainForm : Form
                 {
                     // The pause start is stamped before the paper-missing wait so the wait time
                     // can be added to time_pause afterwards.
-                    primaryPlotter.PdfFile.time_start_pause = Module1.clock();
+                    primaryPlotter.PdfFile.time_start_pause = NativeHelpers.clock();
                     // Both plotters can point at the same PdfFile, so the second stamp is written
                     // only when the objects differ. This keeps one file from being stamped twice.
                     if (secondaryPlotter.PdfFile != primaryPlotter.PdfFile)
-                        secondaryPlotter.PdfFile.time_start_pause = Module1.clock();
+                        secondaryPlotter.PdfFile.time_start_pause = NativeHelpers.clock();
 
                     if (paper_missing)
                     {
                         while (!CancelCutJob)
                         {
                             ShowMaterialEndedAlarm_Proc();
-                            Module1.Sleep(300);
+                            NativeHelpers.Sleep(300);
                             if (!paper_missing) break;
                         }
                     }
@@ -414,13 +414,13 @@ public partial class MainForm : Form
                     // - time_start_pause). For example, 500 + (12000 - 9000) = 3500.
                     // time_start_pause has to be stamped before the wait, otherwise the span is
                     // wrong.
-                    primaryPlotter.PdfFile.time_pause = FilePrimario.time_pause - FilePrimario.time_start_pause + Module1.clock();
+                    primaryPlotter.PdfFile.time_pause = FilePrimario.time_pause - FilePrimario.time_start_pause + NativeHelpers.clock();
                     ClassPdfProc FileSecondario = secondaryPlotter.PdfFile;
                     // The second update is skipped when both plotters share one PdfFile. Otherwise
                     // the same pause would be added twice.
                     if (FileSecondario != primaryPlotter.PdfFile)
                     {
-                        secondaryPlotter.PdfFile.time_pause = FileSecondario.time_pause - FileSecondario.time_start_pause + Module1.clock();
+                        secondaryPlotter.PdfFile.time_pause = FileSecondario.time_pause - FileSecondario.time_start_pause + NativeHelpers.clock();
                     }
                 }
             }
@@ -459,9 +459,9 @@ public partial class MainForm : Form
                 {
                     // Same pause bookkeeping as the serial-port branch, stamped before the Teensy
                     // paper loop.
-                    primaryPlotter.PdfFile.time_start_pause = Module1.clock();
+                    primaryPlotter.PdfFile.time_start_pause = NativeHelpers.clock();
                     if (secondaryPlotter.PdfFile != primaryPlotter.PdfFile)
-                        secondaryPlotter.PdfFile.time_start_pause = Module1.clock();
+                        secondaryPlotter.PdfFile.time_start_pause = NativeHelpers.clock();
 
                     do
                     {
@@ -472,13 +472,13 @@ public partial class MainForm : Form
                         {
                             paper_missing = true;
                             bwCutJob.ReportProgress(0);
-                            Module1.Sleep(2000);
+                            NativeHelpers.Sleep(2000);
 
                             if (messaggio_errore_carta_aperto)
                             {
                                 while (!CancelCutJob)
                                 {
-                                    Module1.Sleep(300);
+                                    NativeHelpers.Sleep(300);
                                     if (!messaggio_errore_carta_aperto) break;
                                 }
                             }
@@ -493,11 +493,11 @@ public partial class MainForm : Form
                     } while (paper_missing);
 
                     ClassPdfProc FilePrimario = primaryPlotter.PdfFile;
-                    primaryPlotter.PdfFile.time_pause = FilePrimario.time_pause - FilePrimario.time_start_pause + Module1.clock();
+                    primaryPlotter.PdfFile.time_pause = FilePrimario.time_pause - FilePrimario.time_start_pause + NativeHelpers.clock();
                     ClassPdfProc FileSecondario = secondaryPlotter.PdfFile;
                     if (FileSecondario != primaryPlotter.PdfFile)
                     {
-                        secondaryPlotter.PdfFile.time_pause = FileSecondario.time_pause - FileSecondario.time_start_pause + Module1.clock();
+                        secondaryPlotter.PdfFile.time_pause = FileSecondario.time_pause - FileSecondario.time_start_pause + NativeHelpers.clock();
                     }
                 }
             }

@@ -85,7 +85,7 @@ namespace FustellatoreBobine
             foreach (ClassPlotter pl in selected_plotters)
             {
                 plotter_processing_cut_job = pl;
-                while (pl.sto_controllando_leva) Module1.Sleep(20);
+                while (pl.sto_controllando_leva) NativeHelpers.Sleep(20);
                 if (pl.UsbHandle == null || !pl.StartupCompleted)
                 {
                     errore_startup = true;
@@ -153,9 +153,9 @@ namespace FustellatoreBobine
             if (pausa_taglio)
             {
                 List<ClassPdfProc> files = selected_plotters.Select(p => p.PdfFile).Distinct().ToList();
-                files.ForEach(f => f.time_start_pause = Module1.clock());
-                while (pausa_taglio && !CancelCutJob) Module1.Sleep(20);
-                files.ForEach(f => f.time_pause += Module1.clock() - f.time_start_pause);
+                files.ForEach(f => f.time_start_pause = NativeHelpers.clock());
+                while (pausa_taglio && !CancelCutJob) NativeHelpers.Sleep(20);
+                files.ForEach(f => f.time_pause += NativeHelpers.clock() - f.time_start_pause);
                 selected_plotters.ForEach(p => p.decremento_y_dopo_pausa = true);
             }
             try
@@ -170,10 +170,9 @@ namespace FustellatoreBobine
             // QR mode: a series' first cycle only reads the codes (CicloBarcode).
             if (!start_barcode_series && selected_plotters.Contains(primaryPlotter)) bwCut1.RunWorkerAsync();
             if (!start_barcode_series && selected_plotters.Contains(secondaryPlotter)) bwCut2.RunWorkerAsync();
-            while (bwCut1.IsBusy || bwCut2.IsBusy) Module1.Sleep(10);
+            while (bwCut1.IsBusy || bwCut2.IsBusy) NativeHelpers.Sleep(10);
             if (SerieDiTagli && objSettingsForm.cbQrMode.Checked) CicloBarcode();
             bwCutJob.ReportProgress(0);
-            GC.KeepAlive(this);
         }
 
         /// <summary>
@@ -199,7 +198,7 @@ namespace FustellatoreBobine
                 {
                     f_plotter.attesa_ballerina = true;
                     f_plotter.dancer_counter++;
-                    while (dancer_height_val < dancer_low_thresh && !CancelCutJob) Module1.Sleep(20);
+                    while (dancer_height_val < dancer_low_thresh && !CancelCutJob) NativeHelpers.Sleep(20);
                     f_plotter.attesa_ballerina = false;
                 }
                 int[] penna = f_plotter.CoordinatePenna;
@@ -321,7 +320,7 @@ namespace FustellatoreBobine
             }
             ClassPdfProc pdf = f_file ?? f_plotter.PdfFile;
             if (!selected_plotters.Contains(f_plotter) || (f_plotter == secondaryPlotter && pdf == primaryPlotter.PdfFile && selected_plotters.Contains(primaryPlotter))) return;
-            pdf.time_elapsed = Math.Max(0, Module1.clock() - pdf.time_start - pdf.time_pause) / 1000;
+            pdf.time_elapsed = Math.Max(0, NativeHelpers.clock() - pdf.time_start - pdf.time_pause) / 1000;
             pdf.time_hours = pdf.time_elapsed / 3600;
             pdf.time_minutes = pdf.time_elapsed / 60 % 60;
             pdf.time_seconds = pdf.time_elapsed % 60;

@@ -417,7 +417,7 @@ namespace FustellatoreBobine
 			{
 				// The 100 ms wait gives the rest of a message time to arrive before ReadExisting
 				// takes what is buffered.
-				Module1.Sleep(100);
+				NativeHelpers.Sleep(100);
 				string received = f_serialPort.ReadExisting();
 				Console.WriteLine($"{f_serialPort.PortName} string: {received}");
 				received = received.Replace("\r", "\n");
@@ -474,8 +474,6 @@ namespace FustellatoreBobine
 				string message = $"CheckSerialData error ({f_serialPort.PortName}): {ex.GetType()}" + "\r\n" + ex.Message;
 				WriteLog(message);
 			}
-			// Keeps the form reachable until the handler finishes.
-			GC.KeepAlive(this);
 		}
 
 		/// <summary>

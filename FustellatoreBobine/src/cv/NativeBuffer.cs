@@ -20,7 +20,7 @@ namespace cv
             {
                 // Memory is freed only for a non-null pointer, and both fields are then zeroed, so
                 // a second Release is harmless.
-                Module1.FreeMemory(data);
+                NativeHelpers.FreeMemory(data);
             }
             *(int*)buffer = 0;
             *(int*)((byte*)buffer + 4) = 0;

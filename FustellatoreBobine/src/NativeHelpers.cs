@@ -6,7 +6,7 @@ using System.Threading;
 /// The module's native helpers: sleeping, a millisecond clock and the native memory that the
 /// plotters' command buffers live in.
 /// </summary>
-internal static unsafe class Module1
+internal static unsafe class NativeHelpers
 {
     public static void Sleep(uint ms)
     {

@@ -3,7 +3,7 @@ namespace FustellatoreBobine
     /// <summary>
     /// Plain holder; a new instance has null user_name and both flags false.
     /// </summary>
-    public class objUser
+    public class ClassUser
     {
         public string user_name;
         public bool is_logged;
