@@ -891,19 +891,14 @@ namespace PRINEREX_Software
             grafica_larghezza = grafica_punto_piu_alto - grafica_punto_piu_basso;
             grafica_punto_piu_dx = (int)GetWidthXPoint(true, f_figures_list);
             grafica_punto_piu_sx = (int)GetWidthXPoint(false, f_figures_list);
-            int t1000_lunghezza_temp = grafica_punto_piu_dx - grafica_punto_piu_sx;
+            grafica_lunghezza = grafica_punto_piu_dx - grafica_punto_piu_sx;
 
-            grafica_lunghezza = t1000_lunghezza_temp;
-
-            int t1000_larghezza_temp = grafica_larghezza;
-            int new_larghezza = f_dist_y + t1000_larghezza_temp;
-            grafica_larghezza_misurata = new_larghezza;
-            grafica_lunghezza_misurata = t1000_lunghezza_temp + f_dist_x;
+            grafica_larghezza_misurata = f_dist_y + grafica_larghezza;
+            grafica_lunghezza_misurata = grafica_lunghezza + f_dist_x;
             // Divides by zero when all figures share one Y. Double division then gives infinity or
             // NaN, and the int cast below has no defined meaning.
-            double coeff_lunghezza = (double)t1000_lunghezza_temp / (double)t1000_larghezza_temp;
-            rapporto_lunghezza_larghezza = coeff_lunghezza; // lunghezza / larghezza
-            coeff_larghezza_misurata = (int)(new_larghezza * coeff_lunghezza);
+            rapporto_lunghezza_larghezza = (double)grafica_lunghezza / grafica_larghezza; // lunghezza / larghezza
+            coeff_larghezza_misurata = (int)(grafica_larghezza_misurata * rapporto_lunghezza_larghezza);
         }
 
         /// <summary>
