@@ -319,11 +319,11 @@ namespace FustellatoreBobine
         /// </summary>
         private void CreaSettaggiTaglioDefault()
         {
-            ClassPlotter f_plotter;
+            ClassPlotter plotter;
             for (int j = 0; j < 2; j++)
             {
-                f_plotter = j == 0 ? this.primaryPlotter : this.secondaryPlotter;
-                string settaggi_data_path = this.double_plotters ? $"{path_HOME_DATA}SavedSettings {f_plotter.SerialNumber}.xml" : $"{path_HOME_DATA}SavedSettings.xml";
+                plotter = j == 0 ? this.primaryPlotter : this.secondaryPlotter;
+                string settaggi_data_path = this.double_plotters ? $"{path_HOME_DATA}SavedSettings {plotter.SerialNumber}.xml" : $"{path_HOME_DATA}SavedSettings.xml";
                 if (!File.Exists(settaggi_data_path))
                 {
                     XmlDocument documento = new XmlDocument();
@@ -331,7 +331,7 @@ namespace FustellatoreBobine
                     XmlNode insieme = radice.AppendChild(documento.CreateElement("Setting"));
                     for (int i = 0; i < 21; i++)
                     {
-                        Control controllo = f_plotter.ControlliSettaggiTaglio[i];
+                        Control controllo = plotter.ControlliSettaggiTaglio[i];
                         string valore = controllo.Text;
                         if (controllo is CheckBox) valore = ((CheckBox)controllo).Checked ? "1" : "0";
                         else if (controllo is ComboBox) valore = Convert.ToString(((ComboBox)controllo).SelectedIndex);

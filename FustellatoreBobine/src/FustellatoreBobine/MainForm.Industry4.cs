@@ -51,9 +51,9 @@ namespace FustellatoreBobine
             }
             catch (Exception exception)
             {
-                string str = "COULD NOT READ SERVER SETTINGS: " + exception.GetType() + "\r\n" + exception.Message;
-                this.WriteLog(str);
-                MessageBox.Show(str);
+                string messaggio = "COULD NOT READ SERVER SETTINGS: " + exception.GetType() + "\r\n" + exception.Message;
+                this.WriteLog(messaggio);
+                MessageBox.Show(messaggio);
             }
             this.MostraServerSettings();
             if (settings.avvio_server_tcp_ip)
@@ -85,9 +85,9 @@ namespace FustellatoreBobine
             }
             catch (Exception exception)
             {
-                string str = "COULD NOT SAVE SERVER SETTINGS: " + exception.GetType() + "\r\n" + exception.Message;
-                this.WriteLog(str);
-                MessageBox.Show(str);
+                string messaggio = "COULD NOT SAVE SERVER SETTINGS: " + exception.GetType() + "\r\n" + exception.Message;
+                this.WriteLog(messaggio);
+                MessageBox.Show(messaggio);
             }
             this.MostraServerSettings();
         }
@@ -115,9 +115,9 @@ namespace FustellatoreBobine
                     }
                     catch (Exception exception)
                     {
-                        string str = "COULD NOT START THE SERVER: " + exception.GetType() + "\r\n" + exception.Message;
-                        this.WriteLog(str);
-                        MessageBox.Show(str);
+                        string messaggio = "COULD NOT START THE SERVER: " + exception.GetType() + "\r\n" + exception.Message;
+                        this.WriteLog(messaggio);
+                        MessageBox.Show(messaggio);
                         return;
                     }
                 }
@@ -125,9 +125,9 @@ namespace FustellatoreBobine
             }
             if (!this.virgo_connesso_a_server)
             {
-                string str = "COULD NOT CONNECT TO THE SERVER " + settings.server_ip + ":" + settings.server_port;
-                this.WriteLog(str);
-                MessageBox.Show(str);
+                string messaggio = "COULD NOT CONNECT TO THE SERVER " + settings.server_ip + ":" + settings.server_port;
+                this.WriteLog(messaggio);
+                MessageBox.Show(messaggio);
             }
         }
 

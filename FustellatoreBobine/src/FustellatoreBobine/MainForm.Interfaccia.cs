@@ -352,9 +352,9 @@ namespace FustellatoreBobine
             }
             catch (Exception exception)
             {
-                string str = string.Concat(new string[] { "SERVER PORT NOT VALID: ", exception.GetType().ToString(), "\r\n", exception.Message });
-                this.WriteLog(str);
-                MessageBox.Show(str);
+                string messaggio = string.Concat(new string[] { "SERVER PORT NOT VALID: ", exception.GetType().ToString(), "\r\n", exception.Message });
+                this.WriteLog(messaggio);
+                MessageBox.Show(messaggio);
             }
             this.UpdateServerSettings();
             // The server and the polling worker are started only when enabled here. Turning the
