@@ -32,7 +32,6 @@ namespace FustellatoreBobine
 		/// </summary>
 		public List<ClassJob> ReturnJobsQueueList(ClassPlotter f_plotter, string[] JobsQueueArray)
 		{
-			int nextLineIndex;
 			List<ClassJob> jobs = new List<ClassJob>();
 			int lineIndex = 0;
 			if (0 < JobsQueueArray.Length)
@@ -153,9 +152,8 @@ namespace FustellatoreBobine
 									}
 									// Orders are 1-based and count only the non-empty file
 									// segments of this one record.
-									int nextFileOrder = fileOrder + 1;
-									fileOrder = nextFileOrder;
-									job.Files.Add(f_plotter.objJobFileData.GetJobFileData(nextFileOrder, file, 
+									fileOrder++;
+									job.Files.Add(f_plotter.objJobFileData.GetJobFileData(fileOrder, file, 
 										status,
 										material,
 										cutTestsDone,
@@ -212,10 +210,9 @@ namespace FustellatoreBobine
 							}
 						}
 					}
-					nextLineIndex = lineIndex + 1;
-					lineIndex = nextLineIndex;
+					lineIndex++;
 				}
-				while (nextLineIndex < JobsQueueArray.Length);
+				while (lineIndex < JobsQueueArray.Length);
 			}
 			// Statuses are computed before the rows are numbered. Row is a 0-based index running
 			// across all files of all jobs in list order.
@@ -248,7 +245,6 @@ namespace FustellatoreBobine
 		/// </summary>
 		public void SetJobsStatus(List<ClassJob> InputList)
 		{
-			string emptyStatus = "";
 			string fileStartAt = "";
 			int filesWithStartTime = 0;
 			int filesCompleted = 0;
@@ -259,9 +255,8 @@ namespace FustellatoreBobine
 				ClassJob job = enumerator.Current;
 				filesWithStartTime = 0;
 				fileStartAt = "";
-				emptyStatus = fileStartAt;
 				filesCompleted = 0;
-				jobStatus = emptyStatus;
+				jobStatus = "";
 				IEnumerator<JobFileData> fileEnumerator = job.Files.GetEnumerator();
 				while (fileEnumerator.MoveNext())
 				{
@@ -754,13 +749,10 @@ namespace FustellatoreBobine
 				string timestamp = now.ToString(this.CURRENT_DATE_AND_HOUR_PATTERN);
 				string newLine = "\r\n";
 				f_LogText = string.Concat(string.Concat(string.Concat(string.Concat("LOG CM ", timestamp), newLine), f_LogText), newLine, "========================================================");
-				string logFilePath = "";
-				string logFolder = this.path_Log;
 				now = DateTime.Now;
 				// One log file per day. path_Log is joined to the date by plain concatenation, so
 				// it must end with a separator.
-				string logPathWithoutExtension = logFolder + now.ToString(this.CURRENT_DATE_PATTERN);
-				logFilePath = logPathWithoutExtension + ".txt";
+				string logFilePath = this.path_Log + now.ToString(this.CURRENT_DATE_PATTERN) + ".txt";
 				StreamWriter streamWriter = new StreamWriter(logFilePath, true);
 				streamWriter.WriteLine(f_LogText);
 				streamWriter.Close();
